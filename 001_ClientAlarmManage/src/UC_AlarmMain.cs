@@ -2,7 +2,7 @@ using Client.Comm;
 using Client.Comm.Language;
 using Client.Comm.Model;
 using Client.CommUI;
-using Client.CommUI.TreeEx;
+using static Client.CommUI.TreeEx;
 using Client.DataPool;
 using System;
 using System.Collections.Generic;

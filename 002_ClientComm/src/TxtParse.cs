@@ -8,8 +8,6 @@ using Client.Comm.Language;
 using Client.Comm.Model;
 using Client.Comm;
 using DevComponents.DotNetBar.Controls;
-using Client.Comm.MyControl;
-using Model;
 
 namespace Client.Comm
 {

@@ -15,7 +15,7 @@ using System.Windows.Forms;
 using System.Security.Cryptography;
 using System.Runtime.InteropServices;
 using System.Net.Sockets;
-using VideoEnum;
+using static Client.Comm.VideoEnum;
 using Client.Comm.Model;
 using Client.Comm.Language;
 using Newtonsoft.Json.Linq;

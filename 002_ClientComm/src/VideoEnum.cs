@@ -1,4 +1,4 @@
-namespace Client.Comm
+﻿namespace Client.Comm
 {
     public class VideoEnum
     {
@@ -9,7 +9,10 @@ namespace Client.Comm
         {
             none,
             Start,
-            End
+            End,
+            // Names the other folders use for these values.
+            AlarmStart = Start,
+            AlarmEnd = End,
         }
 
         public enum AlarmStatus
@@ -1047,6 +1050,12 @@ namespace Client.Comm
             /// </summary>
             [System.ComponentModel.Description("反光衣报警")]
             REFLECTIVE_CLOTHING = 10007,		//反光衣报警
+            // Names the other folders use for these values.
+            cmd201 = 201,
+            cmd202 = 202,
+            ALARM_MOTIONDETECT_VIDEO_LOST = GPS_ALARM_TYPE_VIDEO_LOST,
+            VideoAlarm = GPS_ALARM_TYPE_MOTION,
+            PortAlarm = GPS_ALARM_TYPE_IO_1,
         }
 
         public enum CameraStatus
@@ -1157,6 +1166,10 @@ namespace Client.Comm
             /// parameter range.
             /// </summary>
             PARAM_TRANSPARENT_COMFIG = 9007, //传感器透传
+            // Names the other folders use for these values.
+            Reboot_5 = 5,
+            RevertFactoryConfig_6 = 6,
+            ClearAlarm_18 = 18,
         }
 
         /// <summary>
@@ -1179,6 +1192,21 @@ namespace Client.Comm
             Opus = 9,
             PCM_16K = 10,
             PCM_8K = 11,
+            // Names the other folders use for these values.
+            MCS08_AUDIO_CODECID_OPUS_16000 = 12,
+            MCS08_AUDIO_CODECID_OPUS_8000 = 13,
+            AUDIO_PCM = 14,
+            MIJIA_H264 = 15,
+            MIJIA_H265 = 16,
+            VIDEO_JPEG = 17,
+            PROG_DATA_TYPE_VIDEO_JPEG = 18,
+            PROG_DATA_TYPE_VIDEO_H264 = 19,
+            PROG_DATA_TYPE_VIDEO_H265 = 20,
+            G711_A = G711A,
+            DATAENDCODETYPE_PCM = AUDIO_PCM,
+            ENM_AUDIOCODING_PCM = AUDIO_PCM,
+            VIDEO_H264 = H264,
+            VIDEO_H265 = H265,
         }
 
         public enum DataFrameType
@@ -1193,6 +1221,8 @@ namespace Client.Comm
             FRM_TYPE_P = 0x63643100,
             FRM_TYPE_A = 0x63643230,
             FRM_TYPE_INFO = 0x63643939,
+            // Names the other folders use for these values.
+            MCS8_AUDIO_DATA = 1667512634,
         }
 
         public enum DevMobileType
@@ -1250,7 +1280,28 @@ namespace Client.Comm
             /// enums in step if either changes.
             /// </summary>
             GPS=21,
-            Gb28181Server=30
+            Gb28181Server=30,
+            // Names the other folders use for these values.
+            LocalNet_BODYCAMERA_1 = 1,
+            LocalNet_NVR_2 = 2,
+            LocalNet_ENCODER_11 = 11,
+            LocalNet_SERVER_30 = 30,
+            LocalNetDVR_165state5 = 31,
+            LocalNetDVR_165Ax5 = 32,
+            CMS = 33,
+            DVR = 34,
+            NVR = 35,
+            BD = 36,
+            MijiaGateway = 37,
+            PC = 38,
+            Gateway = 39,
+            视频设备 = 40,
+            MCUCLIENT = 41,
+            DEV_VIRDEV_INNER_DATABASE = 42,
+            UVS_BM_CLIENT = 43,
+            PT = 44,
+            DEVICE_CAMERA = 45,
+            BWC = BwcDev,
         }
 
         public enum DiskType
@@ -1278,6 +1329,11 @@ namespace Client.Comm
             Downloading,
             Complete,
             Fail,
+            // Names the other folders use for these values.
+            wait = 4,
+            success = Complete,
+            fail = Fail,
+            Waiting = wait,
         }
 
         public enum DsDevType
@@ -1369,6 +1425,24 @@ namespace Client.Comm
             /// codes, so it cannot be mistaken for one of them.
             /// </summary>
             REQUESTING = -9999, //正在请求中
+            // Names the other folders use for these values.
+            LoginErrorPwd = 601,
+            LoginErrorUserNameIsNull = 602,
+            LoginErrorUserNameIsNull2 = 603,
+            LoginAccountIsOnlineClient = 604,
+            ErrorInfo_UserMaxLogin = 605,
+            LicenseSysClient2LoginForbid = 606,
+            InitClientOK = 607,
+            NoFind = 608,
+            MediaPlaying_TotalRate = 609,
+            FaildMicExption = 610,
+            NormalConnect = 611,
+            Success = SUCCESS,
+            Succeed = SUCCESS,
+            SUCCESSFUL = SUCCESS,
+            isSuccess = SUCCESS,
+            RESULT_OK = SUCCESS,
+            Fail = FAILE_FLAG,
         }
         /// <summary>
         /// The base type is declared as int so these values pass unchanged as the int event code of
@@ -1501,6 +1575,78 @@ namespace Client.Comm
             FREE_SUB_TALK = 248,
             PLAYBACK_RESULT = 300,
             UPDATE_PLAYER_ID_RESULT = 400,
+            // Names the other folders use for these values.
+            PlayAudioNotify = 401,
+            PauseAudioNotify = 402,
+            StartLocalRecordNotify = 403,
+            StopLocalRecordNotify = 404,
+            EVENTCALLBACK_LOGOUT = 405,
+            EVENTCALLBACK_REPORT_ALARM = 406,
+            EVENTCALLBACK_LOCAL_ALARM_INFO = 407,
+            EVENTCALLBACK_RECEIVE_GB28181_ALARM_INFO = 408,
+            SheXiangExit = 409,
+            AlarmPush = 410,
+            AlarmPush1 = 411,
+            OnlineDevice = 412,
+            GpsInfo = 413,
+            SVR_EV_LOGIN = 414,
+            SDK_CMD_LOGIN_MEDIA = 415,
+            EventCallBackModelType_ErrorInfo = 416,
+            EventCallBackModelType_RelativeDeviceStreamRate = 417,
+            EventCallBackModelType_VideoAreaVehicle = 418,
+            DevAlarmCallBack = 419,
+            UpdateGpsCallBack = 420,
+            NewGroupConnectCallBack = 421,
+            DevStatuCallBack = 422,
+            OpenShareVideo = 423,
+            GetAiCallBack = 424,
+            VideoSnap = 425,
+            VideoMediaResumemediaConsumer = 426,
+            VideoMediaPausemediaConsumer = 427,
+            LocalRecordingStartRet = 428,
+            LocalRecordingStopRet = 429,
+            MediaProductProgress = 430,
+            VideoMediaProductPauseProgress = 431,
+            NewPeer = 432,
+            NewConsumer = 433,
+            PeerScoketClosed = 434,
+            MeetingUserAdd = 435,
+            JoinSubTalkResult = 436,
+            JoinSubTalkProgress = 437,
+            UpdateMicState = 438,
+            MeetingClose = 439,
+            MeetingOut = 440,
+            SubTalkStatus = 441,
+            SubTalkStatusNotify = 442,
+            课堂改名 = 443,
+            强拆 = 444,
+            会议离开 = 445,
+            IOT_EVENT_LOST = 446,
+            middleJoin = 447,
+            ClosePeer = 448,
+            DevOnLine = 449,
+            NewTalker = 450,
+            StopTalk = 451,
+            TalkTimeOut = 452,
+            OtherNewTalker = 453,
+            TalkOver = 454,
+            myMeetingOutNotice = 455,
+            OtherStopTalk = 456,
+            VGROAD_NODE_GPS = 457,
+            PLAY_SEARCH_LIST = 458,
+            PLAY_CTRL = 459,
+            UploadFilePos = 460,
+            UploadFileEnd = 461,
+            LocalNetCBEvent_Api_CMD = 462,
+            LocalNetCBEvent_Common = 463,
+            GPS = 464,
+            SubTalkDisconnect = 465,
+            MCS8CameraInit = 466,
+            EventCallBackGB28181 = 467,
+            LocalMediaErrorBack = 468,
+            newPeer = NewPeer,
+            newConsumer = NewConsumer,
+            closePeer = ClosePeer,
         }
         public enum FileLableType
         {
@@ -1516,6 +1662,13 @@ namespace Client.Comm
             /// 报警类型 取日期时分秒（决定显示之前的资源）
             /// </summary>
             Akey = 1,
+            // Names the other folders use for these values.
+            all = None,
+            normal = Normal,
+            Important = Akey,
+            File_Lable_Unknown = None,
+            File_Un_Lable = Normal,
+            File_Lable = Akey,
         }
         public enum FileType
         {
@@ -1527,6 +1680,25 @@ namespace Client.Comm
             audio = 2,
             video = 3,
             video_asf = 4,
+            // Names the other folders use for these values.
+            PNG = 5,
+            m4v = 6,
+            DevClientFileType_Sub_Av = 7,
+            All = 8,
+            Video_alarm = 9,
+            Warning = 10,
+            Unkown = none,
+            DevClientFileType_UnKnow = none,
+            image = img,
+            Picture = img,
+            JPG = img,
+            photo = img,
+            DevClientFileType_Main_Pic = img,
+            WAV = audio,
+            Video = video,
+            MP4 = video,
+            DevClientFileType_Main_Av = video,
+            DevClientFileType_AllFile = All,
         }
 
         public enum FtpConnType
@@ -1572,7 +1744,12 @@ namespace Client.Comm
             Folder,
             Image,
             Audio,
-            Video
+            Video,
+            // Names the other folders use for these values.
+            unknow = Unkown,
+            image = Image,
+            video = Video,
+            media = Audio,
         }
 
 
@@ -1602,6 +1779,10 @@ namespace Client.Comm
             /// 录像回放页面
             /// </summary>
             GpsPlayBack,
+            // Names the other folders use for these values.
+            RealVideo = 2,
+            GisPlayBack = GpsPlayBack,
+            Device = monitor,
         }
 
         public enum MapType
@@ -1611,6 +1792,9 @@ namespace Client.Comm
             /// </summary>
             Baidu,
             Google,
+            // Names the other folders use for these values.
+            Gaode = 2,
+            Auto = 3,
         }
 
         public enum NodeStatus
@@ -1647,6 +1831,11 @@ namespace Client.Comm
             GpsJt808DevOnline, //车载GPS
             GpsJt808DevOffline,
             GpsJt808DevAlarm,
+            // Names the other folders use for these values.
+            Camera_Open_2 = 2,
+            Camera_Open_5 = 5,
+            Camera_Close_6 = 6,
+            mobile_camera_on_8 = 8,
         }
 
         public enum NodeType
@@ -1667,7 +1856,37 @@ namespace Client.Comm
             /// 6 by order, which does not match DeviceType.
             /// </summary>
             GPS = 21,
-            Gb28181Server=30
+            Gb28181Server=30,
+            // Names the other folders use for these values.
+            Device_0 = 0,
+            DeviceGroup_1 = 1,
+            DeviceFolder_2 = 2,
+            GbDomain_3 = 3,
+            Channel_5 = 5,
+            PersonManage_21 = 21,
+            GbServer_30 = 30,
+            Bwc = 31,
+            CurrentLogin = 32,
+            Node_PICKUP_DEVICE = 33,
+            穿透式视频机 = 34,
+            Dvs = Device_0,
+            DvsNode = Device_0,
+            ENUM_TREENODE_TYPE_DVS = Device_0,
+            eDeviceNode = Device_0,
+            Device = Device_0,
+            DeviceNode = Device_0,
+            DEV = Device_0,
+            ND_DEV = Device_0,
+            设备 = Device_0,
+            NodeType_Vehicle = Device_0,
+            Camera = Channel_5,
+            CammerVideo = Channel_5,
+            NodeType_CHN = Channel_5,
+            eChannelNode = Channel_5,
+            Group = DeviceGroup_1,
+            Entrance = DeviceGroup_1,
+            gb28181 = GbDomain_3,
+            Station = DeviceFolder_2,
         }
 
         public enum PlayStatus
@@ -1708,6 +1927,9 @@ namespace Client.Comm
             /// 终端录像回放
             /// </summary>
             DeviceRecordPlay,
+            // Names the other folders use for these values.
+            PlayType_Vod = CenterRecordPlay,
+            PLAY_BACK = DeviceRecordPlay,
         }
 
         public enum PtzCtrlCmd
@@ -1905,6 +2127,55 @@ namespace Client.Comm
             /// </summary>
             [System.ComponentModel.Description("本地右翻转")]
             LocalRightFlip=0x5011,
+            // Names the other folders use for these values.
+            W_LIGHT = 20498,
+            W_IRLIGHT = 20499,
+            PTZ_STOP = PtzStop,
+            PTZ_CTRL_STOP = PtzStop,
+            PTZ_Left = Left,
+            PTZ_CTRL_PAN_LEFT = Left,
+            PTZ_Right = Right,
+            PTZ_CTRL_PAN_RIGHT = Right,
+            PTZ_Up = Up,
+            PTZ_CTRL_TILT_UP = Up,
+            PTZ_Down = Down,
+            PTZ_CTRL_TILT_DOWN = Down,
+            PTZ_LeftUp = LeftUp,
+            PTZ_CTRL_LEFT_UP = LeftUp,
+            PTZ_RightUp = RightUp,
+            PTZ_CTRL_RIGHT_UP = RightUp,
+            PTZ_LeftDown = LeftDown,
+            PTZ_CTRL_LEFT_DOWN = LeftDown,
+            PTZ_RightDown = RightDown,
+            PTZ_CTRL_RIGHT_DOWN = RightDown,
+            PTZ_Zoom_In = ZoomIn_Larger,
+            ZOOM_IN = ZoomIn_Larger,
+            PTZ_Zoom_Out = ZoomIn_Smaller,
+            ZOOM_OUT = ZoomIn_Smaller,
+            FOCUS_FAR = Focus_Larger,
+            FOCUS_NEAR = Focus_Smaller,
+            IRIS_OPEN = Aperture_Larger,
+            IRIS_CLOSE = Aperture_Smaller,
+            PTZ_Light_On = LightOn,
+            PTZ_Light_Off = LightOff,
+            DGPTZ_WIPER_ON = WiperOn,
+            DGPTZ_WIPER_OFF = WiperOff,
+            PTZ_FLIP_UP_DOWN_ONCE = UpDownFlip,
+            PTZ_FLIP_LEFT_RIGHT_ONCE = LeftRightFlip,
+            PTZ_GO_TO_PRESET = PrepointGoto,
+            GOTO_PRESET = PrepointGoto,
+            PTZ_SET_PRESET = PrepointSet,
+            SET_PRESET = PrepointSet,
+            PTZ_CLEAR_PRESET = PrepointClear,
+            CLE_PRESET = PrepointClear,
+            LIGHT_ZOOM_IN = LightingZoomIn,
+            LIGHT_ZOOM_OUT = LightingZoomOut,
+            LIGHT_STOP = StopLightingZoom,
+            PTZ_FLIP_LEFT = LocalLeftFlip,
+            PTZ_FLIP_RIGHT = LocalRightFlip,
+            AXIS_SCAN_START = Auto,
+            LIGHT = OpenLighting,
+            IR_LIGHT = OpenIR,
         }
 
         /// <summary>
@@ -1958,7 +2229,34 @@ namespace Client.Comm
             VideoChat, //视频聊天
             SendWorkNo,//发送工号
             GroupTalking,//组呼
-         }
+            // Names the other folders use for these values.
+            VideoSingle = 30,
+            AudioSingle = 31,
+            SingleDevBuild = 32,
+            DevRecord = 33,
+            TemGroupCamera = 34,
+            TemGroupPhone = 35,
+            MIbroadcastMany = 36,
+            tsbtnManyTalk = 37,
+            多设备视频同话 = 38,
+            音频同话 = 39,
+            多音频 = 40,
+            多视频 = 41,
+            三方急救联动音频 = 42,
+            多设备急救联动音频 = 43,
+            视频同话 = 44,
+            短信息 = 45,
+            视频双向广播 = 46,
+            音频双向广播 = 47,
+            短信群发 = 48,
+            DISPATCHTEMPAUDIO = 49,
+            MULTIAUDIO = 50,
+            MULTIVIDEO = 51,
+            AUDIOBROADCAST = 52,
+            LIVEVIDEO = 53,
+            MESSAGE = 54,
+            WORKNO = 55,
+        }
 
         public enum SearchType
         {
@@ -2060,6 +2358,18 @@ namespace Client.Comm
             /// named beside it.
             /// </summary>
             RecordStream=-1,//private=0XFF
+            // Names the other folders use for these values.
+            StreamType_1 = 1,
+            StreamType_2 = 2,
+            RealVideo = 4,
+            PlayBack = 5,
+            StreamType_MainStream = MainStream,
+            Main = MainStream,
+            StreamType_SubStream = SubStream,
+            Sub = SubStream,
+            SECONDARY_STREAM = SubStream,
+            StreamType_Audio = AudioStream,
+            TCP_RECORD = RecordStream,
         }
 
         public enum StroeType
@@ -2069,6 +2379,9 @@ namespace Client.Comm
             /// </summary>
             Server=0,
             Device=1,
+            // Names the other folders use for these values.
+            Platform = Server,
+            device = Device,
         }
 
         public enum Subscribe
@@ -2102,6 +2415,29 @@ namespace Client.Comm
             AudioMonitoring_product = 8, //监听 发起端
             VideoMonitoring_consumer = 9, //监视 客户端
             AudioMonitoring_consumer = 10, //监听 客户端
+            // Names the other folders use for these values.
+            ttADMINGROUP = 11,
+            Video = 12,
+            Audio = 13,
+            MonitoringAudio = 14,
+            VideoMonitoring = 15,
+            TemporaryAudio = 16,
+            多音频 = 17,
+            多视频 = 18,
+            三方急救联动音频 = 19,
+            多设备急救联动音频 = 20,
+            视频同话 = 21,
+            音视频单向广播 = 22,
+            群组音频 = 23,
+            VideoHaveSend = 24,
+            AudTalkSingleGroup = 25,
+            AudTalkAppointGroup = 26,
+            AudTalkDoubleGroup = 27,
+            AudAndVidTalkDoubleGroup = 28,
+            TGT_RECORDROOM = 29,
+            Tgt_MT_Group_by_IP = 30,
+            Tgt_MultiAudioVideo = 31,
+            Tgt_MultiVideo = 32,
         }
 
         public enum TemGroupType
@@ -2111,7 +2447,17 @@ namespace Client.Comm
             /// </summary>
             none,
             p2p,
-            Group
+            Group,
+            // Names the other folders use for these values.
+            Single = 3,
+            allPeople = 4,
+            Dynamic = 5,
+            Static = 6,
+            二方对话 = 7,
+            临时组 = 8,
+            RT_NOMAL = 9,
+            common = 10,
+            Normal = 11,
         }
 
         public enum UploadStatus
@@ -2126,6 +2472,17 @@ namespace Client.Comm
             stop,
             complete,
             Fail,
+            // Names the other folders use for these values.
+            ParseOk = 6,
+            InitUpload = 7,
+            ReStartUpload = 8,
+            Uploading = uploading,
+            UploadOK = complete,
+            UploadSucess = complete,
+            Faile = Fail,
+            UploadError = Fail,
+            Stop = stop,
+            Wait = waiting,
         }
 
         public enum UserType
@@ -2159,6 +2516,10 @@ namespace Client.Comm
             /// 管理员
             /// </summary>
             SuperAdmin = 19,
+            // Names the other folders use for these values.
+            SubTalk = 20,
+            NoManage = 21,
+            InspectionUser = 22,
         }
 
         /// <summary>
@@ -2207,6 +2568,18 @@ namespace Client.Comm
             /// With no explicit value this member is 3, one past WPA2_PSK.
             /// </summary>
             OPEN,
+        }
+
+        /// <summary>
+        /// 分组类型（GroupModel.GroupType）：设备树不展开单兵、国标域、gps设备分组，执法仪分组以执法仪图标显示。
+        /// 取值避开普通分组的 0-3 和 TalkGroupType 的值。
+        /// </summary>
+        public enum GroupTypeMode
+        {
+            单兵 = 100,
+            国标域 = 101,
+            gps设备 = 102,
+            执法仪 = 103,
         }
 
     }

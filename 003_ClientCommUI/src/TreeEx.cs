@@ -1,7 +1,7 @@
 using Client.Comm;
 using Client.Comm.Language;
 using Client.Comm.Model;
-using Client.Comm.VideoEnum;
+using static Client.Comm.VideoEnum;
 using Client.DataPool;
 using DevComponents.AdvTree;
 using System;
@@ -335,7 +335,7 @@ namespace Client.CommUI
             int sumCount = 0;
             // This overload counts over all devices, and the root shows the totals as
             // "name(online/total)". For example, 3 online out of 10 gives "设备资源(3/10)".
-            int onlineCount = TreeNodeDataPool.CountOnline(ref sumCount);//统计在线和总数
+            int onlineCount = TreeNodeDataPool.CountOnline(out sumCount);//统计在线和总数
 
             pGroupModel.GroupName = LanguageParse.GetContentByKey("11003");//"设备资源";
             NodeModeEx oNodeModeEx = new NodeModeEx();
@@ -454,7 +454,7 @@ namespace Client.CommUI
                 int sumCount = 0;
                 // The count is recomputed from the data pool each time, so calling this again
                 // refreshes a group's "(online/total)" text.
-                int onlineCount = TreeNodeDataPool.CountOnline(model.oGroupModel.GroupId, ref sumCount);//统计在线和总数
+                int onlineCount = TreeNodeDataPool.CountOnline(model.oGroupModel.GroupId, out sumCount);//统计在线和总数
                 strTemp = model.oGroupModel.GroupName + "(" + onlineCount + "/" + sumCount + ")";
             }
             return strTemp;
@@ -667,6 +667,16 @@ namespace Client.CommUI
             /// 选择设备
             /// </summary>
             SelectDevByDs,
+            // The main screen's tree is created without a type: the device tree with the hover
+            // bar. The pickers named by their callers choose devices by checkbox, as Broadcast.
+            Device = RealVideo,
+            OnlyCarNode = Broadcast,
+            DeviceGroupByCatalog = Broadcast,
+            Server = Broadcast,
+            YlSpTree = Broadcast,
+            Video = Broadcast,
+            ShareDevice = Broadcast,
+            tt_DeviceTree = Broadcast,
         }
     }
 }

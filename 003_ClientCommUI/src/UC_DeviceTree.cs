@@ -2,10 +2,10 @@ using Client.CommUI.Loop;
 using Client.CommUI.SelectDevView;
 using Client.CommUI.Yardman;
 using Client.Comm;
-using Client.Comm.CameraLoop;
+using static Client.Comm.CameraLoop;
 using Client.Comm.Language;
 using Client.Comm.Model;
-using Client.Comm.VideoEnum;
+using static Client.Comm.VideoEnum;
 using Client.Config;
 using Client.DataPool;
 using Client.Devices.Interface;
@@ -71,10 +71,6 @@ namespace Client.CommUI
         /// </summary>
         private int LoopCountTime = LocalConfig.RunConfig.LoopTime;
 
-        /// <summary>
-        /// Used to find the window under the cursor when a node loses the mouse.
-        /// </summary>
-        [DllImport("User32.dll")]static extern IntPtr WindowFromPoint(System.Drawing.Point p);
         /// <summary>
         /// This overload keeps the caller's list and does not apply the style colours that the
         /// other constructor sets.
@@ -1134,8 +1130,25 @@ namespace Client.CommUI
             AudioMeeting,
             VideoMeeting,
             MoreMsg,
-
-
+            PlayVideo,
+            PlayLocalRecordVideo,
+            MIbroadcastSingle,
+            StartDefenceArea,
+            StartVideoMeeting,
+            StartCommonLocation,
+            // The names UC_TalkRealVideo and the map menu handle, on the values the hover bar and
+            // the tree menu send.
+            None = none,
+            PlayMain = OpenMainStream,
+            PlaySub = OpenSubStream,
+            RealVideo = OpenSubStream,
+            StartSingleTalk = AudioChat,
+            Talk = AudioChat,
+            ListenIn = OpenListen,
+            StartVideoAudioMeet = VideoChat,
+            ConfigDevice = MoreMsg,
+            StartCreateGroup = GroupTalking,
+            StartGroupVideo = VideoMeeting,
         }
 
         private delegate void InitDelegate();
@@ -1735,12 +1748,11 @@ namespace Client.CommUI
         }
 
         /// <summary>
-        /// Hides the hover form unless WindowFromPoint finds the cursor over one of the tree's
-        /// child controls.
+        /// Hides the hover form unless the cursor is over one of the tree's child controls.
         /// </summary>
         public void FormMouseLeave()
         {
-            IntPtr handle = WindowFromPoint(Cursor.Position);
+            IntPtr handle = treeViewDevList.GetChildAtPoint(treeViewDevList.PointToClient(Cursor.Position))?.Handle ?? IntPtr.Zero;
             bool isCont = false;
             foreach (Control subc in treeViewDevList.Controls)
             {

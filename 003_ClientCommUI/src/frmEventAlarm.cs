@@ -1,5 +1,4 @@
 using System;
-using Client.SDK.Interface;
 using System.Windows.Forms;
 using MaterialSkin.Controls;
 using MaterialSkin;

@@ -1,6 +1,6 @@
 using Client.Comm;
 using Client.Comm.Language;
-using Client.Comm.LocalConfig;
+using static Client.Comm.LocalConfig;
 using Client.Config;
 using Client.DataPool;
 using System;
@@ -8,7 +8,7 @@ using System.Drawing;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using UC_DeviceTree;
+using static Client.CommUI.UC_DeviceTree;
 
 namespace Client.CommUI
 {
@@ -568,9 +568,6 @@ namespace Client.CommUI
 
         }
 
-        [DllImport("User32.dll", EntryPoint = "WindowFromPoint")]
-        static extern IntPtr WindowFromPoint(Point p);
-
         private void picOpenVideo_MouseEnter(object sender, EventArgs e)
         {
         }
@@ -601,18 +598,15 @@ namespace Client.CommUI
         }
         /// <summary>
         /// Returns true while the pointer is over this form or one of its direct child controls, so
-        /// true means "still inside" despite the name. WindowFromPoint reports the child window
-        /// under the pointer, which is why each child handle is compared as well as the form's own
-        /// handle.
+        /// true means "still inside" despite the name.
         /// </summary>
         public bool FormMouseLeave()
         {
 
             bool isLeave = false;
 
-            // Control.MousePosition is in screen coordinates, which is what WindowFromPoint
-            // expects.
-            IntPtr h = WindowFromPoint(Control.MousePosition);
+            // Control.MousePosition and Bounds are both in screen coordinates.
+            IntPtr h = Visible && Bounds.Contains(Control.MousePosition) ? this.Handle : IntPtr.Zero;
             //如果只是menu的本身，是不关闭的
             if (h == this.Handle)
             {

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Client.Comm.Model;
 using Client.Devices.MCS8.Model;
+using PeerModel = Client.Devices.MCS8.Model.PeerModel;
 
 namespace Client.Devices.MCS8
 {

@@ -128,7 +128,7 @@ namespace Client.Devices.MCS8
 
         private static void DoDelMsg()
         {
-            try
+            while (ThreadDelMsg != null) try
             {
                 foreach (RequestModelEx ex in GetAllRequestModelEx())
                 {
@@ -139,7 +139,7 @@ namespace Client.Devices.MCS8
                         Remove(ex.oRequestModel.id);
                     }
                 }
-                // Pauses 2000 ms (0x7d0) after a sweep.
+                // Pauses 2000 ms (0x7d0) after each sweep.
                 Thread.Sleep(0x7d0);
             }
             catch (Exception exception)
@@ -150,7 +150,7 @@ namespace Client.Devices.MCS8
 
         public static void Start()
         {
-            ThreadDelMsg = new Thread(new ThreadStart(NetMsgDataPool.DoDelMsg));
+            ThreadDelMsg = new Thread(new ThreadStart(NetMsgDataPool.DoDelMsg)) { IsBackground = true };
             ThreadDelMsg.Start();
         }
 

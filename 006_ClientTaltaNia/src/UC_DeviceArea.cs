@@ -10,7 +10,7 @@ using System.Windows.Forms;
 using Client.Comm;
 using Client.Comm.Language;
 using Client.Comm.Model;
-using Client.Comm.VideoEnum;
+using static Client.Comm.VideoEnum;
 using Client.Data;
 
 namespace Client.TaltaNia

@@ -11,15 +11,12 @@ using Client.Comm.Language;
 using System.Runtime.InteropServices;
 using Client.Comm.Model;
 using Client.Comm;
-using Client.Comm.VideoEnum;
+using static Client.Comm.VideoEnum;
 using MediaDevices;
 namespace Client.TaltaNia
 {
     public partial class UC_DsClient : UserControl
     {
-        //                                          传入参数 Section表示INI文件中的段落名称；Key表示预读取的键名称;FilePath表示INI文件的具体路径
-        [DllImport("kernel32", CharSet = CharSet.Unicode)]
-        private static extern int GetPrivateProfileString(string section, string key, string def, StringBuilder retVal, int size, string filePath);
         public event HelpEventHandler OnCopyFileComplete;
         private int dsRows = 3;
         private int dscolums = 4;
@@ -716,15 +713,11 @@ namespace Client.TaltaNia
         }
 
         /// <summary>
-        /// Uses a 1024-character buffer, so longer values are cut short. A missing key, section or
-        /// file gives "".
+        /// A missing key, section or file gives "".
         /// </summary>
         public string IniReadValue(string Section, string Key, string path)
         {
-            StringBuilder temp = new StringBuilder(1024);
-            temp.Length = 1024;
-            GetPrivateProfileString(Section, Key, "", temp, temp.Length, path);
-            return temp.ToString();
+            return new IniFile(path).IniReadValue(Section, Key);
         }
 
         private void pnlContent_SizeChanged(object sender, EventArgs e)

@@ -2,14 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using Client.Comm.VideoEnum;
+using static Client.Comm.VideoEnum;
 using Client.Comm.Model;
 using Client.Comm;
 using Client.Data;
 using WinForm.UI.Forms;
-using Client.Comm.Tool;
 using System.IO;
-using Client.Comm.Dialog;
 using WinForm.UI;
 using Client.Comm.Language;
 

@@ -1,6 +1,6 @@
 using Client.Comm;
 using Client.Comm.Model;
-using Client.Comm.VideoEnum;
+using static Client.Comm.VideoEnum;
 using Client.Data;
 using Client.Devices.Interface;
 using Client.TaltaNia.dsSdk;

@@ -1,5 +1,5 @@
 using Client.Comm.Model;
-using Client.Comm.VideoEnum;
+using static Client.Comm.VideoEnum;
 using System.CodeDom;
 using System.Reflection;
 using System.Runtime.InteropServices;

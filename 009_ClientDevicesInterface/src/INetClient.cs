@@ -4,7 +4,8 @@ using System.Drawing;
 using System.Threading.Tasks;
 using System.Xml.Serialization;
 using Client.Comm.Model;
-using Client.Comm.VideoEnum;
+using DevConf = Client.Comm.Model.DevConf;
+using static Client.Comm.VideoEnum;
 
 namespace Client.Devices.Interface
 {
@@ -308,7 +309,7 @@ namespace Client.Devices.Interface
         /// 推流
         /// </summary>
         /// <param name="GroupName"></param>
-        ErrorInfo SendMsg2Server(string GroupName, string method, object ObjData,int msgId);
+        ErrorInfo SendMsg2Server(string GroupName, string method, object ObjData,int msgId = 0);
 
         /// <summary>
         /// 发送视频

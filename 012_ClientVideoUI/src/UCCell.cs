@@ -1,9 +1,9 @@
 using Client.Comm;
 using Client.Comm.Language;
 using Client.Comm.Model;
-using Client.Comm.VideoEnum;
+using static Client.Comm.VideoEnum;
 using Client.Devices.Interface;
-using Client.Devices.Interface.DataAccess;
+using static Client.Devices.Interface.DataAccess;
 using Client.Devices.MCS8;
 using Client.Devices.MCS8.LocalMedia;
 using Client.Devices.MCS8.StreamPalyer;
@@ -125,7 +125,7 @@ namespace Client.Video.UI
             lblWinNum.ForeColor = color;
             lblTitle.ForeColor = color;
             lblDownloadSpeed.ForeColor = color;
-            INetClient.OnEventCBCallBack += new EventCBCallBackDelegate(INetClient_OnEventCBCallBack);
+            DataAccess.INetClient.OnEventCBCallBack += new EventCBCallBackDelegate(INetClient_OnEventCBCallBack);
         }
 
         private void INetClient_OnEventCBCallBack(int llUserData, EventCallBackModel oEventCallBackModel)
@@ -1218,10 +1218,10 @@ namespace Client.Video.UI
                 // Otherwise a new listen-in is started.
                 if (oDeviceInfoModel != null) {
                     //关闭或开始声音
-                        INetClient.PauseCustomerByDevId(oDeviceInfoModel.DeviceId, oDeviceInfoModel.ChannelNum, "", false, isPlay, oNodeModeEx.oDeviceInfoModel.ServerCode);
+                        DataAccess.INetClient.PauseCustomerByDevId(oDeviceInfoModel.DeviceId, oDeviceInfoModel.ChannelNum, "", false, isPlay, oNodeModeEx.oDeviceInfoModel.ServerCode);
 
                 } else {
-                    AudioPlayerId = INetClient.StartListenIn(oNodeModeEx.oDeviceInfoModel);
+                    AudioPlayerId = DataAccess.INetClient.StartListenIn(oNodeModeEx.oDeviceInfoModel);
                 }
                 // The PCM player is keyed by the server code when the device model has one, and by
                 // the device's IDNO otherwise.
@@ -1292,7 +1292,7 @@ namespace Client.Video.UI
                 //判断是否录像中或预览中
                 //关闭正在播放的声音
                 if (!PlayerDataPool.ExistRecording(oNodeModeEx.oDvsModel.szIDNO, oNodeModeEx.oDeviceInfoModel.ChannelNum)) {
-                    INetClient.PauseCustomerByDevId(oNodeModeEx.oDvsModel.szIDNO, oNodeModeEx.oDeviceInfoModel.ChannelNum, "", true, false, oNodeModeEx.oDeviceInfoModel.ServerCode);
+                    DataAccess.INetClient.PauseCustomerByDevId(oNodeModeEx.oDvsModel.szIDNO, oNodeModeEx.oDeviceInfoModel.ChannelNum, "", true, false, oNodeModeEx.oDeviceInfoModel.ServerCode);
                 }
                 picSound.ImageLocation = strCloseSoudPath;
             }
@@ -1322,7 +1322,7 @@ namespace Client.Video.UI
                 string pictureName = Client.Comm.Utils.GetRecordFileName(oNodeModeEx.oDvsModel.szIDNO, "jpg");
                 string picFullPath = fileFullPath + "\\" + pictureName;
                 // The notice is shown only when the capture call reports success.
-                if (INetClient.CapturePicture(picFullPath, oNodeModeEx.oDeviceInfoModel.VideoPlayHandle)) {
+                if (DataAccess.INetClient.CapturePicture(picFullPath, oNodeModeEx.oDeviceInfoModel.VideoPlayHandle)) {
                     ShowFileMsg(picFullPath, false);
                 }
             }            
@@ -1367,7 +1367,7 @@ namespace Client.Video.UI
                             string recordName = Client.Comm.Utils.GetRecordFileName(oNodeModeEx.oDvsModel.szIDNO, "mp4");
                             recordFilePath = path + "\\" + recordName;
                             DeviceInfoModel oDeviceInfoModel=Client.Comm.Utils.DvsModel2DeviceInfoModel(oNodeModeEx.oDvsModel);
-                            LocalRecordHadle =INetClient.StartLocalRecord(oDeviceInfoModel, oNodeModeEx.oDeviceInfoModel.VideoPlayHandle, recordFilePath);
+                            LocalRecordHadle =DataAccess.INetClient.StartLocalRecord(oDeviceInfoModel, oNodeModeEx.oDeviceInfoModel.VideoPlayHandle, recordFilePath);
                             // A zero handle means the recording did not start, so the timer, icon
                             // and audio are left untouched.
                             if (LocalRecordHadle != IntPtr.Zero) {
@@ -1379,11 +1379,11 @@ namespace Client.Video.UI
 
                         }
                     } else {
-                        INetClient.StopLocalRecord(oNodeModeEx.oDvsModel.szIDNO, oNodeModeEx.oDeviceInfoModel.ChannelNum, oNodeModeEx.oDeviceInfoModel.nStreamType);
+                        DataAccess.INetClient.StopLocalRecord(oNodeModeEx.oDvsModel.szIDNO, oNodeModeEx.oDeviceInfoModel.ChannelNum, oNodeModeEx.oDeviceInfoModel.nStreamType);
                         // With sound off, the audio consumer is paused again after the recording
                         // stops.
                         if (picSound.ImageLocation == strCloseSoudPath) {
-                            INetClient.PauseCustomerByDevId(oNodeModeEx.oDvsModel.szIDNO, oNodeModeEx.oDeviceInfoModel.ChannelNum, "", true, false, oNodeModeEx.oDeviceInfoModel.ServerCode);
+                            DataAccess.INetClient.PauseCustomerByDevId(oNodeModeEx.oDvsModel.szIDNO, oNodeModeEx.oDeviceInfoModel.ChannelNum, "", true, false, oNodeModeEx.oDeviceInfoModel.ServerCode);
                         }
                         LocalRecordHadle = IntPtr.Zero;
                         // The timer and labels are touched through UISync because LocalRecordVideo

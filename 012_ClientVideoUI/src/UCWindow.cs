@@ -7,7 +7,7 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Client.Utils;
+using static Client.Video.UI.Utils;
 
 namespace Client.Video.UI
 {
@@ -68,7 +68,7 @@ namespace Client.Video.UI
             }
         }
         #endregion
-        public Client.Utils.WindowStyle WindowStyle { set { _WindowStyle = value; } get { return _WindowStyle; } }
+        public Utils.WindowStyle WindowStyle { set { _WindowStyle = value; } get { return _WindowStyle; } }
         public bool IsShowTitle
         {
             get => _isShowTitle;
@@ -85,7 +85,7 @@ namespace Client.Video.UI
             }
         }
         private DateTime MouseUpTime = DateTime.Now;
-        private Client.Utils.WindowStyle _WindowStyle = Client.Utils.WindowStyle.normal;
+        private Utils.WindowStyle _WindowStyle = Utils.WindowStyle.normal;
         private bool _isShowTitle = true;
         /// <summary>
         /// 开启双击全屏
@@ -122,7 +122,7 @@ namespace Client.Video.UI
         private void UCWindow_Load(object sender, EventArgs e)
         {
             oDrawWindowsModel = new DrawWindowsModel();
-            if (WindowStyle == Client.Utils.WindowStyle.vertical)
+            if (WindowStyle == Utils.WindowStyle.vertical)
             {
                 this.SplitRect2Row(this._currentMaxMonitor);
             }
@@ -165,7 +165,7 @@ namespace Client.Video.UI
                                 }
                                 else
                                 {
-                                    if (WindowStyle == Client.Utils.WindowStyle.vertical)
+                                    if (WindowStyle == Utils.WindowStyle.vertical)
                                     {
                                         this.SplitRect2Row(this._currentMaxMonitor);
                                     }
@@ -257,7 +257,7 @@ namespace Client.Video.UI
             }
             else
             {
-                if (WindowStyle != Client.Utils.WindowStyle.vertical)
+                if (WindowStyle != Utils.WindowStyle.vertical)
                 {
                     SetDisplayMonitor(_currentMaxMonitor);
                 }
@@ -822,7 +822,7 @@ namespace Client.Video.UI
             }
             // In the vertical style the cells are placed directly as rows and mapRects is not
             // filled, so callers that read mapRects afterwards find nothing to apply.
-            if (WindowStyle == Client.Utils.WindowStyle.vertical)
+            if (WindowStyle == Utils.WindowStyle.vertical)
             {
                 SplitRect2Row(count);
                 return;
@@ -1001,7 +1001,7 @@ namespace Client.Video.UI
                     // The count as requested is stored, before rounding below, so GetDisplayNumber
                     // reports what the caller asked for.
                     _currentMaxMonitor = (short)cellCount;
-                    if (WindowStyle == Client.Utils.WindowStyle.vertical)
+                    if (WindowStyle == Utils.WindowStyle.vertical)
                     {
                         SplitRect2Row(_currentMaxMonitor);
                     }

@@ -88,7 +88,15 @@ namespace Client.Video.UI
         {
             none = 0,
             normal = 1,
-            vertical = 2
+            vertical = 2,
+            /// <summary>
+            /// The video grid laid out as usual (the real-video layouts).
+            /// </summary>
+            FourPeople = normal,
+            /// <summary>
+            /// The cells stacked one per row, for the narrow side panel of the map layout.
+            /// </summary>
+            OnePeople = vertical
         }
 
 
@@ -105,7 +113,16 @@ namespace Client.Video.UI
             /// <summary>
             /// This member has no Description, unlike the other statuses.
             /// </summary>
-            NotActivation = 4
+            NotActivation = 4,
+            /// <summary>
+            /// The names UC_Video uses for the same states: a free cell is None (so a new cell counts
+            /// as free), an opened cell shows live video, a failed open is PlayFail.
+            /// </summary>
+            None = UnKnown,
+            CellStatus_CanNotConnected = None,
+            CellStatus_Connecting = LiveViewing,
+            CellStatus_Error = PlayFail,
+            CellStatus_NotActivation = NotActivation
         }
 
     }

@@ -1,6 +1,6 @@
 using Client.CommUI;
 using Client.CommUI.SelectDevView;
-using Client.CommUI.TreeEx;
+using static Client.CommUI.TreeEx;
 using Client.Comm;
 using Client.Comm.Language;
 using Client.Comm.Model;

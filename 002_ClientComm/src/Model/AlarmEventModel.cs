@@ -1,4 +1,4 @@
-using Client.Comm.Enums;
+using Client.Comm;
 using System;
 using System.Collections.Generic;
 

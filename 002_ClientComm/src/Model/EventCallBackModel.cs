@@ -1,4 +1,4 @@
-using Client.Comm.Enums;
+using Client.Comm;
 using Client.Devices.MCS8.Model;
 
 namespace Client.Comm.Model

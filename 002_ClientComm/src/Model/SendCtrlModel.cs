@@ -1,4 +1,4 @@
-using Client.Comm.Enums;
+using Client.Comm;
 
 namespace Client.Comm.Model
 {

@@ -46,7 +46,14 @@ namespace Client.Comm.Net
         /// Values are implicit by position, so inserting a member renumbers all following types and
         /// packets from peers with the old numbering would be read wrongly.
         /// </summary>
-        MSG_MEDIA_INFO_ERR
+        MSG_MEDIA_INFO_ERR,
         #endregion
+
+        // Names the GB28181 download (007 DownLoadFile) uses for these values.
+        DT_REQUEST = 10,
+        DT_SUCCESS = MSG_SUCCESSED,
+        DT_FAILED = MSG_ERROR,
+        DT_VIDEO_FRAME = MSG_VIDEO_DATA,
+        DT_AUDIO_FRAME = MSG_AUDIO_DATA
     }
 }

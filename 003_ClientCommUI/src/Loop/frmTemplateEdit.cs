@@ -6,7 +6,6 @@ using System.Linq;
 using Client.Config;
 using Client.Comm;
 using System.Drawing;
-using Client.CommUI.Alarm;
 using MaterialSkin;
 using MaterialSkin.Controls;
 using System.IO;

@@ -1,7 +1,7 @@
 using Client.Comm;
 using Client.Comm.Language;
 using Client.Comm.Model;
-using Client.Comm.VideoEnum;
+using static Client.Comm.VideoEnum;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -21,8 +21,6 @@ namespace Client.CommUI.SelectDevView
         /// </summary>
         public delegate void OptClickDelegate(List<NodeModeEx> NodeModeExList, RightClickNemuType bRightClickNemuType, string GroupName);
         public event OptClickDelegate OnOptClick;
-        [DllImport("User32.dll", EntryPoint = "WindowFromPoint")]
-        private static extern IntPtr WindowFromPoint(Point p);
 
         public int ItemHeight = 40;
         private int startHeight = 190;
@@ -304,7 +302,7 @@ namespace Client.CommUI.SelectDevView
         public bool FormMouseLeave()
         {
             bool IsTrue = false;
-            IntPtr ptr = WindowFromPoint(Cursor.Position);
+            IntPtr ptr = Visible && Bounds.Contains(Cursor.Position) ? this.Handle : IntPtr.Zero;
             // Only the form's own handle and the handles in this.Controls are compared.
             if (ptr == this.Handle)//获取鼠标位置窗口句柄
             {

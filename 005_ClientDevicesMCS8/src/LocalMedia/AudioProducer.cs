@@ -3,10 +3,7 @@ using NAudio.CoreAudioApi;
 using NAudio.Wave;
 using Client.Comm;
 using Client.Comm.Model;
-using Client.DataPool.Model;
 using Client.Devices.MCS8.Model;
-using Client.Devices.Model;
-using Client.SDK.Interface;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -18,7 +15,7 @@ using Client.Devices.MCS8;
 using Client.Devices.MCS8.SDK;
 using Client.Comm.G711.aLaw;
 using Client.Comm.noise;
-using Client.Comm.VideoEnum;
+using static Client.Comm.VideoEnum;
 
 namespace Client.Devices.MCS8.LocalMedia
 {

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using _ThreadPool = Client.Devices.MCS8.Comm.ThreadPool_A;
-using Client.Devices.MCS8.Event;
 namespace Client.Devices.MCS8.Model
 {
     /// <summary>

@@ -1,9 +1,6 @@
 using Client.Comm;
 using Client.Comm.Model;
-using Client.DataPool.Model;
 using Client.Devices.MCS8.LocalMedia;
-using Client.Devices.Model;
-using Client.SDK.Interface;
 using System;
 using System.Collections.Generic;
 using System.Drawing.Imaging;

@@ -10,7 +10,7 @@ using Client.Comm.VideoEnum;
 using Client.Comm.Log;
 using Client.DataPool;
 using Client.CommUI;
-using Client.CommUI.TreeEx;
+using static Client.CommUI.TreeEx;
 using Client.Devices.MCS8.LocalMedia;
 
 namespace Client.Video.Meeting.VideoMeeting

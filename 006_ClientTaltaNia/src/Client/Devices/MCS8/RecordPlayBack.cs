@@ -1,8 +1,6 @@
 using Client.Comm;
 using Client.Comm.Model;
-using Client.Comm.VideoEnum;
-using Client.DataPool;
-using Client.Devices.Business.DevSdkCore;
+using static Client.Comm.VideoEnum;
 
 
 namespace Client.Devices.MCS8

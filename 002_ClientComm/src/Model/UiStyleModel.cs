@@ -1,0 +1,23 @@
+namespace Client.Comm.Model
+{
+    /// <summary>
+    /// 界面配色；颜色以 #RRGGBB 文本保存。
+    /// </summary>
+    public class UiStyleModel
+    {
+        public CxFlatUI.ButtonType ButtonType { get; set; }
+        public string BannerBackColor { get; set; }
+        public string BannerNemuLine { get; set; }
+        public string LoginBackColor { get; set; }
+        public int bTitleColor { get; set; }
+        public int bBannerColor { get; set; }
+        public string DevTreeExpandBackColor { get; set; }
+        public string BoderColor { get; set; }
+        public string DefaultBackColor { get; set; }
+        public int BackImageSizeMode { get; set; }
+        public string VideoBackColor { get; set; }
+        public string VideoFontBackColor { get; set; }
+        public string VideoFontColor { get; set; }
+        public int VideoFontBoderSize { get; set; }
+    }
+}

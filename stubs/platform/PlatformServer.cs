@@ -1,0 +1,547 @@
+// Stand-in for the platform server (the gateway/media server that commands the cameras), which is not to be had here.
+// It speaks the stand-in SDK's loopback transport (stubs/native/PROTOCOL.md: 4-byte big-endian length + compact JSON)
+// and the method names of the client's connector (005 SDKClientHost). Every reply and push is built from the data
+// file (platform-data.json) and the request; what a client sets (set*/startRecord/gpsUpload/alarmDevCtrl) is kept in
+// memory and returned by later requests.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Security.Cryptography;
+using System.Text;
+using System.Threading;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+
+namespace PlatformStub
+{
+    public class PlatformServer
+    {
+        const string TimeFormat = "yyyy-MM-dd HH:mm:ss";
+        static readonly JsonSerializerSettings ReadSettings = new JsonSerializerSettings { DateParseHandling = DateParseHandling.None };
+
+        readonly int port;
+        readonly JObject oData;
+        readonly object m_lock = new object();
+        readonly Dictionary<string, int> devStatus = new Dictionary<string, int>();
+        readonly Dictionary<string, JObject> devGps = new Dictionary<string, JObject>();
+        readonly Dictionary<string, JObject> devConfig = new Dictionary<string, JObject>();
+        readonly Dictionary<string, int> alarmCtrlState = new Dictionary<string, int>();
+        readonly Dictionary<string, Conn> subTalks = new Dictionary<string, Conn>();
+        readonly Dictionary<string, Conn> talkers = new Dictionary<string, Conn>();
+        readonly List<Conn> conns = new List<Conn>();
+        TcpListener listener;
+        volatile bool running;
+
+        /// <summary>One TCP connection of the SDK: the gateway (logs in) or a media instance (joins rooms).</summary>
+        class Conn
+        {
+            public TcpClient Client;
+            public Stream Stream;
+            public readonly object SendLock = new object();
+            public JObject User;
+            public readonly HashSet<string> Rooms = new HashSet<string>();
+            public volatile bool Closed;
+        }
+
+        /// <summary>port 0 takes a free port (see Port after Start).</summary>
+        public PlatformServer(int port, string dataFile)
+        {
+            this.port = port;
+            oData = JsonConvert.DeserializeObject<JObject>(File.ReadAllText(dataFile), ReadSettings);
+            foreach (JObject dev in Devices)
+            {
+                string devId = (string)dev["szIDNO"];
+                devStatus[devId] = (int?)dev["status"] ?? 0;
+                alarmCtrlState[devId] = (int?)dev["alarmState"] ?? 0x10;
+            }
+        }
+
+        public int Port => ((IPEndPoint)listener.LocalEndpoint).Port;
+
+        IEnumerable<JObject> Devices => oData["devices"].Children<JObject>();
+        IEnumerable<JObject> Groups => oData["groups"].Children<JObject>();
+
+        public PlatformServer Start()
+        {
+            listener = new TcpListener(IPAddress.Loopback, port);
+            listener.Start();
+            running = true;
+            new Thread(AcceptLoop) { IsBackground = true, Name = "PlatformStub.Accept" }.Start();
+            return this;
+        }
+
+        public void Stop()
+        {
+            running = false;
+            listener.Stop();
+            lock (m_lock)
+            {
+                foreach (Conn c in conns) { c.Closed = true; c.Client.Close(); }
+                conns.Clear();
+            }
+        }
+
+        void AcceptLoop()
+        {
+            while (running)
+            {
+                TcpClient client;
+                try { client = listener.AcceptTcpClient(); }
+                catch { break; }
+                Conn c = new Conn { Client = client, Stream = client.GetStream() };
+                lock (m_lock) conns.Add(c);
+                new Thread(() => ReadLoop(c)) { IsBackground = true, Name = "PlatformStub.Conn" }.Start();
+            }
+        }
+
+        void ReadLoop(Conn c)
+        {
+            try
+            {
+                byte[] head = new byte[4];
+                while (running && ReadFull(c.Stream, head, 4))
+                {
+                    int len = (head[0] << 24) | (head[1] << 16) | (head[2] << 8) | head[3];
+                    if (len < 0 || len > 16 * 1024 * 1024) break;
+                    byte[] body = new byte[len];
+                    if (!ReadFull(c.Stream, body, len)) break;
+                    string text = Encoding.UTF8.GetString(body);
+                    Log("<- " + text);
+                    JObject msg = JsonConvert.DeserializeObject<JObject>(text, ReadSettings);
+                    // Answers of the client to the server's own requests (onlinePeerList) need nothing further.
+                    if (msg != null && (bool?)msg["request"] == true)
+                        Handle(c, msg);
+                }
+            }
+            catch (Exception ex) { Log("connection error: " + ex.Message); }
+            Close(c);
+        }
+
+        static bool ReadFull(Stream s, byte[] buf, int len)
+        {
+            int off = 0;
+            while (off < len)
+            {
+                int n = s.Read(buf, off, len - off);
+                if (n <= 0) return false;
+                off += n;
+            }
+            return true;
+        }
+
+        void Close(Conn c)
+        {
+            c.Closed = true;
+            lock (m_lock)
+            {
+                conns.Remove(c);
+                foreach (var key in subTalks.Where(kv => kv.Value == c).Select(kv => kv.Key).ToList()) subTalks.Remove(key);
+                foreach (var key in talkers.Where(kv => kv.Value == c).Select(kv => kv.Key).ToList()) talkers.Remove(key);
+            }
+            try { c.Client.Close(); } catch { }
+        }
+
+        void Send(Conn c, JObject msg)
+        {
+            string text = msg.ToString(Formatting.None);
+            byte[] body = Encoding.UTF8.GetBytes(text);
+            byte[] frame = new byte[4 + body.Length];
+            frame[0] = (byte)(body.Length >> 24); frame[1] = (byte)(body.Length >> 16);
+            frame[2] = (byte)(body.Length >> 8); frame[3] = (byte)body.Length;
+            Buffer.BlockCopy(body, 0, frame, 4, body.Length);
+            try
+            {
+                lock (c.SendLock) c.Stream.Write(frame, 0, frame.Length);
+                Log("-> " + text);
+            }
+            catch (Exception ex) { Log("send failed: " + ex.Message); }
+        }
+
+        static JObject Reply(JObject req, bool ok, int errorCode, JToken data) => new JObject
+        {
+            ["response"] = true, ["id"] = req["id"], ["ok"] = ok, ["errorCode"] = errorCode,
+            ["method"] = req["method"], ["data"] = data
+        };
+
+        static JObject Push(string method, JToken data) => new JObject { ["notification"] = true, ["method"] = method, ["data"] = data };
+
+        void Handle(Conn c, JObject req)
+        {
+            string method = (string)req["method"] ?? "";
+            JToken data = req["data"];
+            // A JSON text sent as a string (getPeerList) is read as the object it holds.
+            if (data != null && data.Type == JTokenType.String && ((string)data).TrimStart().StartsWith("{"))
+                data = JsonConvert.DeserializeObject<JObject>((string)data, ReadSettings);
+            JObject d = data as JObject ?? new JObject();
+            string devId = (string)d["devId"];
+            JObject dev = devId == null ? null : FindDevice(devId);
+
+            switch (method)
+            {
+                case "login": Login(c, req, d); return;
+                case "logout":
+                    c.User = null;
+                    Send(c, Reply(req, true, 200, new JObject()));
+                    return;
+                case "getGroupList": Send(c, Reply(req, true, 200, new JArray(VisibleGroups(c.User).Select(GroupModel)))); return;
+                case "getDeviceList": Send(c, Reply(req, true, 200, new JArray(VisibleDevices(c.User).Select(DevModel)))); return;
+                case "getDevOnlineList": Send(c, Reply(req, true, 200, new JObject { ["RetCode"] = 200, ["Content"] = OnlineList(VisibleDevices(c.User)) })); return;
+                case "queryGbDevStatus":
+                    Send(c, Reply(req, true, 200, new JObject { ["RetCode"] = 200, ["Content"] = OnlineList(VisibleDevices(c.User).Where(x => (string)x["ServerCode"] == (string)d["serverId"])) }));
+                    return;
+                case "joinRoom":
+                case "createRoom":
+                case "queryRoom":
+                    if (method == "joinRoom") c.Rooms.Add((string)d["roomId"]);
+                    Send(c, Reply(req, true, 200, RoomPeers((string)d["roomId"])));
+                    return;
+                case "leaveRoom":
+                    c.Rooms.Clear();
+                    Send(c, Reply(req, true, 200, new JObject()));
+                    return;
+                case "getPeerList": Send(c, Reply(req, true, 200, RoomPeers((string)d["roomId"] ?? c.Rooms.FirstOrDefault()))); return;
+                case "applyTalk": ApplyTalk(c, req); return;
+                case "freeTalker":
+                    lock (m_lock) foreach (string room in c.Rooms) if (talkers.TryGetValue(room, out Conn t) && t == c) talkers.Remove(room);
+                    Send(c, Reply(req, true, 200, new JObject()));
+                    return;
+                case "recordSearch": RecordSearch(c, req, d, dev); return;
+                case "gpsUpload":
+                    lock (m_lock) devGps[devId ?? ""] = d;
+                    Send(c, Reply(req, true, 200, new JObject()));
+                    return;
+            }
+
+            // Everything below is carried to a device: an offline one gives 504 (no answer); a device command or
+            // config request naming an unknown device gets 404 (other ids, e.g. the client's own devid, pass).
+            string getter = method.StartsWith("set") ? "get" + method.Substring(3) : method;
+            if (devId != null && dev == null && (DeviceCommands.Contains(method) || oData["config"]?[getter] != null)) { Send(c, Reply(req, false, 404, null)); return; }
+            if (dev != null && Status(devId) == 0) { Send(c, Reply(req, false, 504, null)); return; }
+
+            switch (method)
+            {
+                case "alarmDevCtrl": Send(c, Reply(req, true, 200, AlarmDevCtrl(devId, (int?)d["reqestCmd"] ?? 0))); return;
+                case "startRecord":
+                case "stopRecord":
+                    lock (m_lock) Config(devId, "getDeviceInfo")["recording"] = method == "startRecord" ? 1 : 0;
+                    Send(c, Reply(req, true, 200, new JObject { ["devId"] = devId, ["channelId"] = d["channelId"] }));
+                    return;
+                case "getGps": Send(c, Reply(req, true, 200, Gps(dev))); return;
+                case "canSubTalk":
+                case "setSubTalk":
+                    Send(c, Reply(req, true, 200, SubTalk(c, dev, method == "setSubTalk")));
+                    return;
+                case "freeSubTalk":
+                    lock (m_lock) if (subTalks.TryGetValue(devId, out Conn holder) && holder == c) subTalks.Remove(devId);
+                    Send(c, Reply(req, true, 200, new JObject()));
+                    Send(c, Push("SubTalkStatus", new JObject { ["roomId"] = "subtalk_" + devId, ["devId"] = devId, ["channelId"] = d["channelId"], ["status"] = 0 }));
+                    return;
+                case "uploadFile": UploadFile(c, req, d); return;
+            }
+
+            // Config pairs: getX returns the device's stored X (defaults from the data file); setX merges what was sent.
+            if (dev != null && oData["config"]?[getter] != null)
+            {
+                JObject conf;
+                lock (m_lock)
+                {
+                    conf = Config(devId, getter);
+                    if (method != getter)
+                        conf.Merge(d, new JsonMergeSettings { MergeArrayHandling = MergeArrayHandling.Replace });
+                    conf = (JObject)conf.DeepClone();
+                }
+                Send(c, Reply(req, true, 200, conf));
+                return;
+            }
+
+            // Any other command (ptzCtrl, mediaMonitor, teleReboot, devUpgrade, room media calls, ...) is acknowledged.
+            Send(c, Reply(req, true, 200, new JObject()));
+        }
+
+        static readonly HashSet<string> DeviceCommands = new HashSet<string>
+            { "alarmDevCtrl", "startRecord", "stopRecord", "getGps", "canSubTalk", "setSubTalk", "freeSubTalk", "uploadFile", "teleReboot" };
+
+        void Login(Conn c, JObject req, JObject d)
+        {
+            string userName = (string)d["userName"] ?? "";
+            string password = (string)d["password"] ?? "";
+            JObject user = oData["users"].Children<JObject>().FirstOrDefault(u => (string)u["userName"] == userName);
+            int errorCode = 200;
+            if (userName == "") errorCode = 400;
+            else if (user == null) errorCode = 404;
+            // The client sends the plain password, or MD5(userName + password) when "safe login" is set.
+            else if (password != (string)user["password"] && password != Md5(userName + (string)user["password"])) errorCode = 401;
+            if (errorCode != 200)
+            {
+                Send(c, Reply(req, false, errorCode, new JObject { ["error"] = errorCode, ["message"] = errorCode == 401 ? "wrong password" : "login refused" }));
+                return;
+            }
+
+            c.User = user;
+            string ip = ((IPEndPoint)c.Client.Client.LocalEndPoint).Address.ToString();
+            JObject srv = (JObject)oData["servers"];
+            JObject ftp = (JObject)srv["ftp"].DeepClone(); ftp["ip"] = ip; ftp["private_Ip"] = ip;
+            JObject web = (JObject)srv["webaip"].DeepClone(); web["ip"] = ip; web["private_Ip"] = ip;
+            JObject down = (JObject)srv["downloadServer"].DeepClone(); down["ip"] = ip;
+            JObject info = new JObject
+            {
+                // ConnecteInfo (002 Model)
+                ["defaultGroup"] = user["defaultGroup"], ["GroupType"] = "0", ["userName"] = userName, ["devid"] = user["devid"],
+                ["groupId"] = user["groupId"], ["name"] = user["name"], ["clientName"] = srv["clientName"],
+                ["mediaIp"] = ip, ["MediaPrivateIp"] = ip, ["mediaPort"] = Port, ["iceUdpPort"] = "", ["token"] = Guid.NewGuid().ToString("N"),
+                ["mediaHttpProxy"] = "", ["mediaSslPort"] = "", ["userType"] = user["userType"], ["MultLogin"] = false, ["EnableTcp"] = false,
+                ["ftp"] = ftp, ["webaip"] = web, ["downloadServer"] = down,
+                // UserInfo (002 Model/UploadFileInfo.cs) read from the same object: the rights the main window checks.
+                ["UserId"] = user["userId"], ["UserRole"] = user["role"], ["UserPermission"] = user["permissions"], ["EnterId"] = user["groupId"]
+            };
+            Send(c, Reply(req, true, 200, info));
+            SendOnlinePeerList(c);
+            new Thread(() => RunEvents(c, user)) { IsBackground = true, Name = "PlatformStub.Events" }.Start();
+        }
+
+        /// <summary>Plays the data file's events (status changes, alarms, positions) to a session, timed from its login.</summary>
+        void RunEvents(Conn c, JObject user)
+        {
+            DateTime loginTime = DateTime.Now;
+            foreach (JObject ev in oData["events"].Children<JObject>().OrderBy(e => (double?)e["after"] ?? 0))
+            {
+                int wait = (int)(loginTime.AddSeconds((double?)ev["after"] ?? 0) - DateTime.Now).TotalMilliseconds;
+                if (wait > 0) Thread.Sleep(wait);
+                if (c.Closed || c.User != user) return;
+                JObject dev = VisibleDevices(user).FirstOrDefault(x => (string)x["szIDNO"] == (string)ev["devId"]);
+                if (dev == null) continue;
+                string devId = (string)dev["szIDNO"];
+                if (ev["status"] != null)
+                {
+                    lock (m_lock) devStatus[devId] = (int)ev["status"];
+                    Send(c, Push("devStatus", new JArray(DevStatus(dev))));
+                    SendOnlinePeerList(c);
+                }
+                if (ev["gps"] != null)
+                {
+                    JObject gps = (JObject)ev["gps"];
+                    lock (m_lock) devGps[devId] = new JObject { ["lng"] = gps["lng"], ["lat"] = gps["lat"], ["speed"] = gps["speed"], ["direct"] = gps["direct"] };
+                    Send(c, Push("gps", Gps(dev)));
+                }
+                if (ev["alarm"] != null)
+                {
+                    JObject alarm = (JObject)ev["alarm"];
+                    Send(c, Push("alarm", new JObject
+                    {
+                        ["devId"] = devId, ["alarmTime"] = DateTime.Now.ToString(TimeFormat), ["alarmType"] = alarm["alarmType"],
+                        ["alarmDesc"] = alarm["alarmDesc"], ["status"] = alarm["status"] ?? 1, ["GPSModel"] = Gps(dev), ["ex"] = null
+                    }));
+                }
+            }
+        }
+
+        /// <summary>Server request telling the client which devices are in which media room (online devices sit in their group's room).</summary>
+        void SendOnlinePeerList(Conn c)
+        {
+            JArray list = new JArray();
+            foreach (JObject dev in VisibleDevices(c.User).Where(x => Status((string)x["szIDNO"]) > 0))
+            {
+                JObject group = Groups.FirstOrDefault(g => (int)g["Id"] == (int)dev["GroupId"]);
+                if (group != null) list.Add(new JObject { ["roomId"] = group["roomId"], ["devId"] = dev["szIDNO"] });
+            }
+            Send(c, new JObject { ["request"] = true, ["id"] = Interlocked.Increment(ref serverMsgId), ["method"] = "onlinePeerList", ["data"] = list });
+        }
+        int serverMsgId = 100000;
+
+        void ApplyTalk(Conn c, JObject req)
+        {
+            string room = c.Rooms.FirstOrDefault() ?? "";
+            int status;
+            lock (m_lock)
+            {
+                // The floor of a room goes to one connection at a time; freeTalker or a closed connection gives it back.
+                status = !talkers.TryGetValue(room, out Conn t) || t == c || t.Closed ? 1 : 0;
+                if (status == 1) talkers[room] = c;
+            }
+            Send(c, Reply(req, true, 200, new JObject { ["status"] = status, ["devId"] = c.User?["devid"], ["producerId"] = status == 1 ? "talk_" + room : null }));
+        }
+
+        JObject SubTalk(Conn c, JObject dev, bool take)
+        {
+            string devId = (string)dev["szIDNO"];
+            lock (m_lock)
+            {
+                if (subTalks.TryGetValue(devId, out Conn holder) && holder != c && !holder.Closed)
+                    return new JObject { ["errorCode"] = 403, ["roomId"] = null };
+                if (take) subTalks[devId] = c;
+            }
+            return new JObject { ["errorCode"] = 200, ["roomId"] = "subtalk_" + devId };
+        }
+
+        JObject AlarmDevCtrl(string devId, int cmd)
+        {
+            lock (m_lock)
+            {
+                // reponseCmd bits: 4 alarm not sounding, 5 amplifier power off, 6 speaker off.
+                int state = alarmCtrlState[devId];
+                switch (cmd)
+                {
+                    case 0xd12e: case 0xd22d: case 0xd32c: case 0xd42b: case 0xd52a: case 0xd629: state &= ~0x10; break;
+                    case 0xe11f: state |= 0x10; break;
+                    case 0xe15a: state &= ~0x60; break;
+                    case 0xe1a5: state |= 0x60; break;
+                }
+                alarmCtrlState[devId] = state;
+                return new JObject { ["devId"] = devId, ["reponseCmd"] = state };
+            }
+        }
+
+        void RecordSearch(Conn c, JObject req, JObject d, JObject dev)
+        {
+            if (dev == null || Status((string)dev["szIDNO"]) == 0) { Send(c, Reply(req, false, dev == null ? 404 : 504, null)); return; }
+            string channelId = (string)d["channelId"];
+            DateTime.TryParse((string)d["startTime"], out DateTime st);
+            if (!DateTime.TryParse((string)d["endTime"], out DateTime et)) et = DateTime.MaxValue;
+            JArray found = new JArray(oData["records"].Children<JObject>().Where(r =>
+                (string)r["devId"] == (string)dev["szIDNO"]
+                && (string.IsNullOrEmpty(channelId) || (string)r["channelId"] == channelId)
+                && DateTime.Parse((string)r["startTime"]) <= et && DateTime.Parse((string)r["endTime"]) >= st)
+                .Select(r => r.DeepClone()));
+            Send(c, Reply(req, true, 200, new JObject { ["devId"] = dev["szIDNO"], ["count"] = found.Count }));
+            Send(c, Push("PLAY_SEARCH_LIST", found));
+        }
+
+        void UploadFile(Conn c, JObject req, JObject d)
+        {
+            string path = (string)d["path"];
+            JObject rec = oData["records"].Children<JObject>().FirstOrDefault(r => (string)r["devId"] == (string)d["devId"] && (string)r["filePath"] == path);
+            if (rec == null) { Send(c, Reply(req, false, 404, null)); return; }
+            Send(c, Reply(req, true, 200, new JObject { ["devId"] = d["devId"], ["path"] = path }));
+            foreach (int pos in new[] { 50, 100 })
+                Send(c, Push("UploadFilePos", new JObject { ["devId"] = d["devId"], ["path"] = path, ["pos"] = pos, ["status"] = pos == 100 ? 2 : 1 }));
+            JObject dev = FindDevice((string)d["devId"]);
+            Send(c, Push("UploadFileEnd", new JObject
+            {
+                ["fileTime"] = rec["startTime"], ["ip"] = ((IPEndPoint)c.Client.Client.LocalEndPoint).Address.ToString(),
+                ["fileLen"] = (long)rec["size"], ["path"] = (string)d["devId"] + "/" + (string)rec["fileName"],
+                ["lng"] = dev["nJingDu"], ["lat"] = dev["nWeiDu"], ["devId"] = d["devId"], ["fType"] = 2, ["lType"] = rec["type"], ["signType"] = 1
+            }));
+        }
+
+        // ---- data helpers ----
+
+        JObject FindDevice(string devId) => Devices.FirstOrDefault(x => (string)x["szIDNO"] == devId);
+
+        int Status(string devId) { lock (m_lock) return devStatus.TryGetValue(devId, out int s) ? s : 0; }
+
+        /// <summary>The device's stored config of one get method, created from the data file's default on first use.</summary>
+        JObject Config(string devId, string getter)
+        {
+            string key = devId + "|" + getter;
+            if (!devConfig.TryGetValue(key, out JObject conf))
+            {
+                conf = (JObject)(FindDevice(devId)["config"]?[getter] ?? oData["config"][getter]).DeepClone();
+                conf["devId"] = devId;
+                devConfig[key] = conf;
+            }
+            return conf;
+        }
+
+        /// <summary>The user's group and every group under it; a user without a group sees all.</summary>
+        IEnumerable<JObject> VisibleGroups(JObject user)
+        {
+            int root = (int?)user?["groupId"] ?? 0;
+            if (root == 0) return Groups.ToList();
+            var ids = new HashSet<int> { root };
+            for (bool added = true; added;)
+            {
+                added = false;
+                foreach (JObject g in Groups)
+                    if (!ids.Contains((int)g["Id"]) && ids.Contains((int)g["PGroupId"])) added = ids.Add((int)g["Id"]);
+            }
+            return Groups.Where(g => ids.Contains((int)g["Id"])).ToList();
+        }
+
+        IEnumerable<JObject> VisibleDevices(JObject user)
+        {
+            var ids = new HashSet<int>(VisibleGroups(user).Select(g => (int)g["Id"]));
+            return Devices.Where(x => ids.Contains((int)x["GroupId"])).ToList();
+        }
+
+        static JObject GroupModel(JObject g) => new JObject
+        {
+            ["Id"] = g["Id"], ["GroupName"] = g["GroupName"], ["GroupType"] = g["GroupType"] ?? 0, ["PGroupId"] = g["PGroupId"] ?? 0,
+            ["roomId"] = g["roomId"], ["EnterId"] = g["Id"], ["ServerCode"] = g["ServerCode"] ?? "", ["sort"] = g["sort"] ?? 0
+        };
+
+        JObject DevModel(JObject dev)
+        {
+            string devId = (string)dev["szIDNO"];
+            JObject m = (JObject)dev.DeepClone();
+            m.Remove("status"); m.Remove("config"); m.Remove("alarmState");
+            m["nID"] = Devices.ToList().IndexOf(dev) + 1;
+            m["nOnline"] = Status(devId) > 0 ? 1 : 0;
+            m["EnterId"] = dev["GroupId"];
+            m["mediaIpAddress"] = "127.0.0.1";
+            m["mediaPort"] = Port;
+            foreach (JObject ch in m["deviceInfoModelList"].Children<JObject>()) ch["deviceId"] = devId;
+            return m;
+        }
+
+        JObject DevStatus(JObject dev) => new JObject
+        {
+            ["DevId"] = dev["szIDNO"], ["Status"] = Status((string)dev["szIDNO"]), ["userType"] = int.Parse((string)dev["nDevType"])
+        };
+
+        JArray OnlineList(IEnumerable<JObject> devices) =>
+            new JArray(devices.Where(x => Status((string)x["szIDNO"]) > 0).Select(DevStatus));
+
+        /// <summary>GPSModel of a device: its last reported position (event or gpsUpload), else its place in the data file.</summary>
+        JObject Gps(JObject dev)
+        {
+            string devId = (string)dev["szIDNO"];
+            JObject last;
+            lock (m_lock) devGps.TryGetValue(devId, out last);
+            JObject info;
+            lock (m_lock) info = (JObject)Config(devId, "getDeviceInfo").DeepClone();
+            return new JObject
+            {
+                ["devId"] = devId, ["lng"] = last?["lng"] ?? dev["nJingDu"], ["lat"] = last?["lat"] ?? dev["nWeiDu"],
+                ["speed"] = last?["speed"] ?? 0, ["direct"] = last?["direct"] ?? 0, ["gpsTime"] = DateTime.Now.ToString(TimeFormat),
+                ["netWorkType"] = info["network"], ["battery"] = info["battery"], ["totalSize"] = info["totalSize"], ["useSize"] = info["useSize"],
+                ["gpsType"] = 0, ["accuracy"] = 0
+            };
+        }
+
+        /// <summary>Members of a media room: the online devices of the group owning the room.</summary>
+        JObject RoomPeers(string roomId)
+        {
+            JObject group = Groups.FirstOrDefault(g => (string)g["roomId"] == roomId);
+            JArray peers = new JArray();
+            if (group != null)
+                foreach (JObject dev in Devices.Where(x => (int)x["GroupId"] == (int)group["Id"] && Status((string)x["szIDNO"]) > 0))
+                    peers.Add(new JObject { ["id"] = dev["szIDNO"], ["devId"] = dev["szIDNO"], ["Creator"] = "0" });
+            return new JObject { ["roomId"] = roomId, ["TemGroupType"] = 0, ["GroupType"] = group?["GroupType"] ?? 0, ["peerList"] = peers };
+        }
+
+        static string Md5(string text)
+        {
+            using (MD5 md5 = MD5.Create())
+                return string.Concat(md5.ComputeHash(Encoding.UTF8.GetBytes(text)).Select(b => b.ToString("x2")));
+        }
+
+        public static bool Verbose = false;
+        static void Log(string text) { if (Verbose) Console.WriteLine(DateTime.Now.ToString("HH:mm:ss.fff ") + text); }
+    }
+
+    static class Program
+    {
+        static void Main(string[] args)
+        {
+            int port = args.Length > 0 ? int.Parse(args[0]) : 7711;
+            string dataFile = args.Length > 1 ? args[1] : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "platform-data.json");
+            PlatformServer.Verbose = true;
+            PlatformServer server = new PlatformServer(port, dataFile).Start();
+            Console.WriteLine("platform stand-in listening on 127.0.0.1:" + server.Port + " (data " + dataFile + ")");
+            Thread.Sleep(Timeout.Infinite);
+        }
+    }
+}
