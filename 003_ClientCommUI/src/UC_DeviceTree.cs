@@ -24,6 +24,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using WinForm.UI.Controls;
+using DevStatus = Client.Devices.MCS8.Model.DevStatus;
 
 namespace Client.CommUI
 {
@@ -1132,8 +1133,6 @@ namespace Client.CommUI
             MoreMsg,
             PlayVideo,
             PlayLocalRecordVideo,
-            MIbroadcastSingle,
-            StartDefenceArea,
             StartVideoMeeting,
             StartCommonLocation,
             // The names UC_TalkRealVideo and the map menu handle, on the values the hover bar and
@@ -1149,6 +1148,10 @@ namespace Client.CommUI
             ConfigDevice = MoreMsg,
             StartCreateGroup = GroupTalking,
             StartGroupVideo = VideoMeeting,
+            // The message icon opens the text-message window and the listen icon the listen-in
+            // window (RightClickNemuType.MIbroadcast / tsbtnManyTalk in frmGroupMeeting).
+            MIbroadcastSingle = Msg,
+            StartDefenceArea = OpenListen,
         }
 
         private delegate void InitDelegate();

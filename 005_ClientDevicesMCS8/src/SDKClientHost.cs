@@ -198,6 +198,12 @@ namespace Client.Devices.MCS8
             LoginEvent.Reset();
             LoginError = VideoEnum.ErrorInfo.Fail;
             isLogining = true;
+            // A login form retry (too many users) comes without Logout; ReconnectThread has
+            // released the dropped instance itself.
+            if (!isReconnect && g_GateWayHandle != IntPtr.Zero)
+            {
+                libdevsdk.ReleaseInstance(libdevsdk.CloseType.GatewayClient, g_GateWayHandle);
+            }
             g_GateWayHandle = IntPtr.Zero;
             string url = (oDvsModel.isSSL ? "wss://" : "ws://") + oDvsModel.IpAddress + ":" + oDvsModel.Port;
             int handle = 0;

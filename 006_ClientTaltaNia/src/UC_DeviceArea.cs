@@ -438,7 +438,7 @@ namespace Client.TaltaNia
                                                 // A FileSize of 0 means the size has not yet been
                                                 // read from the device. The size read here is also
                                                 // what the progress poll below divides by.
-                                                item.FileSize = fileinfo.Length;
+                                                item.FileSize = (long)fileinfo.Length;
 
                                                 // A file the device reports as empty is passed over.
                                                 if (item.FileSize == 0)

@@ -9,7 +9,7 @@ using System.Windows.Forms;
 using Client.Comm;
 using Client.Comm.Language;
 using Client.Comm.Model;
-using Client.Devices.Interface.DataAccess;
+using static Client.Devices.Interface.DataAccess;
 using Client.Video.Meeting;
 using Client.Config.Devices;
 using WinForm.UI.Forms;
@@ -34,7 +34,13 @@ namespace Client.Video
             RealVideoMap = 0,
             MapRealVideo,
             RealVideo,
-            Map
+            Map,
+            // The names frmMain and frmCommand give these layouts: the Map tab, and the live-video
+            // tab (plain or GB) or window.
+            UI_TYPE_GIS_MAP = Map,
+            UI_TYPE_MULTI_VIDEO = RealVideo,
+            UI_TYPE_GB_VIDEO = RealVideo,
+            UiRealVideo = RealVideo
         }
         /// <summary>
         /// 视频和GIS地图加载方式

@@ -10,10 +10,10 @@ using Client.Devices.Interface;
 using Client.Comm.Model;
 using Client.Comm.Language;
 using Client.Devices.MCS8.Model;
-using Client.Comm.VideoEnum;
+using static Client.Comm.VideoEnum;
 using Client.DataPool;
 using Client.Video.UI;
-using Client.Video.UI.Utils;
+using static Client.Video.UI.Utils;
 using System.Threading;
 using WinForm.UI.Forms;
 

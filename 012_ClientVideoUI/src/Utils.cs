@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using Client.Devices.MCS8;
 using System.ComponentModel;
-using Client.SDK.Interface;
 using Client.Comm;
 
 

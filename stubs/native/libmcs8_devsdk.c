@@ -66,7 +66,7 @@ typedef struct { uint32_t fileSize, offset; char fileFullName[128]; char ftpFull
 enum { ST_NONE = 0, ST_CONNECTING = 1, ST_UP = 2, ST_DOWN = 3 };
 
 typedef struct {
-    int used, media, fd, state, closing, started;
+    int used, media, fd, state, closing, started, selfrel;
     char host[256], port[16];
     msg_cb cb; intptr_t l1, l2;
     stream_cb scb; intptr_t sl1, sl2;
@@ -300,12 +300,12 @@ static void *reader(void *arg)
     pthread_mutex_unlock(&g_lk);
     if (fd < 0) {
         if (!p->closing) emit(p, p->media ? CONNECT2MEDIA_FAILED : CONNECT2CORE_FAILED, NULL, 0);
-        return NULL;
+        goto out;
     }
     int one = 1;
     setsockopt(fd, IPPROTO_TCP, TCP_NODELAY, &one, sizeof one);
     emit(p, p->media ? CONNECT2MEDIA_SUC : CONNECT2CORE_SUC, NULL, 0);
-    for (;;) {
+    while (!p->selfrel) {
         unsigned char hdr[4];
         if (recv_all(fd, hdr, 4)) break;
         uint32_t n = (uint32_t)hdr[0] << 24 | (uint32_t)hdr[1] << 16 | (uint32_t)hdr[2] << 8 | hdr[3];
@@ -321,6 +321,13 @@ static void *reader(void *arg)
     pthread_cond_broadcast(&g_cv);
     pthread_mutex_unlock(&g_lk);
     if (!p->closing && !runtime_exiting()) emit(p, p->media ? CONNECT2MEDIA_EXIT : CONNECT2CORE_EXIT, NULL, 0);
+out:
+    if (p->selfrel) {   /* released from its own callback: the slot is freed here */
+        pthread_mutex_lock(&g_lk);
+        if (fd >= 0) close(fd);
+        p->fd = -1; p->used = 0; p->state = ST_NONE;
+        pthread_mutex_unlock(&g_lk);
+    }
     return NULL;
 }
 
@@ -361,10 +368,12 @@ static void release_inst(intptr_t h)
     p->closing = 1;
     if (p->fd >= 0) shutdown(p->fd, SHUT_RDWR);
     pthread_mutex_unlock(&g_lk);
-    if (p->started) {
-        if (pthread_equal(p->th, pthread_self())) pthread_detach(p->th);
-        else pthread_join(p->th, NULL);
+    if (p->started && pthread_equal(p->th, pthread_self())) {
+        p->selfrel = 1;
+        pthread_detach(p->th);
+        return;
     }
+    if (p->started) pthread_join(p->th, NULL);
     pthread_mutex_lock(&g_lk);
     if (p->fd >= 0) close(p->fd);
     p->fd = -1; p->used = 0; p->state = ST_NONE;

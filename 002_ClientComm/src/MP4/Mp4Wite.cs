@@ -31,7 +31,7 @@ namespace Client.Comm
         public static extern int LIB_MP4_SetAudioInfoEx(IntPtr handle, int sampleRate, int channels, int timeScale, AudioType audioType);
 
         /// <summary>
-        /// 输入音频类型（3：输入 PCM，由库编码为 SetAudioInfoEx 设定的格式）
+        /// 输入音频类型（3：输入已是 PCMA，原样写入；其他：16 位 PCM，由库编码为 SetAudioInfoEx 设定的格式）
         /// </summary>
         [DllImport(_Mp4Path, CallingConvention = CallingConvention.Cdecl)]
         public static extern int LIB_MP4_SetInputAudioType(IntPtr handle, int inputType);

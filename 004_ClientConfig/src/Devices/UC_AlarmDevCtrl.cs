@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Client.Devices.Interface.DataAccess;
+using static Client.Devices.Interface.DataAccess;
 using Client.Comm.Model;
 using System.Threading.Tasks;
 using Client.Comm;

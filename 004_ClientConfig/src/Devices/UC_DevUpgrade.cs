@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using WinForm.UI.Forms;
 using Client.Comm;
 using Client.Comm.Model;
-using Client.Devices.Interface.DataAccess;
+using static Client.Devices.Interface.DataAccess;
 using Client.Devices.MCS8.SDK;
 using Client.Config.Devices.model;
 using Client.Comm.Devices.model;

@@ -1,7 +1,7 @@
 using CxFlatUI;
 using Client.Comm;
 using Client.Comm.Model;
-using Client.Devices.Interface.DataAccess;
+using static Client.Devices.Interface.DataAccess;
 using Client.Devices.MCS8;
 using Client.Config.Devices.model;
 using System;

@@ -2,7 +2,7 @@ using Client.Comm;
 using Client.Comm.Language;
 using Client.Comm.Model;
 using Client.Config.Devices.model;
-using Client.Devices.Interface.DataAccess;
+using static Client.Devices.Interface.DataAccess;
 using CxFlatUI;
 using System;
 using System.Drawing;

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using Client.Comm;
 using Client.Comm.Language;
 using Client.Comm.Model;
-using Client.Devices.Interface.DataAccess;
+using static Client.Devices.Interface.DataAccess;
 using Client.Config.Devices.model;
 
 namespace Client.Config.Devices

@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using Client.Devices.Interface.DataAccess;
+using static Client.Devices.Interface.DataAccess;
 
 namespace Client.Config.Devices
 {

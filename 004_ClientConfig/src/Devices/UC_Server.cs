@@ -1,8 +1,7 @@
 using Client.Comm;
 using Client.Comm.Language;
 using Client.Comm.Model;
-using Client.Devices.Interface.DataAccess;
-using Client.DevicesModel;
+using static Client.Devices.Interface.DataAccess;
 using System;
 using System.Threading.Tasks;
 using System.Windows.Forms;

@@ -6,7 +6,7 @@ using Client.Comm.Model;
 using Client.Comm;
 using Client.Devices.MCS8.Model;
 using System.Threading.Tasks;
-using Client.Devices.Interface.DataAccess;
+using static Client.Devices.Interface.DataAccess;
 using WinForm.UI.Forms;
 
 namespace Client.Config.Devices

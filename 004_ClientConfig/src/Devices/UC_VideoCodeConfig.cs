@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Client.Devices.Interface.DataAccess;
+using static Client.Devices.Interface.DataAccess;
 using Client.Config.Devices.model;
 using  Client.Comm;
 using Client.Comm.Language;

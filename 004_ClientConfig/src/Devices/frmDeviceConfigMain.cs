@@ -1,14 +1,10 @@
 namespace Client.Config.Devices
 {
     using Client.Comm;
-    using Client.Comm.LocalConfig;
+    using static Client.Comm.LocalConfig;
     using Client.Comm.Model;
     using Client.Comm.Model.DevConf;
-    using Client.Comm.Utils;
-    using Client.DataPool.Record;
-    using Client.SDK;
-    using Client.SDK.Interface;
-    using Client.SDK.VA;
+    using static Client.Comm.Utils;
     using System;
     using System.Drawing;
     using System.Windows.Forms;

@@ -89,7 +89,7 @@ namespace Client.Devices.MCS8.LocalMedia
             // StartVideo starts no dispatch thread.
             if (fiVideoDevices == null || fiVideoDevices.Count == 0)
             {
-                EventCallBackModelDataPool.Enqueue(new EventCallBackModel() { ErrorInfo = VideoEnum.ErrorInfo.NoFind, bEventCallBackModelType = VideoEnum.EventCallBackModelType.MCS8CameraInit });
+                EventCallBackModelDataPool.Enqueue(new Client.Comm.Model.EventCallBackModel() { ErrorInfo = VideoEnum.ErrorInfo.NoFind, bEventCallBackModelType = VideoEnum.EventCallBackModelType.MCS8CameraInit });
                 return isResult;
             }
             // The handlers are attached before SelectedIndex is set below. Otherwise the initial

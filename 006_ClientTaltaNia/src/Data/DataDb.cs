@@ -74,12 +74,17 @@ namespace Client.Data
         }
 
         /// <summary>
-        /// A file already queued under the same path is replaced.
+        /// A file already queued under the same path is replaced. A file added without a status
+        /// is queued as ParseOk, waiting for UploadFile to send it.
         /// </summary>
         public static void Add(FileModel model)
         {
             lock (synObjectLock)
             {
+                if (model.UploadStatus == UploadStatus.none)
+                {
+                    model.UploadStatus = UploadStatus.ParseOk;
+                }
                 Db.RemoveAll(m => m.Mp4FilePath == model.Mp4FilePath);
                 Db.Add(model);
                 Save();

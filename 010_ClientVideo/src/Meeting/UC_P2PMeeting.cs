@@ -1,8 +1,8 @@
 using CxFlatUI;
 using Client.Comm;
-using Client.Comm.LocalConfig;
+using static Client.Comm.LocalConfig;
 using Client.Comm.Model;
-using Client.Comm.VideoEnum;
+using static Client.Comm.VideoEnum;
 using Client.CommUI;
 using Client.Devices.Interface;
 using Client.Devices.MCS8;
@@ -23,7 +23,6 @@ using System.Windows.Forms;
 using Client.Comm.Language;
 using Client.DataPool;
 using Client.Devices.MCS8.LocalMedia;
-using Client.Video.View.PlayWindows;
 using WinForm.UI.Controls;
 
 namespace Client.Video.Meeting

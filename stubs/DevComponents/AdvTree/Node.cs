@@ -1,6 +1,7 @@
 // Stand-in for DevComponents.AdvTree.Node (DotNetBar AdvTree, commercial, not on NuGet): a tree item
 // with text, tag, image, check box, expand state, parent and child nodes. The AdvTree control lays the
-// nodes out and sets Bounds; NodeCollection.Changed tells it to refresh.
+// nodes out and sets Bounds; NodeCollection.Changed (raised also when a shown property changes) tells it
+// to refresh.
 using System;
 using System.Collections.ObjectModel;
 using System.Drawing;
@@ -19,14 +20,20 @@ namespace DevComponents.AdvTree
             Text = text;
         }
 
-        public string Text { get; set; }
+        private string text;
+        private Image image;
+        private int imageIndex = -1;
+        private bool checkBoxVisible, isChecked, expanded;
+
+        // Changes to what the tree shows raise the owner collection's Changed, so the tree redraws.
+        public string Text { get { return text; } set { text = value; OwnerCollection?.OnChanged(); } }
         public string Name { get; set; }
         public object Tag { get; set; }
-        public Image Image { get; set; }
-        public int ImageIndex { get; set; } = -1;
-        public bool CheckBoxVisible { get; set; }
-        public bool Checked { get; set; }
-        public bool Expanded { get; set; }
+        public Image Image { get { return image; } set { image = value; OwnerCollection?.OnChanged(); } }
+        public int ImageIndex { get { return imageIndex; } set { imageIndex = value; OwnerCollection?.OnChanged(); } }
+        public bool CheckBoxVisible { get { return checkBoxVisible; } set { checkBoxVisible = value; OwnerCollection?.OnChanged(); } }
+        public bool Checked { get { return isChecked; } set { isChecked = value; OwnerCollection?.OnChanged(); } }
+        public bool Expanded { get { return expanded; } set { expanded = value; OwnerCollection?.OnChanged(); } }
         public Rectangle Bounds { get; set; }
 
         public NodeCollection Nodes { get; }

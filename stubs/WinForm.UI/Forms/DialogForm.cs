@@ -37,13 +37,13 @@ namespace WinForm.UI.Forms
 
             if (buttons == MessageFormButtons.YesNo)
             {
-                AddButton(row, "否", DialogResult.No);
-                AcceptButton = AddButton(row, "是", DialogResult.Yes);
+                AddButton(row, "No", DialogResult.No);
+                AcceptButton = AddButton(row, "Yes", DialogResult.Yes);
             }
             else
             {
-                if (buttons == MessageFormButtons.OKCancel) CancelButton = AddButton(row, "取消", DialogResult.Cancel);
-                AcceptButton = AddButton(row, "确定", DialogResult.Yes);
+                if (buttons == MessageFormButtons.OKCancel) CancelButton = AddButton(row, "Cancel", DialogResult.Cancel);
+                AcceptButton = AddButton(row, "OK", DialogResult.Yes);
             }
         }
 

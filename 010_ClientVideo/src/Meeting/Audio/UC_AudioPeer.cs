@@ -1,6 +1,6 @@
 using Client.Comm.Language;
 using Client.Comm.Model;
-using Client.Comm.VideoEnum;
+using static Client.Comm.VideoEnum;
 using Client.Devices.Interface;
 using Client.Devices.MCS8.Model;
 using NAudio.Wave;

@@ -1,5 +1,5 @@
 using Client.Comm.Model;
-using Client.Comm.VideoEnum;
+using static Client.Comm.VideoEnum;
 using Client.Devices.Interface;
 using System;
 using System.ComponentModel;

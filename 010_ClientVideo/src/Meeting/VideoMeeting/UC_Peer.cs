@@ -1,7 +1,7 @@
 using Client.Comm;
 using Client.Comm.Language;
 using Client.Comm.Model;
-using Client.Comm.VideoEnum;
+using static Client.Comm.VideoEnum;
 using Client.Devices.Interface;
 using Client.Devices.MCS8.LocalMedia;
 using Client.Devices.MCS8.Model;
