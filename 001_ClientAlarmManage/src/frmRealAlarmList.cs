@@ -1,8 +1,7 @@
 using Client.Comm;
 using Client.Comm.Language;
-using Client.Comm.LocalConfig;
+using static Client.Comm.LocalConfig;
 using Client.Comm.Model;
-using Client.Comm.Preview;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -11,7 +10,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Threading.Tasks;
 using Client.DataPool;
-using Client.Comm.VideoEnum;
+using static Client.Comm.VideoEnum;
 
 namespace Client.AlarmManage
 {

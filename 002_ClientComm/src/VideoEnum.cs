@@ -2463,7 +2463,7 @@
             临时组 = 8,
             RT_NOMAL = 9,
             common = 10,
-            Normal = 11,
+            Normal = none,
         }
 
         public enum UploadStatus

@@ -272,6 +272,7 @@ namespace Client.Devices.MCS8
                 ConnecteInfo oInfo = JsonHelper.JsonToObject<ConnecteInfo>(strConnecteInfo);
                 _oConnecteInfo = oInfo;
                 Utils.oConnecteInfo = oInfo;
+                Utils.oCureUserInfo = JsonHelper.JsonToObject<UserInfo>(strConnecteInfo);
                 if (oInfo != null && oCureDvsModel != null)
                 {
                     oCureDvsModel.DevId = oInfo.devid;
@@ -658,9 +659,14 @@ namespace Client.Devices.MCS8
                     oWait.TrySetResult(text);
                 }
                 string sendMethod = null;
-                if (SendMethodList.TryRemove(id, out sendMethod) && sendMethod == METHOD_QUERY_GB_DEV_STATUS && oJson["data"] != null && oJson["data"].Type == JTokenType.Array)
+                if (SendMethodList.TryRemove(id, out sendMethod) && sendMethod == METHOD_QUERY_GB_DEV_STATUS)
                 {
-                    Raise(VideoEnum.EventCallBackModelType.EVENTCALLBACK_RECEIVE_GB28181_ALARM_INFO, VideoEnum.ErrorInfo.Success, oJson["data"].ToObject<List<DevStatus>>());
+                    // The status list, as such or as getDevOnlineList's StatusRespose.
+                    JToken oStatus = oJson["data"] is JObject ? oJson["data"]["Content"] : oJson["data"];
+                    if (oStatus != null && oStatus.Type == JTokenType.Array)
+                    {
+                        Raise(VideoEnum.EventCallBackModelType.EVENTCALLBACK_RECEIVE_GB28181_ALARM_INFO, VideoEnum.ErrorInfo.Success, oStatus.ToObject<List<DevStatus>>());
+                    }
                 }
                 return;
             }
@@ -1094,7 +1100,11 @@ namespace Client.Devices.MCS8
         public VideoEnum.ErrorInfo SendMsg2Server(string GroupName, string method, object ObjData, int msgId = 0)
         {
             RequestModel oRequestModel = new RequestModel() { id = msgId != 0 ? msgId : NewMsgId(), method = method, data = ToData(ObjData) };
-            SendMethodList[oRequestModel.id] = method;
+            if (method == METHOD_QUERY_GB_DEV_STATUS)
+            {
+                // Its reply carries the GB servers' status (EVENTCALLBACK_RECEIVE_GB28181_ALARM_INFO).
+                SendMethodList[oRequestModel.id] = method;
+            }
             if (!Send(GroupName, oRequestModel))
             {
                 SendMethodList.TryRemove(oRequestModel.id, out method);

@@ -1,7 +1,6 @@
 using Client.Comm;
 using Client.Comm.Language;
 using Client.Comm.Model;
-using Client.SDK.Interface.View;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;

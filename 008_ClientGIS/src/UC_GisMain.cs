@@ -9,9 +9,9 @@ using Client.GIS.model;
 using Client.Comm;
 using Client.Comm.Model;
 using Client.Comm.Language;
-using Client.Comm.VideoEnum;
+using static Client.Comm.VideoEnum;
 using Client.CommUI;
-using Client.Devices.Interface.DataAccess;
+using static Client.Devices.Interface.DataAccess;
 using System.Threading.Tasks;
 using System.Net;
 

@@ -16,6 +16,7 @@ using Client.Video.UI;
 using static Client.Video.UI.Utils;
 using System.Threading;
 using WinForm.UI.Forms;
+using Utils = Client.Comm.Utils;
 
 namespace Client.Video
 {
@@ -789,7 +790,7 @@ namespace Client.Video
                     bRealVideoDataPool.Remove(cellIndex);
                     bUCWindow.UcCellArray[cellIndex].oNodeModeEx = null;
                     bUCWindow.UcCellArray[cellIndex].SetDownloadSpeed("");
-                    TreeNode oTreeNode = _oNodeModeEx.TreeNode;
+                    var oTreeNode = _oNodeModeEx.TreeNode;
                     FireBackMsg(UC_Video.MsgType.CloseVideo, _oNodeModeEx.oDeviceInfoModel);
                 }
             }

@@ -1,7 +1,6 @@
-using Client.Comm;
+﻿using Client.Comm;
 using Client.Comm.Language;
 using Client.Comm.Model;
-using Client.SDK.Interface;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -43,7 +42,9 @@ namespace Client.Main
                 LogManager.WriteTraceLog("new frmMain");
                 LanguageParse.InitLanguage();
                 LogManager.WriteTraceLog("new frmLogin");
-                var mainForm = new frmMain();
+                // The main window opened after login: -command gives the compact window, -alarmctrl the
+                // siren-control window, no argument the full main window.
+                Form mainForm = arg.Contains("-command") ? new frmCommand() : arg.Contains("-alarmctrl") ? new frmDevAlarmCtrl() : (Form)new frmMain();
                 Utils.bfrmNewMain = mainForm;
           
                 ServicePointManager.ServerCertificateValidationCallback += RemoteCertificateValidate;
@@ -91,6 +92,8 @@ namespace Client.Main
                 if (frmLogin.isOK)
                 {
                     LogManager.WriteTraceLog("login Ok new frmNewMain ");
+                    // frmLogin took over UISync when it was built; callbacks now go to the main window.
+                    UISync.Init(mainForm);
                     Application.Run(mainForm);
                 }
             }

@@ -1,13 +1,13 @@
 using Client.AlarmManage;
 using Client.Comm;
 using Client.Comm.Language;
-using Client.Comm.LocalConfig;
+using static Client.Comm.LocalConfig;
 using Client.Comm.Model;
-using Client.Comm.VideoEnum;
+using static Client.Comm.VideoEnum;
 using Client.CommUI;
 using Client.Config;
 using Client.DataPool;
-using Client.Devices.Interface.DataAccess;
+using static Client.Devices.Interface.DataAccess;
 using Client.TaltaNia;
 using Client.FileManage;
 using Client.GIS;
@@ -37,7 +37,7 @@ namespace Client.Main
         UC_SearchFileList ucVideoPlaybackMain = new UC_SearchFileList();
         UC_AlarmMain ucAlarmMain = new UC_AlarmMain();
         
-         frmMain bfrmMain = new frmMain();
+         Client.Upgrade.frmMain bfrmMain = new Client.Upgrade.frmMain();
         public frmCommand()
         {
             InitializeComponent();

@@ -1,10 +1,7 @@
 using Client.Comm;
 using Client.Comm.Language;
-using Client.Comm.Log;
 using Client.Comm.Model;
-using Client.Comm.Util;
 using Client.CommUI;
-using Client.Devices.MCS8.Media;
 using Client.Devices.MCS8.Model;
 using Client.FileManage;
 using Client.FileManage.Gb28181Down;
@@ -25,7 +22,7 @@ using Client.Devices.MCS8;
 using Client.Devices.MCS8.StreamPalyer;
 using Client.Video;
 using Client.Devices.Interface;
-using Client.Devices.Interface.DataAccess;
+using static Client.Devices.Interface.DataAccess;
 using WinForm.UI.Forms;
 using CxFlatUI.Flat;
 using CxFlatUI;
@@ -34,9 +31,7 @@ using MaterialSkin;
 using Client.Config;
 using Client.Upgrade;
 using System.Drawing;
-using Client.Comm.Config;
 using Client.TaltaNia;
-using Client.Config.Protocol.Gb_28181;
 namespace Client.Main
 {
     /// <summary>

@@ -468,7 +468,7 @@ namespace PlatformStub
 
         static JObject GroupModel(JObject g) => new JObject
         {
-            ["Id"] = g["Id"], ["GroupName"] = g["GroupName"], ["GroupType"] = g["GroupType"] ?? 0, ["PGroupId"] = g["PGroupId"] ?? 0,
+            ["Id"] = g["Id"], ["GroupId"] = g["Id"], ["GroupName"] = g["GroupName"], ["GroupType"] = g["GroupType"] ?? 0, ["PGroupId"] = g["PGroupId"] ?? 0,
             ["roomId"] = g["roomId"], ["EnterId"] = g["Id"], ["ServerCode"] = g["ServerCode"] ?? "", ["sort"] = g["sort"] ?? 0
         };
 

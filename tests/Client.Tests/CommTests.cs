@@ -10,6 +10,7 @@ using Xunit;
 
 namespace Client.Tests
 {
+    [Collection("Language folder")]
     public class CommTests
     {
         [Fact]

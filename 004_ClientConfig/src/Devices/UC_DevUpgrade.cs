@@ -11,6 +11,7 @@ using Client.Comm.Model;
 using static Client.Devices.Interface.DataAccess;
 using Client.Devices.MCS8.SDK;
 using Client.Config.Devices.model;
+using FtpServer = Client.Config.Devices.model.FtpServer;
 using Client.Comm.Devices.model;
 
 namespace Client.Config.Devices
@@ -80,7 +81,7 @@ namespace Client.Config.Devices
         }
         private void INetClient_OnEventCBCallBack(int llUserData, EventCallBackModel oEventCallBackModel)
         {
-            if (oEventCallBackModel.bEventCallBackModelType == (Byte)DataCenterEventType.UpgradeStatus)
+            if ((int)oEventCallBackModel.bEventCallBackModelType == (Byte)DataCenterEventType.UpgradeStatus)
             {
                 if (oEventCallBackModel.ModelEx != null)
                 {

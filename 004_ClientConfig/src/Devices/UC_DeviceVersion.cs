@@ -1,5 +1,6 @@
 using CxFlatUI;
 using Client.Comm;
+using Language = Client.Comm.Language;
 using Client.Comm.Model;
 using static Client.Devices.Interface.DataAccess;
 using Client.Devices.MCS8;

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Client.Comm.Model;
 using Client.Comm;
 using Client.Devices.MCS8.Model;
+using RequestModel = Client.Comm.Model.RequestModel;
 using System.Threading.Tasks;
 using static Client.Devices.Interface.DataAccess;
 using WinForm.UI.Forms;

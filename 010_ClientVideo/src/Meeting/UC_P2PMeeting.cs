@@ -24,6 +24,8 @@ using Client.Comm.Language;
 using Client.DataPool;
 using Client.Devices.MCS8.LocalMedia;
 using WinForm.UI.Controls;
+using PeerModel = Client.Devices.MCS8.Model.PeerModel;
+using ClosePeerModel = Client.Devices.MCS8.Model.ClosePeerModel;
 
 namespace Client.Video.Meeting
 {

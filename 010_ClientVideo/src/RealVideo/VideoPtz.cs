@@ -3,7 +3,7 @@ namespace Client.Video.RealVideo
     using Client.Comm;
     using Client.Comm.Language;
     using Client.Comm.Model;
-    using Client.Comm.VideoEnum;
+    using static Client.Comm.VideoEnum;
     using Client.Video.Properties;
     using System;
     using System.ComponentModel;
@@ -546,7 +546,19 @@ namespace Client.Video.RealVideo
         /// </summary>
         private void SendPtzModel(PtzCtrlCmd PtzCtrlCmd)
         {
-            new PtzModel();
+            // The panel knows no device: the subscriber fills in device and channel. param1 is the
+            // slider speed, or the preset number for the preset commands, as in frmPtz.
+            PtzModel oModel = new PtzModel();
+            oModel.ptzType = PtzCtrlCmd;
+            oModel.param1 = this.tbptzSpeed.Value;
+            if (PtzCtrlCmd == PtzCtrlCmd.PTZ_GO_TO_PRESET || PtzCtrlCmd == PtzCtrlCmd.PTZ_SET_PRESET || PtzCtrlCmd == PtzCtrlCmd.PTZ_CLEAR_PRESET)
+            {
+                oModel.param1 = (int)this.numericUpDown_Point.Value;
+            }
+            if (this.OnPtzModelMsg != null)
+            {
+                this.OnPtzModelMsg(oModel);
+            }
         }
 
         /// <summary>

@@ -17,6 +17,8 @@ using System.Drawing;
 using CxFlatUI;
 using NAudio.Mixer;
 using Client.Devices.Interface;
+using PeerModel = Client.Devices.MCS8.Model.PeerModel;
+using ClosePeerModel = Client.Devices.MCS8.Model.ClosePeerModel;
 namespace Client.Video.Meeting.Audio
 {
     public partial class UC_AudioMain : UserControl, IMeeting

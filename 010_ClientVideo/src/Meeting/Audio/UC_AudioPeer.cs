@@ -9,6 +9,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
+using PeerModel = Client.Devices.MCS8.Model.PeerModel;
+using ClosePeerModel = Client.Devices.MCS8.Model.ClosePeerModel;
 
 namespace Client.Video.Meeting.Audio
 {

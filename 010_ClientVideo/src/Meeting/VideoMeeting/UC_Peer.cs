@@ -13,6 +13,8 @@ using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
+using PeerModel = Client.Devices.MCS8.Model.PeerModel;
+using ClosePeerModel = Client.Devices.MCS8.Model.ClosePeerModel;
 
 namespace Client.Video.Meeting.VideoMeeting
 {
@@ -190,7 +192,7 @@ namespace Client.Video.Meeting.VideoMeeting
                     {
                         sessionId = oConsumerModel.appData.sessionId;
                         channelId = oConsumerModel.appData.channelId;
-                        streamType = oConsumerModel.appData.streamType;
+                        streamType = oConsumerModel.appData.streamType.ToString();
                     }
                     if (oConsumerModel.kind == "audio")
                     {

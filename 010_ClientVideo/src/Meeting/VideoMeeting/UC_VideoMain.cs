@@ -11,6 +11,8 @@ using Client.DataPool;
 using Client.CommUI;
 using static Client.CommUI.TreeEx;
 using Client.Devices.MCS8.LocalMedia;
+using PeerModel = Client.Devices.MCS8.Model.PeerModel;
+using ClosePeerModel = Client.Devices.MCS8.Model.ClosePeerModel;
 
 namespace Client.Video.Meeting.VideoMeeting
 {

@@ -1,0 +1,106 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Client.Comm;
+using Client.Comm.Model;
+using Client.CommUI;
+using Client.DataPool;
+using DevComponents.AdvTree;
+using Xunit;
+using DevStatus = Client.Devices.MCS8.Model.DevStatus;
+
+namespace Client.Tests
+{
+    [Collection("TreeNodeDataPool")]
+    public class CommUITests
+    {
+        // Group "Patrol" (1) under the root holds Alpha (online), Beta and Gamma (offline);
+        // Delta (offline) sits at the root, with one channel under Alpha.
+        private static void FillPool()
+        {
+            TreeNodeDataPool.Clear();
+            TreeNodeDataPool.Add(new NodeModeEx { oNodeType = VideoEnum.NodeType.Entrance, oGroupModel = new GroupModel { Id = 1, GroupId = 1, pGroupId = 0, GroupName = "Patrol" } });
+            foreach (var d in new[] { ("D1", "Alpha", 1, 1), ("D2", "Beta", 1, 0), ("D3", "Gamma", 1, 0), ("D4", "Delta", 0, 0) })
+            {
+                TreeNodeDataPool.Add(new NodeModeEx { oNodeType = VideoEnum.NodeType.Dvs, oDvsModel = new DvsModel { szIDNO = d.Item1, szName = d.Item2, nGroup = d.Item3, nOnline = d.Item4, nDevType = VideoEnum.DeviceType.BwcDev } });
+            }
+            TreeNodeDataPool.Add(new NodeModeEx { oNodeType = VideoEnum.NodeType.Camera, oDvsModel = new DvsModel { szIDNO = "D1" }, oDeviceInfoModel = new DeviceInfoModel { DeviceId = "D1", ChannelNum = "1", CameraId = "1", AvName = "CH1" } });
+        }
+
+        private static string[] Texts(NodeCollection nodes)
+        {
+            return nodes.Cast<Node>().Select(n => n.Text).ToArray();
+        }
+
+        [Fact]
+        public void TreeIsBuiltFromThePoolWithOnlineCounts()
+        {
+            FillPool();
+            TreeEx oTreeEx = new TreeEx(new AdvTree(), TreeEx.TreeType.Device);
+            oTreeEx.InitTree();
+
+            Node root = oTreeEx.TreeNodeList[0];
+            Assert.EndsWith("(1/4)", root.Text);
+            // Subgroups come first, then the group's devices: online before offline, by name.
+            Assert.Equal(new[] { "Patrol(1/3)", "Delta" }, Texts(root.Nodes));
+            Assert.Equal(new[] { "Alpha", "Beta", "Gamma" }, Texts(root.Nodes[0].Nodes));
+            Assert.Equal(new[] { "CH1" }, Texts(root.Nodes[0].Nodes[0].Nodes));
+            Assert.Same(root.Nodes[0].Nodes[1], TreeNodeDataPool.GetDvsNodeModeEx(VideoEnum.NodeType.Dvs, "D2").TreeNode);
+
+            // Pickers (Broadcast) list devices without channels.
+            TreeEx oPicker = new TreeEx(new AdvTree(), TreeEx.TreeType.Broadcast);
+            oPicker.InitTree();
+            Assert.Empty(oPicker.TreeNodeList[0].Nodes[0].Nodes[0].Nodes);
+        }
+
+        [Fact]
+        public void StatusChangesMoveNodesAndRecountAndSearchSelects()
+        {
+            FillPool();
+            LocalConfig.RunConfig.oUiStyleModel = new UiStyleModel { BannerBackColor = "#1A284B", DevTreeExpandBackColor = "#1A284B" };
+            Form form = new Form();
+            UC_DeviceTree ucDeviceTree = new UC_DeviceTree { Dock = DockStyle.Fill };
+            form.Controls.Add(ucDeviceTree);
+            form.Show();
+            try
+            {
+                Application.DoEvents();
+                AdvTree advTree = (AdvTree)ucDeviceTree.Controls.Find("treeViewDevList", true)[0];
+                Node group = advTree.Nodes[0].Nodes[0];
+
+                // Gamma comes online: it moves up to follow the online devices and the counts change.
+                ucDeviceTree.UpdateDeviceStatus(new List<DevStatus> { new DevStatus { DevId = "D3", Status = 1 } });
+                Pump(() => group.Text == "Patrol(2/3)");
+                Assert.Equal(new[] { "Alpha", "Gamma", "Beta" }, Texts(group.Nodes));
+                Assert.EndsWith("(2/4)", advTree.Nodes[0].Text);
+                Assert.Equal(1, TreeNodeDataPool.GetDvsNodeModeEx(VideoEnum.NodeType.Dvs, "D3").oDvsModel.nOnline);
+
+                // Alpha goes offline: it leaves the online run.
+                ucDeviceTree.UpdateDeviceStatus(new List<DevStatus> { new DevStatus { DevId = "D1", Status = 0 } });
+                Pump(() => group.Text == "Patrol(1/3)");
+                Assert.Equal(new[] { "Gamma", "Alpha", "Beta" }, Texts(group.Nodes));
+
+                // Picking a device in the search box selects its node.
+                ComboBox cbkSearch = (ComboBox)ucDeviceTree.Controls.Find("cbkSearch", true)[0];
+                cbkSearch.SelectedIndex = cbkSearch.Items.Cast<DvsModel>().ToList().FindIndex(m => m.szIDNO == "D4");
+                Assert.Equal("Delta", advTree.SelectedNode.Text);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        private static void Pump(Func<bool> done)
+        {
+            DateTime end = DateTime.Now.AddSeconds(10);
+            while (!done() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            Assert.True(done());
+        }
+    }
+}

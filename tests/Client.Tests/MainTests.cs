@@ -1,0 +1,105 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Client.Comm;
+using Client.Comm.Language;
+using Client.Comm.Model;
+using Client.Main;
+using Client.Video;
+using DevComponents.AdvTree;
+using Xunit;
+
+namespace Client.Tests
+{
+    // Shares the Language folder beside the tests with CommTests, so the two never run at once.
+    [Collection("Language folder")]
+    public class MainTests
+    {
+        /// <summary>
+        /// Runs Program.Main in an AppDomain of its own (the program's statics: language table, run
+        /// configuration, INetClient, device tree) with a saved account that logs in by itself.
+        /// </summary>
+        [Fact]
+        public void ProgramLogsInAndOpensMainWindowWithDeviceTree()
+        {
+            AppDomain domain = AppDomain.CreateDomain("Client.Main", null, AppDomain.CurrentDomain.SetupInformation);
+            StartRun run = (StartRun)domain.CreateInstanceAndUnwrap(typeof(StartRun).Assembly.FullName, typeof(StartRun).FullName);
+            string[] result = run.Run();
+
+            Assert.Equal(new[] {
+                "10103=Login", "BoderColor=#1F2B4A", "zoom=13", "RecordFolder=True",
+                "saved=admin@127.0.0.1", "main=frmMain", "user=User:admin", "server=Server:127.0.0.1" }, result.Take(8));
+            // operator-free admin sees every group; the devices come from the platform.
+            Assert.Contains("Officer 1", result.Skip(8));
+            Assert.Contains("Siren column", result.Skip(8));
+        }
+
+        public class StartRun : MarshalByRefObject
+        {
+            public string[] Run()
+            {
+                string dir = Application.StartupPath;
+                // The shipped language files (CommTests puts its own in Language and removes them).
+                Directory.CreateDirectory(Path.Combine(dir, "Language"));
+                foreach (string file in Directory.GetFiles(Path.Combine(dir, "MainLanguage")))
+                {
+                    File.Copy(file, Path.Combine(dir, "Language", Path.GetFileName(file)), true);
+                }
+                // A first start: no LocalConfig.xml yet, then one saved account with auto login.
+                File.Delete(LocalConfig.GetLocalParaXmlFile());
+                PlatformStub.PlatformServer server = new PlatformStub.PlatformServer(0, Path.Combine(dir, "platform-data.json")).Start();
+                LocalConfig.RunConfig.DevSourcePath = Path.Combine(Path.GetTempPath(), "ClientMainTests");
+                Directory.CreateDirectory(LocalConfig.RunConfig.DevSourcePath);
+                LocalConfig.RunConfig.ServerIpList = new List<ServerModel> { new ServerModel { IpAddress = "127.0.0.1", Port = server.Port, UserName = "admin", Password = "admin", isSavePassword = true, isAutoLogin = true, isDefault = true } };
+
+                Thread main = new Thread(() => typeof(frmLogin).Assembly.EntryPoint.Invoke(null, new object[] { new string[0] })) { IsBackground = true };
+                main.SetApartmentState(ApartmentState.STA);
+                main.Start();
+
+                // Program.Main shows frmMain only after frmLogin closed with isOK; its Load builds the tree.
+                Form mainForm = null;
+                List<string> devices = new List<string>();
+                DateTime end = DateTime.Now.AddSeconds(60);
+                while (DateTime.Now < end && devices.Count < 2)
+                {
+                    Thread.Sleep(500);
+                    mainForm = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is frmMain && f.Visible);
+                    if (mainForm != null && UC_TalkRealVideo.ucDevTreeView != null)
+                    {
+                        devices = (List<string>)mainForm.Invoke(new Func<List<string>>(() => Texts(UC_TalkRealVideo.ucDevTreeView.treeViewDevList.Nodes)));
+                    }
+                }
+                // The controls are read on their own thread.
+                Func<string> status = () => ((frmMain)mainForm).Controls.Find("statusStrip1", true).Cast<StatusStrip>().Single().Items.Cast<ToolStripItem>().Select(i => i.Text).Aggregate((a, b) => a + "|" + b);
+                string[] items = mainForm == null ? new string[0] : ((string)mainForm.Invoke(status)).Split('|');
+                ServerModel saved = LocalConfig.GetLocalParaByXmlFile().ServerIpList.FirstOrDefault(m => m.isDefault);
+                List<string> result = new List<string> {
+                    "10103=" + LanguageParse.GetContentByKey("10103"),
+                    "BoderColor=" + LocalConfig.RunConfig.oUiStyleModel.BoderColor,
+                    "zoom=" + LocalConfig.RunConfig.Map.zoom,
+                    "RecordFolder=" + Directory.Exists(LocalConfig.RunConfig.RecordFileSavePath),
+                    "saved=" + saved?.UserName + "@" + saved?.IpAddress,
+                    "main=" + mainForm?.GetType().Name,
+                    "user=" + items.FirstOrDefault(t => t.StartsWith("User")),
+                    "server=" + items.FirstOrDefault(t => t.StartsWith("Server")),
+                };
+                result.AddRange(devices);
+                return result.ToArray();
+            }
+
+            private static List<string> Texts(NodeCollection nodes)
+            {
+                List<string> texts = new List<string>();
+                foreach (Node node in nodes)
+                {
+                    texts.Add(node.Text);
+                    texts.AddRange(Texts(node.Nodes));
+                }
+                return texts;
+            }
+        }
+    }
+}
