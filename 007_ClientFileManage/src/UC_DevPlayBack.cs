@@ -6,11 +6,10 @@ using System.Threading;
 using System.Windows.Forms;
 using Client.Comm;
 using Client.Comm.Language;
-using Client.Comm.LocalConfig;
+using static Client.Comm.LocalConfig;
 using Client.Comm.Model;
-using Client.Comm.Model.DeviceInfo;
-using Client.Comm.Utils;
-using Client.Comm.VideoEnum;
+using static Client.Comm.Utils;
+using static Client.Comm.VideoEnum;
 using Client.Devices.Interface;
 using Client.Devices.MCS8;
 using Client.Devices.MCS8.Model;
@@ -22,7 +21,8 @@ using Client.FileManage.Gb28181Down;
 using System.Threading.Tasks;
 using WinForm.UI.Controls;
 using WinForm.UI.Forms;
-using Client.SDK.Interface;
+using GPSModel = Client.Comm.Model.GPSModel;
+using RecordPlayBack = Client.Comm.Model.RecordPlayBack;
 
 namespace Client.FileManage
 {
@@ -1365,7 +1365,7 @@ namespace Client.FileManage
         {
             var playerForm = new frmPlayer();
             playerForm.VideoFilePath = viewPath;
-            playerForm.bPlayerType = frmPlayer.PlayerType.Local;
+            playerForm.bPlayerType = frmPlayer.PlayerType.Remote;
             playerForm.Show();
         }
 

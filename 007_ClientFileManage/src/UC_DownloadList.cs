@@ -1,12 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Client.Comm.Chanel;
-using Client.SDK.Interface;
 using Client.Comm.Language;
 using System.IO;
 using Client.Comm.Model;
-using Client.Comm.ImageCache;
 using Client.DataPool;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
@@ -15,7 +12,6 @@ using DownloadStatus = Client.Comm.VideoEnum.DownloadStatus;
 using IconsIndexes = Client.Comm.VideoEnum.IconsIndexes;
 using Client.Comm;
 using System.Threading;
-using Client.Comm.PlayVideo;
 using System.Threading.Tasks;
 
 namespace Client.FileManage

@@ -1,8 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Client.Comm.Chanel;
-using Client.SDK.Interface;
-using Client.Comm.PlayVideo;
 using Client.Comm.Model;
 using Client.Comm.Language;
 using Client.VlcPlayer;

@@ -7,6 +7,7 @@ using Client.Comm;
 using Client.Comm.Model;
 using System.ComponentModel;
 using WinForm.UI.Forms;
+using Language = Client.Comm.Language;
 
 namespace Client.FileManage
 {

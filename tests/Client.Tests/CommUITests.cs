@@ -15,13 +15,15 @@ namespace Client.Tests
     [Collection("TreeNodeDataPool")]
     public class CommUITests
     {
-        // Group "Patrol" (1) under the root holds Alpha (online), Beta and Gamma (offline);
-        // Delta (offline) sits at the root, with one channel under Alpha.
+        // Group "Patrol" (901) under the root holds Alpha (online), Beta and Gamma (offline) and
+        // the group "Sirens" (902) with Delta (offline); one channel under Alpha. (A login in
+        // another test may add the platform's groups beside them.)
         private static void FillPool()
         {
             TreeNodeDataPool.Clear();
-            TreeNodeDataPool.Add(new NodeModeEx { oNodeType = VideoEnum.NodeType.Entrance, oGroupModel = new GroupModel { Id = 1, GroupId = 1, pGroupId = 0, GroupName = "Patrol" } });
-            foreach (var d in new[] { ("D1", "Alpha", 1, 1), ("D2", "Beta", 1, 0), ("D3", "Gamma", 1, 0), ("D4", "Delta", 0, 0) })
+            TreeNodeDataPool.Add(new NodeModeEx { oNodeType = VideoEnum.NodeType.Entrance, oGroupModel = new GroupModel { GroupId = 901, pGroupId = 0, GroupName = "Patrol" } });
+            TreeNodeDataPool.Add(new NodeModeEx { oNodeType = VideoEnum.NodeType.Entrance, oGroupModel = new GroupModel { GroupId = 902, pGroupId = 901, GroupName = "Sirens" } });
+            foreach (var d in new[] { ("D1", "Alpha", 901, 1), ("D2", "Beta", 901, 0), ("D3", "Gamma", 901, 0), ("D4", "Delta", 902, 0) })
             {
                 TreeNodeDataPool.Add(new NodeModeEx { oNodeType = VideoEnum.NodeType.Dvs, oDvsModel = new DvsModel { szIDNO = d.Item1, szName = d.Item2, nGroup = d.Item3, nOnline = d.Item4, nDevType = VideoEnum.DeviceType.BwcDev } });
             }
@@ -33,6 +35,11 @@ namespace Client.Tests
             return nodes.Cast<Node>().Select(n => n.Text).ToArray();
         }
 
+        private static Node Patrol(Node root)
+        {
+            return root.Nodes.Cast<Node>().Single(n => ((NodeModeEx)n.Tag).oGroupModel?.GroupId == 901);
+        }
+
         [Fact]
         public void TreeIsBuiltFromThePoolWithOnlineCounts()
         {
@@ -40,18 +47,18 @@ namespace Client.Tests
             TreeEx oTreeEx = new TreeEx(new AdvTree(), TreeEx.TreeType.Device);
             oTreeEx.InitTree();
 
-            Node root = oTreeEx.TreeNodeList[0];
-            Assert.EndsWith("(1/4)", root.Text);
-            // Subgroups come first, then the group's devices: online before offline, by name.
-            Assert.Equal(new[] { "Patrol(1/3)", "Delta" }, Texts(root.Nodes));
-            Assert.Equal(new[] { "Alpha", "Beta", "Gamma" }, Texts(root.Nodes[0].Nodes));
-            Assert.Equal(new[] { "CH1" }, Texts(root.Nodes[0].Nodes[0].Nodes));
-            Assert.Same(root.Nodes[0].Nodes[1], TreeNodeDataPool.GetDvsNodeModeEx(VideoEnum.NodeType.Dvs, "D2").TreeNode);
+            // Subgroups come first, then the group's devices: online before offline, by name; a
+            // group counts the devices of its subgroups too.
+            Node patrol = Patrol(oTreeEx.TreeNodeList[0]);
+            Assert.Equal(new[] { "Sirens(0/1)", "Alpha", "Beta", "Gamma" }, Texts(patrol.Nodes));
+            Assert.Equal("Patrol(1/4)", patrol.Text);
+            Assert.Equal(new[] { "CH1" }, Texts(patrol.Nodes[1].Nodes));
+            Assert.Same(patrol.Nodes[2], TreeNodeDataPool.GetDvsNodeModeEx(VideoEnum.NodeType.Dvs, "D2").TreeNode);
 
             // Pickers (Broadcast) list devices without channels.
             TreeEx oPicker = new TreeEx(new AdvTree(), TreeEx.TreeType.Broadcast);
             oPicker.InitTree();
-            Assert.Empty(oPicker.TreeNodeList[0].Nodes[0].Nodes[0].Nodes);
+            Assert.Empty(Patrol(oPicker.TreeNodeList[0]).Nodes[1].Nodes);
         }
 
         [Fact]
@@ -67,19 +74,19 @@ namespace Client.Tests
             {
                 Application.DoEvents();
                 AdvTree advTree = (AdvTree)ucDeviceTree.Controls.Find("treeViewDevList", true)[0];
-                Node group = advTree.Nodes[0].Nodes[0];
+                Node group = Patrol(advTree.Nodes[0]);
 
-                // Gamma comes online: it moves up to follow the online devices and the counts change.
+                // Gamma comes online: it moves up to follow the subgroup and the online devices,
+                // and the counts change up to the root.
                 ucDeviceTree.UpdateDeviceStatus(new List<DevStatus> { new DevStatus { DevId = "D3", Status = 1 } });
-                Pump(() => group.Text == "Patrol(2/3)");
-                Assert.Equal(new[] { "Alpha", "Gamma", "Beta" }, Texts(group.Nodes));
-                Assert.EndsWith("(2/4)", advTree.Nodes[0].Text);
+                Pump(() => group.Text == "Patrol(2/4)");
+                Assert.Equal(new[] { "Sirens(0/1)", "Alpha", "Gamma", "Beta" }, Texts(group.Nodes));
                 Assert.Equal(1, TreeNodeDataPool.GetDvsNodeModeEx(VideoEnum.NodeType.Dvs, "D3").oDvsModel.nOnline);
 
-                // Alpha goes offline: it leaves the online run.
-                ucDeviceTree.UpdateDeviceStatus(new List<DevStatus> { new DevStatus { DevId = "D1", Status = 0 } });
-                Pump(() => group.Text == "Patrol(1/3)");
-                Assert.Equal(new[] { "Gamma", "Alpha", "Beta" }, Texts(group.Nodes));
+                // Delta comes online inside the subgroup; Alpha goes offline and leaves the online run.
+                ucDeviceTree.UpdateDeviceStatus(new List<DevStatus> { new DevStatus { DevId = "D4", Status = 1 }, new DevStatus { DevId = "D1", Status = 0 } });
+                Pump(() => group.Text == "Patrol(2/4)" && group.Nodes[0].Text == "Sirens(1/1)");
+                Assert.Equal(new[] { "Sirens(1/1)", "Gamma", "Alpha", "Beta" }, Texts(group.Nodes));
 
                 // Picking a device in the search box selects its node.
                 ComboBox cbkSearch = (ComboBox)ucDeviceTree.Controls.Find("cbkSearch", true)[0];

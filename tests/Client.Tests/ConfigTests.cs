@@ -14,6 +14,7 @@ using Xunit;
 
 namespace Client.Tests
 {
+    [Collection("TreeNodeDataPool")]
     public class ConfigTests
     {
         static T Get<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
@@ -43,11 +44,8 @@ namespace Client.Tests
         [Fact]
         public void RecordStrategyPageSavesTheDeviceSettingsOnThePlatform()
         {
-            PlatformStub.PlatformServer server = new PlatformStub.PlatformServer(0, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "platform-data.json")).Start();
-            DataAccess.AssemblyPath = "Client.Devices.MCS8";
-            INetClient oClient = DataAccess.INetClient;
-            oClient.Init();
-            Assert.Equal(VideoEnum.ErrorInfo.Success, oClient.Login(new ServerModel { IpAddress = "127.0.0.1", Port = server.Port, UserName = "admin", Password = "admin" }));
+            PlatformFixture oPlatform = new PlatformFixture();
+            Assert.Equal(VideoEnum.ErrorInfo.Success, oPlatform.LoginResult);
             NodeModeEx oNodeModeEx = new NodeModeEx { oDvsModel = new DvsModel { szIDNO = "BWC0001", szName = "Officer 1" } };
             int closed = 0;
             // Closes the result dialog the page shows after saving.
@@ -74,8 +72,7 @@ namespace Client.Tests
             finally
             {
                 closer.Stop();
-                oClient.Logout();
-                server.Stop();
+                oPlatform.Dispose();
             }
         }
 

@@ -1,13 +1,14 @@
 namespace Client.Comm.Model
 {
     /// <summary>
-    /// Group node. pGroupId refers to the parent group's GroupId; Id is the group's record id
-    /// (set from the server's answer when a group is saved), EnterId the group a member entered.
+    /// Group node. pGroupId refers to the parent group's GroupId; Id is the group's id as the
+    /// platform sends it (and answers when a group is saved), read by the tree as GroupId;
+    /// EnterId the group a member entered.
     /// </summary>
     public class GroupModel
     {
         public int Id { get; set; }
-        public int GroupId { get; set; }
+        public int GroupId { get { return Id; } set { Id = value; } }
         public string GroupName { get; set; }
         public int GroupType { get; set; }
         public int pGroupId { get; set; }

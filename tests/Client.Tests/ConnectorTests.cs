@@ -1,0 +1,138 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using Client.Comm;
+using Client.Comm.Model;
+using Client.Comm.Model.DevConf;
+using Client.DataPool;
+using Client.Devices.MCS8;
+using Client.Devices.MCS8.Model;
+using Xunit;
+using ResponseModel = Client.Devices.MCS8.Model.ResponseModel;
+using GPSModel = Client.Comm.Model.GPSModel;
+using EventType = Client.Comm.VideoEnum.EventCallBackModelType;
+
+namespace Client.Tests
+{
+    /// <summary>
+    /// The connector end to end: DataAccess -> SDKClientHost -> libmcs8_devsdk stand-in -> platform stand-in.
+    /// </summary>
+    [Collection("TreeNodeDataPool")]
+    public class ConnectorTests
+    {
+        [Fact]
+        public void LoginSetsConnectInfoAndRaisesLoginThenLoginMedia()
+        {
+            using (PlatformFixture oPlatform = new PlatformFixture())
+            {
+                Assert.Equal(VideoEnum.ErrorInfo.Success, oPlatform.LoginResult);
+                Assert.Same(oPlatform.oClient.oConnecteInfo, Utils.oConnecteInfo);
+                Assert.Equal("admin", Utils.oConnecteInfo.userName);
+                Assert.Equal("PC0001", Utils.oConnecteInfo.devid);
+                Assert.Equal(oPlatform.Server.Port, Utils.oConnecteInfo.mediaPort);
+
+                List<EventCallBackModel> events = oPlatform.WaitFor(EventType.SDK_CMD_LOGIN_MEDIA);
+                int login = events.FindIndex(e => e.bEventCallBackModelType == EventType.SVR_EV_LOGIN);
+                int media = events.FindIndex(e => e.bEventCallBackModelType == EventType.SDK_CMD_LOGIN_MEDIA);
+                Assert.True(login >= 0 && login < media, string.Join(",", events.Select(e => e.bEventCallBackModelType)));
+                Assert.Equal(VideoEnum.ErrorInfo.Success, events[login].ErrorInfo);
+            }
+        }
+
+        [Fact]
+        public void WrongPasswordRaisesTheLoginFailure()
+        {
+            using (PlatformFixture oPlatform = new PlatformFixture("admin", "wrong"))
+            {
+                Assert.Equal(VideoEnum.ErrorInfo.LoginErrorPwd, oPlatform.LoginResult);
+                List<EventCallBackModel> events = oPlatform.WaitFor(EventType.SVR_EV_LOGIN);
+                Assert.Equal(VideoEnum.ErrorInfo.LoginErrorPwd, events.Single(e => e.bEventCallBackModelType == EventType.SVR_EV_LOGIN).ErrorInfo);
+                Assert.DoesNotContain(events, e => e.bEventCallBackModelType == EventType.SDK_CMD_LOGIN_MEDIA);
+            }
+        }
+
+        [Fact]
+        public void GetDeviceListFillsTheTreeWithGroupsDevicesAndChannels()
+        {
+            using (PlatformFixture oPlatform = new PlatformFixture())
+            {
+                TreeNodeDataPool.Clear();
+                Assert.Equal(VideoEnum.ErrorInfo.Success, oPlatform.oClient.GetDeviceList());
+
+                Assert.Equal(new[] { "Headquarters<0", "Patrol<1", "Sirens<1" },
+                    TreeNodeDataPool.GetNodeModeExList(VideoEnum.NodeType.Entrance).Select(n => n.oGroupModel.GroupName + "<" + n.oGroupModel.pGroupId).OrderBy(s => s));
+                Assert.Equal(new[] { "BWC0001", "BWC0002" }, TreeNodeDataPool.GetSubDeviceListByGroupId(2).Select(n => n.oDvsModel.szIDNO).OrderBy(s => s));
+                Assert.Equal(4, TreeNodeDataPool.GetNodeModeExList(VideoEnum.NodeType.Dvs).Count);
+                NodeModeEx oCar = TreeNodeDataPool.GetDvsNodeModeEx(VideoEnum.NodeType.Dvs, "CAR0001");
+                Assert.Equal("Patrol car", oCar.oDvsModel.szName);
+                Assert.Equal(1, oCar.oDvsModel.nOnline);
+                Assert.Equal(new[] { "1:Front", "2:Rear", "3:Cabin", "4:Side" },
+                    TreeNodeDataPool.GetSubChannelListListByDeviceId("CAR0001").Select(n => n.oDeviceInfoModel.ChannelNum + ":" + n.oDeviceInfoModel.AvName).OrderBy(s => s));
+                Assert.Equal(7, TreeNodeDataPool.GetNodeModeExList(VideoEnum.NodeType.Camera).Count);
+            }
+        }
+
+        [Fact]
+        public void StatusAndAlarmPushesReachTheEventCallBackWithTheirModels()
+        {
+            using (PlatformFixture oPlatform = new PlatformFixture())
+            {
+                // The data file brings BWC0002 online 3 s after login and raises an SOS alarm of BWC0001 at 5 s.
+                List<EventCallBackModel> events = oPlatform.WaitFor(EventType.DevStatuCallBack,
+                    e => ((List<DevStatus>)e.ModelEx).Any(s => s.DevId == "BWC0002" && s.Status == 1));
+                DevStatus oStatus = events.Where(e => e.bEventCallBackModelType == EventType.DevStatuCallBack).SelectMany(e => (List<DevStatus>)e.ModelEx).Last();
+                Assert.Equal("BWC0002", oStatus.DevId);
+                Assert.Equal(VideoEnum.DeviceType.BwcDev, oStatus.userType);
+
+                events = oPlatform.WaitFor(EventType.EVENTCALLBACK_REPORT_ALARM);
+                DevAlarmModel oAlarm = (DevAlarmModel)events.First(e => e.bEventCallBackModelType == EventType.EVENTCALLBACK_REPORT_ALARM).ModelEx;
+                Assert.Equal("BWC0001", oAlarm.DeviceId);
+                Assert.Equal(2, oAlarm.AlarmType);
+                Assert.Equal("SOS button", oAlarm.szDesc);
+                Assert.Equal(VideoEnum.AlarmStartEnd.AlarmStart, oAlarm.AlarmStartType);
+                Assert.Equal("BWC0001", oAlarm.GPSVehicleModel.DeviceId);
+                Assert.Contains(events, e => e.bEventCallBackModelType == EventType.AlarmPush && e.ModelEx == oAlarm);
+            }
+        }
+
+        [Fact]
+        public void SendData2ServerGetsItsReplyThroughNetMsgDataPool()
+        {
+            using (PlatformFixture oPlatform = new PlatformFixture())
+            {
+                int seq = Utils.GetUserData();
+                Assert.Equal(200, oPlatform.oClient.SendData2Server("", "getGps", new CanSubTalkModel { devId = "BWC0001" }, seq));
+                NetMsgDataPool.RequestModelEx oRequestModelEx = NetMsgDataPool.GetRequestModelExbyId(seq);
+                Assert.Equal("getGps", oRequestModelEx.oRequestModel.method);
+                for (int i = 0; i < 500 && oRequestModelEx.strResponse == null; i++)
+                {
+                    Thread.Sleep(20);
+                }
+
+                ResponseModel oResponse = JsonHelper.JsonToObject<ResponseModel>(oRequestModelEx.strResponse);
+                Assert.True(oResponse.ok);
+                Assert.Equal(seq, oResponse.id);
+                GPSModel oGps = JsonHelper.JsonToObject<GPSModel>(oResponse.data.ToString());
+                Assert.Equal("BWC0001", oGps.devId);
+                Assert.Equal(80f, oGps.battery);
+            }
+        }
+
+        [Fact]
+        public void ConfigSetThenGetReturnsTheNewValue()
+        {
+            using (PlatformFixture oPlatform = new PlatformFixture())
+            {
+                string strSet = oPlatform.oClient.GetMsgFromServer("", "setGpsParam", new GpsSet { devId = "BWC0001", gpsRate = 2, uploadRate = 30, locateType = 2 });
+                Assert.True(JsonHelper.JsonToObject<ResponseModel<GpsSet>>(strSet).ok);
+
+                string strGet = oPlatform.oClient.GetMsgFromServer("", "getGpsParam", new MediaKind { devId = "BWC0001" });
+                GpsSet oGpsSet = JsonHelper.JsonToObject<ResponseModel<GpsSet>>(strGet).data;
+                Assert.Equal(2, oGpsSet.gpsRate);
+                Assert.Equal(30, oGpsSet.uploadRate);
+                Assert.Equal(2, oGpsSet.locateType);
+            }
+        }
+    }
+}

@@ -1,0 +1,66 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using Client.Comm;
+using Client.Comm.Model;
+using Client.Devices.Interface;
+
+namespace Client.Tests
+{
+    /// <summary>
+    /// The platform stand-in started on a free loopback port and the program's connector logged in
+    /// to it, joined as the program joins them (DataAccess loads "Client.Devices.MCS8"). Every event
+    /// the connector raises from the login on is kept; Dispose logs out and stops the platform.
+    /// The connector is one per process and a login fills TreeNodeDataPool, so its users share the
+    /// "TreeNodeDataPool" collection.
+    /// </summary>
+    public sealed class PlatformFixture : IDisposable
+    {
+        public readonly PlatformStub.PlatformServer Server;
+        public readonly INetClient oClient;
+        public readonly VideoEnum.ErrorInfo LoginResult;
+        private readonly List<EventCallBackModel> Events = new List<EventCallBackModel>();
+
+        public PlatformFixture(string userName = "admin", string password = "admin")
+        {
+            Server = new PlatformStub.PlatformServer(0, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "platform-data.json")).Start();
+            DataAccess.AssemblyPath = "Client.Devices.MCS8";
+            oClient = DataAccess.INetClient;
+            oClient.Init();
+            oClient.OnEventCBCallBack += OnEvent;
+            LoginResult = oClient.Login(new ServerModel { IpAddress = "127.0.0.1", Port = Server.Port, UserName = userName, Password = password });
+        }
+
+        private void OnEvent(int llUserData, EventCallBackModel oModel)
+        {
+            lock (Events) Events.Add(oModel);
+        }
+
+        /// <summary>
+        /// The events raised so far, in order, once one of bType (that matches) is among them or 15 s passed.
+        /// </summary>
+        public List<EventCallBackModel> WaitFor(VideoEnum.EventCallBackModelType bType, Func<EventCallBackModel, bool> match = null)
+        {
+            DateTime end = DateTime.Now.AddSeconds(15);
+            while (true)
+            {
+                List<EventCallBackModel> list;
+                lock (Events) list = Events.ToList();
+                if (DateTime.Now > end || list.Any(e => e.bEventCallBackModelType == bType && (match == null || match(e))))
+                {
+                    return list;
+                }
+                Thread.Sleep(20);
+            }
+        }
+
+        public void Dispose()
+        {
+            oClient.OnEventCBCallBack -= OnEvent;
+            oClient.Logout();
+            Server.Stop();
+        }
+    }
+}
