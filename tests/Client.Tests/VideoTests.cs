@@ -1,0 +1,90 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using Client.Comm;
+using Client.Comm.Model;
+using Client.Devices.Interface;
+using Client.Video;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace Client.Tests
+{
+    [Collection("TreeNodeDataPool")]
+    public class VideoTests
+    {
+        static T Get<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+
+        static void Raise(Control c, string on, EventArgs e) => typeof(Control).GetMethod(on, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { e });
+
+        static bool Pump(Func<bool> until)
+        {
+            DateTime end = DateTime.Now.AddSeconds(15);
+            while (!until() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            return until();
+        }
+
+        /// <summary>The platform stand-in logs each frame it receives ("&lt;- {json}"); these are its ptzCtrl requests.</summary>
+        static List<JObject> PtzRequests(StringBuilder log)
+        {
+            string[] lines;
+            lock (log) lines = log.ToString().Split('\n');
+            return lines.Where(l => l.Contains("<- {") && l.Contains("\"method\":\"ptzCtrl\""))
+                .Select(l => (JObject)JObject.Parse(l.Substring(l.IndexOf('{')))["data"]).ToList();
+        }
+
+        [Fact]
+        public void PtzPanelPressesSendPtzCtrlToThePlatform()
+        {
+            StringBuilder log = new StringBuilder();
+            TextWriter console = Console.Out;
+            Console.SetOut(TextWriter.Synchronized(new StringWriter(log)));
+            PlatformStub.PlatformServer.Verbose = true;
+            try
+            {
+                using (PlatformFixture oPlatform = new PlatformFixture())
+                {
+                    Assert.Equal(VideoEnum.ErrorInfo.Success, oPlatform.LoginResult);
+                    frmPtz frm = new frmPtz();
+                    IntPtr h = frm.Handle;
+                    UISync.Init(frm);
+                    frm.curNodeModeEx = new NodeModeEx
+                    {
+                        oDvsModel = new DvsModel { szIDNO = "BWC0001", szName = "Officer 1", ServerCode = "" },
+                        oDeviceInfoModel = new DeviceInfoModel { DeviceId = "BWC0001", ChannelNum = "1", AvName = "CH1" }
+                    };
+
+                    // Up arrow: press moves, release stops, both at the slider speed.
+                    Control picUp = Get<Control>(frm, "picUp");
+                    Raise(picUp, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                    Raise(picUp, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                    // Go to preset: param1 is the preset number instead of the speed.
+                    Get<DevComponents.Editors.IntegerInput>(frm, "txtPreValue").Value = 7;
+                    Raise(Get<Control>(frm, "picPreGo"), "OnClick", EventArgs.Empty);
+
+                    Assert.True(Pump(() => PtzRequests(log).Count >= 3));
+                    List<JObject> sent = PtzRequests(log);
+                    Assert.Equal(new[] { VideoEnum.PtzCtrlCmd.PTZ_CTRL_TILT_UP, VideoEnum.PtzCtrlCmd.PTZ_CTRL_STOP, VideoEnum.PtzCtrlCmd.GOTO_PRESET },
+                        sent.Select(d => (VideoEnum.PtzCtrlCmd)(int)d["ptzType"]).ToArray());
+                    Assert.All(sent, d => { Assert.Equal("BWC0001", (string)d["devId"]); Assert.Equal("1", (string)d["channel"]); });
+                    Assert.Equal(new[] { 128, 128, 7 }, sent.Select(d => (int)d["param1"]).ToArray());
+                    frm.Close();
+                }
+            }
+            finally
+            {
+                PlatformStub.PlatformServer.Verbose = false;
+                Console.SetOut(console);
+            }
+        }
+    }
+}
