@@ -67,7 +67,7 @@ namespace Client.Comm
                 {
                     //默认登录服务器
                     runConfig.ServerIpList = new List<ServerModel>();
-                    runConfig.ServerIpList.Add(new ServerModel() { IpAddress = "127.0.0.1", Port = 7711, isDefault = true });
+                    runConfig.ServerIpList.Add(new ServerModel() { IpAddress = "127.0.0.1", Port = 7711, UserName = "", isDefault = true });
                     UpdateLocalParaObject(runConfig, filename);
                 }
             }

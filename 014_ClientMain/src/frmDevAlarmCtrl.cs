@@ -22,6 +22,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using DevStatus = Client.Devices.MCS8.Model.DevStatus;
 
 namespace Client.Main
 {

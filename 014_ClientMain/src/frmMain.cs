@@ -22,7 +22,6 @@ using Client.Devices.MCS8;
 using Client.Devices.MCS8.StreamPalyer;
 using Client.Video;
 using Client.Devices.Interface;
-using static Client.Devices.Interface.DataAccess;
 using WinForm.UI.Forms;
 using CxFlatUI.Flat;
 using CxFlatUI;
@@ -260,7 +259,7 @@ namespace Client.Main
             this.Resize += FrmMain_Resize;
             // This handler can run off the UI thread. Every control change inside it goes through
             // UISync.Execute or, in CloseApp, through Invoke.
-            INetClient.OnEventCBCallBack += new EventCBCallBackDelegate(INetClient_OnEventCBCallBack);
+            DataAccess.INetClient.OnEventCBCallBack += new EventCBCallBackDelegate(INetClient_OnEventCBCallBack);
             this.tstlblUser.Text = LanguageParse.GetContentByKey("10101") + ":" + Utils.UserName;
             this.tslblVersion.Text = LanguageParse.GetContentByKey("39819") + ":" + System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString();
 

@@ -2,7 +2,7 @@
 // It speaks the stand-in SDK's loopback transport (stubs/native/PROTOCOL.md: 4-byte big-endian length + compact JSON)
 // and the method names of the client's connector (005 SDKClientHost). Every reply and push is built from the data
 // file (platform-data.json) and the request; what a client sets (set*/startRecord/gpsUpload/alarmDevCtrl) is kept in
-// memory and returned by later requests.
+// memory and returned by later requests. Its HTTP side (web API, file server) is in PlatformWebApi.cs.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -17,7 +17,7 @@ using Newtonsoft.Json.Linq;
 
 namespace PlatformStub
 {
-    public class PlatformServer
+    public partial class PlatformServer
     {
         const string TimeFormat = "yyyy-MM-dd HH:mm:ss";
         static readonly JsonSerializerSettings ReadSettings = new JsonSerializerSettings { DateParseHandling = DateParseHandling.None };
@@ -70,6 +70,7 @@ namespace PlatformStub
             listener.Start();
             running = true;
             new Thread(AcceptLoop) { IsBackground = true, Name = "PlatformStub.Accept" }.Start();
+            StartWeb();
             return this;
         }
 
@@ -77,6 +78,7 @@ namespace PlatformStub
         {
             running = false;
             listener.Stop();
+            StopWeb();
             lock (m_lock)
             {
                 foreach (Conn c in conns) { c.Closed = true; c.Client.Close(); }
@@ -104,6 +106,8 @@ namespace PlatformStub
                 byte[] head = new byte[4];
                 while (running && ReadFull(c.Stream, head, 4))
                 {
+                    // An HTTP request on this port (the client's /api/postData) is answered as HTTP.
+                    if (IsHttp(head)) { ServeHttp(c.Client, c.Stream, Encoding.ASCII.GetString(head), GatewayHttp); break; }
                     int len = (head[0] << 24) | (head[1] << 16) | (head[2] << 8) | head[3];
                     if (len < 0 || len > 16 * 1024 * 1024) break;
                     byte[] body = new byte[len];
@@ -166,6 +170,13 @@ namespace PlatformStub
             ["method"] = req["method"], ["data"] = data
         };
 
+        void PushToRoom(string roomId, JObject msg)
+        {
+            List<Conn> members;
+            lock (m_lock) members = conns.Where(x => x.Rooms.Contains(roomId)).ToList();
+            foreach (Conn m in members) Send(m, msg);
+        }
+
         static JObject Push(string method, JToken data) => new JObject { ["notification"] = true, ["method"] = method, ["data"] = data };
 
         void Handle(Conn c, JObject req)
@@ -209,9 +220,22 @@ namespace PlatformStub
                     Send(c, Reply(req, true, 200, new JObject()));
                     return;
                 case "recordSearch": RecordSearch(c, req, d, dev); return;
+                case "fileInfoUpload": Send(c, Reply(req, true, 200, AddUploadedFile(d))); return;
                 case "gpsUpload":
                     lock (m_lock) devGps[devId ?? ""] = d;
                     Send(c, Reply(req, true, 200, new JObject()));
+                    return;
+                case "JoinRoomAndProduct":
+                    // The invited devices that are online enter the room: its members are told of each (newPeer).
+                    Send(c, Reply(req, true, 200, new JObject()));
+                    foreach (string id in (d["DevList"] as JArray ?? new JArray()).Select(x => (string)x))
+                        if (FindDevice(id) is JObject peer && Status(id) > 0)
+                            PushToRoom((string)d["roomId"], Push("newPeer", new JObject { ["id"] = id, ["DeviceId"] = id, ["displayName"] = peer["DeviceName"], ["roomId"] = d["roomId"] }));
+                    return;
+                case "kickOutDev":
+                    // The device leaves the room: its members are told (closePeer).
+                    Send(c, Reply(req, true, 200, new JObject()));
+                    PushToRoom((string)d["roomId"], Push("closePeer", new JObject { ["peerId"] = d["peerId"], ["devId"] = d["devId"], ["roomId"] = d["roomId"] }));
                     return;
             }
 
@@ -286,12 +310,17 @@ namespace PlatformStub
             JObject ftp = (JObject)srv["ftp"].DeepClone(); ftp["ip"] = ip; ftp["private_Ip"] = ip;
             JObject web = (JObject)srv["webaip"].DeepClone(); web["ip"] = ip; web["private_Ip"] = ip;
             JObject down = (JObject)srv["downloadServer"].DeepClone(); down["ip"] = ip;
+            // The HTTP ports follow this server's own port (7713 web API, 7715 files for 7711).
+            web["port"] = Port + WebApiPortOffset;
+            ftp["httpPort"] = down["httpPort"] = Port + FileHttpPortOffset;
+            string token = Guid.NewGuid().ToString("N");
+            AddSession(token, user);
             JObject info = new JObject
             {
                 // ConnecteInfo (002 Model)
                 ["defaultGroup"] = user["defaultGroup"], ["GroupType"] = "0", ["userName"] = userName, ["devid"] = user["devid"],
                 ["groupId"] = user["groupId"], ["name"] = user["name"], ["clientName"] = srv["clientName"],
-                ["mediaIp"] = ip, ["MediaPrivateIp"] = ip, ["mediaPort"] = Port, ["iceUdpPort"] = "", ["token"] = Guid.NewGuid().ToString("N"),
+                ["mediaIp"] = ip, ["MediaPrivateIp"] = ip, ["mediaPort"] = Port, ["iceUdpPort"] = "", ["token"] = token,
                 ["mediaHttpProxy"] = "", ["mediaSslPort"] = "", ["userType"] = user["userType"], ["MultLogin"] = false, ["EnableTcp"] = false,
                 ["ftp"] = ftp, ["webaip"] = web, ["downloadServer"] = down,
                 // UserInfo (002 Model/UploadFileInfo.cs) read from the same object: the rights the main window checks.
@@ -540,7 +569,8 @@ namespace PlatformStub
             string dataFile = args.Length > 1 ? args[1] : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "platform-data.json");
             PlatformServer.Verbose = true;
             PlatformServer server = new PlatformServer(port, dataFile).Start();
-            Console.WriteLine("platform stand-in listening on 127.0.0.1:" + server.Port + " (data " + dataFile + ")");
+            Console.WriteLine("platform stand-in listening on 127.0.0.1:" + server.Port + " (data " + dataFile + "), web API on port "
+                + (server.Port + PlatformServer.WebApiPortOffset) + ", files of " + PlatformServer.FtpRoot + " on port " + (server.Port + PlatformServer.FileHttpPortOffset));
             Thread.Sleep(Timeout.Infinite);
         }
     }

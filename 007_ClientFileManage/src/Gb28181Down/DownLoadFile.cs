@@ -2,6 +2,7 @@ using Client.Comm;
 using Client.Comm.Model;
 using Client.Comm.Net;
 using Client.FileManage.Gb28181Down.Model;
+using RequestModel = Client.FileManage.Gb28181Down.Model.RequestModel;
 using System;
 using System.Text;
 

@@ -1,0 +1,241 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using Client.Comm;
+using Client.Comm.Language;
+using Client.Comm.Model;
+using Client.Comm.Net;
+using Client.Devices.Interface;
+using Client.FileManage;
+using Client.FileManage.Gb28181Down;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace Client.Tests
+{
+    /// <summary>
+    /// Playback tab (007): GB28181 download framing, the device record search, the download list.
+    /// In the TreeNodeDataPool collection: they set Utils.oConnecteInfo / LocalConfig / the connector's events.
+    /// </summary>
+    [Collection("TreeNodeDataPool")]
+    public class FileManageTests
+    {
+        static bool Pump(Func<bool> until)
+        {
+            DateTime end = DateTime.Now.AddSeconds(15);
+            while (!until() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            return until();
+        }
+
+        static byte[] ReadExactly(Stream s, int n)
+        {
+            byte[] b = new byte[n];
+            for (int got = 0; got < n;)
+            {
+                int r = s.Read(b, got, n - got);
+                if (r <= 0) throw new EndOfStreamException();
+                got += r;
+            }
+            return b;
+        }
+
+        /// <summary>A frame as the download server sends it: 2-byte big-endian length, 10-byte header, body.</summary>
+        static byte[] Frame(ushort flag, DataPacketType type, byte[] body)
+        {
+            DataPacket p = new DataPacket { Data = body };
+            p.Header.HeaerFlag = flag;
+            p.Header.MsgType = type;
+            byte[] packet = p.BuildDataPacket();
+            return new byte[] { (byte)(packet.Length >> 8), (byte)packet.Length }.Concat(packet).ToArray();
+        }
+
+        /// <summary>Media body: 4-byte little-endian timestamp, one byte, then the payload.</summary>
+        static byte[] Media(int timestamp, params byte[] payload)
+        {
+            return BitConverter.GetBytes(timestamp).Concat(new byte[] { 0 }).Concat(payload).ToArray();
+        }
+
+        [Fact]
+        public void DownLoadFileSendsTheRequestAndReadsTheServersFrames()
+        {
+            ConnecteInfo oldInfo = Utils.oConnecteInfo;
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            string mp4 = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".mp4");
+            try
+            {
+                Utils.oConnecteInfo = new ConnecteInfo { token = "tok1" };
+                GbDevDownloadModel model = new GbDevDownloadModel
+                {
+                    devId = "BWC0001", channelId = "1", fileId = "2", fileName = "BWC0001_20240101_101500.mp4", sessionId = "s1",
+                    startTime = "2024-01-01 10:15:00", endTime = "2024-01-01 10:21:00",
+                    serverIp = "127.0.0.1", serverPort = ((IPEndPoint)listener.LocalEndpoint).Port
+                };
+                List<DownLoadFile.DownloadStatus> statuses = new List<DownLoadFile.DownloadStatus>();
+                DownLoadFile download = new DownLoadFile(model, mp4);
+                download.OnDownLoadStatus += (f, s) => { lock (statuses) statuses.Add(s); };
+                download.Start();
+
+                using (TcpClient server = listener.AcceptTcpClient())
+                {
+                    NetworkStream ns = server.GetStream();
+                    byte[] len = ReadExactly(ns, 2);
+                    byte[] packet = ReadExactly(ns, (len[0] << 8) | len[1]);
+                    PacketHeader header = new PacketHeader();
+                    header.LoadHeaderByReceive(packet);
+                    Assert.Equal(PacketHeader.HEAD_FLAG, header.HeaerFlag);
+                    Assert.Equal(DataPacketType.DT_REQUEST, header.MsgType);
+                    Assert.Equal(1, header.TransactionNo);
+                    Assert.Equal(packet.Length - PacketHeader.LENGTH, header.Length);
+                    JObject request = JObject.Parse(Encoding.UTF8.GetString(packet, 10, packet.Length - 10));
+                    Assert.Equal("download", (string)request["method"]);
+                    Assert.Equal("s1", (string)request["data"]["sessionId"]);
+                    Assert.Equal("tok1", (string)request["data"]["token"]);
+                    Assert.Equal("tcp", (string)request["data"]["transtType"]);
+
+                    // A frame without the 0x4040 flag is ignored; two H.264 access units follow the grant.
+                    byte[] frames = Frame(0x1234, DataPacketType.DT_FAILED, null)
+                        .Concat(Frame(PacketHeader.HEAD_FLAG, DataPacketType.DT_SUCCESS, null))
+                        .Concat(Frame(PacketHeader.HEAD_FLAG, DataPacketType.DT_VIDEO_FRAME, Media(0, 0, 0, 0, 1, 0x65, 0x88, 0x84)))
+                        .Concat(Frame(PacketHeader.HEAD_FLAG, DataPacketType.DT_VIDEO_FRAME, Media(3600, 0, 0, 0, 1, 0x41, 0x9a, 0x02))).ToArray();
+                    ns.Write(frames, 0, frames.Length);
+
+                    Assert.True(Pump(() => { lock (statuses) return statuses.Contains(DownLoadFile.DownloadStatus.Downloading); }));
+                    Thread.Sleep(300);
+                    download.Stop();
+                }
+                lock (statuses)
+                {
+                    Assert.Equal(new[] { DownLoadFile.DownloadStatus.DownloadSocketOpened, DownLoadFile.DownloadStatus.AuthOK, DownLoadFile.DownloadStatus.Downloading },
+                        statuses.Take(3).ToArray());
+                    Assert.DoesNotContain(DownLoadFile.DownloadStatus.AuthError, statuses);
+                    Assert.Contains(DownLoadFile.DownloadStatus.DownloadSocketClose, statuses);
+                }
+                // The first access unit was written when the second began.
+                Assert.True(new FileInfo(mp4).Length > 32);
+            }
+            finally
+            {
+                Utils.oConnecteInfo = oldInfo;
+                listener.Stop();
+                File.Delete(mp4);
+            }
+        }
+
+        [Fact]
+        public void DeviceRecordSearchFillsTheGridFromThePlatformsPush()
+        {
+            using (PlatformFixture oPlatform = new PlatformFixture())
+            {
+                Assert.Equal(VideoEnum.ErrorInfo.Success, oPlatform.LoginResult);
+                LocalConfig.RunConfig.oUiStyleModel = new UiStyleModel { BannerBackColor = "#1A284B" };
+                Form form = new Form();
+                UC_DevPlayBack uc = new UC_DevPlayBack { Dock = DockStyle.Fill };
+                form.Controls.Add(uc);
+                form.Show();
+                try
+                {
+                    DataGridView grid = (DataGridView)uc.Controls.Find("dgvSearchList", true)[0];
+                    Control loading = uc.Controls.Find("loadingView1", true)[0];
+                    Assert.Equal(200, uc.DoSearchDevice(new SearchDeviceModel
+                    {
+                        devId = "BWC0001", channelId = "", keyword = "", devType = VideoEnum.DeviceType.BwcDev,
+                        startTime = "2024-01-01 00:00:00", endTime = "2024-01-02 00:00:00"
+                    }));
+                    // A second search is refused while the first runs.
+                    Assert.Equal(403, uc.DoSearchDevice(new SearchDeviceModel { devId = "BWC0001" }));
+
+                    Assert.True(Pump(() => grid.Rows.Count == 2 && !loading.Visible));
+                    Assert.Equal(new[] { "BWC0001_20240101_090000.mp4", "BWC0001_20240101_101500.mp4" },
+                        grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["colFileName"].Value));
+                    Assert.Equal("50 MB", grid.Rows[0].Cells["colFileSize"].Value);
+                }
+                finally
+                {
+                    MethodInfo handler = typeof(UC_DevPlayBack).GetMethod("INetClient_OnEventCBCallBack", BindingFlags.Instance | BindingFlags.NonPublic);
+                    DataAccess.INetClient.OnEventCBCallBack -= (EventCBCallBackDelegate)Delegate.CreateDelegate(typeof(EventCBCallBackDelegate), uc, handler);
+                    form.Close();
+                }
+            }
+        }
+
+        [Fact]
+        public void DownloadListShowsTheOutcomeAndKeepsOnlyUnfinishedDownloads()
+        {
+            byte[] content = Enumerable.Range(0, 300000).Select(i => (byte)i).ToArray();
+            HttpListener http = new HttpListener();
+            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            int port = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            http.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            http.Start();
+            new Thread(() =>
+            {
+                while (http.IsListening)
+                {
+                    try
+                    {
+                        HttpListenerContext ctx = http.GetContext();
+                        if (ctx.Request.Url.AbsolutePath == "/files/a.mp4")
+                        {
+                            ctx.Response.ContentLength64 = content.Length;
+                            ctx.Response.OutputStream.Write(content, 0, content.Length);
+                        }
+                        else ctx.Response.StatusCode = 404;
+                        ctx.Response.Close();
+                    }
+                    catch (Exception) { }
+                }
+            }) { IsBackground = true }.Start();
+            string oldPath = LocalConfig.RunConfig.DownloadPath;
+            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            try
+            {
+                LocalConfig.RunConfig.DownloadPath = dir;
+                LocalConfig.RunConfig.oUiStyleModel = new UiStyleModel { BannerBackColor = "#1A284B" };
+                UC_DownloadList uc = new UC_DownloadList();
+                IntPtr h = uc.Handle;
+                UISync.Init(uc);
+                ListView list = (ListView)uc.Controls.Find("lvwFiles", true)[0];
+                string url = "http://127.0.0.1:" + port + "/files/";
+                uc.AddDownLoad(new HttpDownModel { fileName = "a.mp4", FilePath = url + "a.mp4", DownloadStatus = VideoEnum.DownloadStatus.Waiting, DownLoadTime = DateTime.Now }, true);
+                uc.AddDownLoad(new HttpDownModel { fileName = "b.mp4", FilePath = url + "b.mp4", DownloadStatus = VideoEnum.DownloadStatus.Waiting, DownLoadTime = DateTime.Now }, true);
+                Assert.True(Pump(() => list.Items.Count == 2
+                    && list.Items.Cast<ListViewItem>().Count(i => ((HttpDownModel)i.Tag).DownloadStatus == VideoEnum.DownloadStatus.wait) == 0
+                    && list.Items.Cast<ListViewItem>().Any(i => i.Text == "a.mp4" && i.SubItems[4].Text == "100%")));
+                // The same file again adds no row.
+                uc.AddDownLoad(new HttpDownModel { fileName = "a.mp4", FilePath = url + "a.mp4" }, false);
+                Thread.Sleep(200);
+                Application.DoEvents();
+
+                ListViewItem a = list.Items.Cast<ListViewItem>().Single(i => i.Text == "a.mp4");
+                ListViewItem b = list.Items.Cast<ListViewItem>().Single(i => i.Text == "b.mp4");
+                Assert.Equal(content, File.ReadAllBytes(Path.Combine(dir, "a.mp4")));
+                Assert.Equal(LanguageParse.GetContentByKey("27038"), a.SubItems[1].Text);
+                Assert.Equal(VideoEnum.DownloadStatus.fail, ((HttpDownModel)b.Tag).DownloadStatus);
+                Assert.Equal(LanguageParse.GetContentByKey("27037"), b.SubItems[1].Text);
+                // Finished downloads leave the saved list; the failed one stays for a restart.
+                Assert.Equal(new[] { url + "b.mp4" }, DownLoadList.GetLocalParaByXmlFile(DownLoadList.GetLocalParaXmlFile()).DownloadModelList.Select(m => m.FilePath));
+            }
+            finally
+            {
+                LocalConfig.RunConfig.DownloadPath = oldPath;
+                http.Stop();
+                File.Delete(DownLoadList.GetLocalParaXmlFile());
+                if (Directory.Exists(dir)) Directory.Delete(dir, true);
+            }
+        }
+    }
+}
