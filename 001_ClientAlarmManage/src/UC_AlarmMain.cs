@@ -101,8 +101,8 @@ namespace Client.AlarmManage
         {
             // The detail column takes the width left after the type, time, address and hidden
             // status columns plus a 40-pixel margin. For example, a 1200-wide grid with 150, 250,
-            // 300 and 100 leaves 360.
-            colAlarmContent.Width = dgvAlarmList.Width - colAlarmType.Width - colAlarmStartGpsTime.Width - colAlarmAddress.Width - colAlarmStatus.Width - 40;
+            // 300 and 100 leaves 360; a grid narrower than the fixed columns keeps the minimum width.
+            colAlarmContent.Width = Math.Max(colAlarmContent.MinimumWidth, dgvAlarmList.Width - colAlarmType.Width - colAlarmStartGpsTime.Width - colAlarmAddress.Width - colAlarmStatus.Width - 40);
         }
         #endregion
 

@@ -25,7 +25,8 @@ namespace Client.Main
 
         private void frmAbout_Load(object sender, EventArgs e)
         {
-            lblName.Text = LocalConfig.RunConfig.ClientTitle;
+            // The client title set in the system settings, else the program's product name.
+            lblName.Text = !string.IsNullOrEmpty(LocalConfig.RunConfig.ClientTitle) ? LocalConfig.RunConfig.ClientTitle : ((AssemblyProductAttribute)Assembly.GetExecutingAssembly().GetCustomAttribute(typeof(AssemblyProductAttribute))).Product;
             // The version shown is that of the running program, as in the main window's status bar.
             lblVersion.Text = LanguageParse.GetContentByKey("39819") + ":" + Assembly.GetExecutingAssembly().GetName().Version.ToString();
         }

@@ -144,6 +144,7 @@ namespace Client.Tests
                 UC_DevPlayBack uc = new UC_DevPlayBack { Dock = DockStyle.Fill };
                 form.Controls.Add(uc);
                 form.Show();
+                UISync.Init(form);
                 try
                 {
                     DataGridView grid = (DataGridView)uc.Controls.Find("dgvSearchList", true)[0];

@@ -32,7 +32,7 @@ namespace Client.Tests
             Assert.Equal(new[] {
                 "10103=Login", "BoderColor=#1F2B4A", "zoom=13", "RecordFolder=True",
                 "saved=admin@127.0.0.1", "main=frmMain", "user=User:admin", "server=Server:127.0.0.1" }, result.Take(8));
-            // operator-free admin sees every group; the devices come from the platform.
+            // admin sees every group; the groups and devices come from the platform.
             Assert.Contains("Officer 1", result.Skip(8));
             Assert.Contains("Siren column", result.Skip(8));
         }
@@ -41,16 +41,17 @@ namespace Client.Tests
         {
             public string[] Run()
             {
-                string dir = Application.StartupPath;
-                // The shipped language files (CommTests puts its own in Language and removes them).
+                // The program reads Language and LocalConfig.xml beside the running exe (here the test
+                // host); the shipped language files come with Client.Main into the test folder.
+                string dir = Application.StartupPath, testDir = AppDomain.CurrentDomain.BaseDirectory;
                 Directory.CreateDirectory(Path.Combine(dir, "Language"));
-                foreach (string file in Directory.GetFiles(Path.Combine(dir, "MainLanguage")))
+                foreach (string file in Directory.GetFiles(Path.Combine(testDir, "Language")))
                 {
                     File.Copy(file, Path.Combine(dir, "Language", Path.GetFileName(file)), true);
                 }
                 // A first start: no LocalConfig.xml yet, then one saved account with auto login.
                 File.Delete(LocalConfig.GetLocalParaXmlFile());
-                PlatformStub.PlatformServer server = new PlatformStub.PlatformServer(0, Path.Combine(dir, "platform-data.json")).Start();
+                PlatformStub.PlatformServer server = new PlatformStub.PlatformServer(0, Path.Combine(testDir, "platform-data.json")).Start();
                 LocalConfig.RunConfig.DevSourcePath = Path.Combine(Path.GetTempPath(), "ClientMainTests");
                 Directory.CreateDirectory(LocalConfig.RunConfig.DevSourcePath);
                 LocalConfig.RunConfig.ServerIpList = new List<ServerModel> { new ServerModel { IpAddress = "127.0.0.1", Port = server.Port, UserName = "admin", Password = "admin", isSavePassword = true, isAutoLogin = true, isDefault = true } };

@@ -36,17 +36,17 @@ namespace Client.Tests
             return until();
         }
 
-        /// <summary>The platform stand-in logs each frame it receives ("&lt;- {json}"); these are its ptzCtrl requests.</summary>
-        static List<JObject> PtzRequests(StringBuilder log)
+        /// <summary>The platform stand-in logs each frame it receives ("&lt;- {json}"); these are its requests of one method.</summary>
+        static List<JObject> Requests(StringBuilder log, string method)
         {
             string[] lines;
             lock (log) lines = log.ToString().Split('\n');
-            return lines.Where(l => l.Contains("<- {") && l.Contains("\"method\":\"ptzCtrl\""))
+            return lines.Where(l => l.Contains("<- {") && l.Contains("\"method\":\"" + method + "\""))
                 .Select(l => (JObject)JObject.Parse(l.Substring(l.IndexOf('{')))["data"]).ToList();
         }
 
-        [Fact]
-        public void PtzPanelPressesSendPtzCtrlToThePlatform()
+        /// <summary>Runs body with the platform stand-in up, the connector logged in and the frames the platform receives logged.</summary>
+        static void WithPlatformLog(Action<PlatformFixture, StringBuilder> body)
         {
             StringBuilder log = new StringBuilder();
             TextWriter console = Console.Out;
@@ -57,31 +57,8 @@ namespace Client.Tests
                 using (PlatformFixture oPlatform = new PlatformFixture())
                 {
                     Assert.Equal(VideoEnum.ErrorInfo.Success, oPlatform.LoginResult);
-                    LocalConfig.RunConfig.oUiStyleModel = new UiStyleModel { BannerBackColor = "#1A284B" };
-                    frmPtz frm = new frmPtz();
-                    IntPtr h = frm.Handle;
-                    UISync.Init(frm);
-                    frm.curNodeModeEx = new NodeModeEx
-                    {
-                        oDvsModel = new DvsModel { szIDNO = "BWC0001", szName = "Officer 1", ServerCode = "" },
-                        oDeviceInfoModel = new DeviceInfoModel { DeviceId = "BWC0001", ChannelNum = "1", AvName = "CH1" }
-                    };
-
-                    // Up arrow: press moves, release stops, both at the slider speed.
-                    Control picUp = Get<Control>(frm, "picUp");
-                    Raise(picUp, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
-                    Raise(picUp, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
-                    // Go to preset: param1 is the preset number instead of the speed.
-                    Get<DevComponents.Editors.IntegerInput>(frm, "txtPreValue").Value = 7;
-                    Raise(Get<Control>(frm, "picPreGo"), "OnClick", EventArgs.Empty);
-
-                    Assert.True(Pump(() => PtzRequests(log).Count >= 3));
-                    List<JObject> sent = PtzRequests(log);
-                    Assert.Equal(new[] { VideoEnum.PtzCtrlCmd.PTZ_CTRL_TILT_UP, VideoEnum.PtzCtrlCmd.PTZ_CTRL_STOP, VideoEnum.PtzCtrlCmd.GOTO_PRESET },
-                        sent.Select(d => (VideoEnum.PtzCtrlCmd)(int)d["ptzType"]).ToArray());
-                    Assert.All(sent, d => { Assert.Equal("BWC0001", (string)d["devId"]); Assert.Equal("1", (string)d["channel"]); });
-                    Assert.Equal(new[] { 128, 128, 7 }, sent.Select(d => (int)d["param1"]).ToArray());
-                    frm.Close();
+                    LocalConfig.RunConfig.oUiStyleModel = new UiStyleModel { BannerBackColor = "#1A284B", DefaultBackColor = "#000000", VideoBackColor = "#000000" };
+                    body(oPlatform, log);
                 }
             }
             finally
@@ -92,12 +69,72 @@ namespace Client.Tests
         }
 
         [Fact]
+        public void PtzPanelPressesSendPtzCtrlToThePlatform()
+        {
+            WithPlatformLog((oPlatform, log) =>
+            {
+                frmPtz frm = new frmPtz();
+                IntPtr h = frm.Handle;
+                UISync.Init(frm);
+                frm.curNodeModeEx = new NodeModeEx
+                {
+                    oDvsModel = new DvsModel { szIDNO = "BWC0001", szName = "Officer 1", ServerCode = "" },
+                    oDeviceInfoModel = new DeviceInfoModel { DeviceId = "BWC0001", ChannelNum = "1", AvName = "CH1" }
+                };
+
+                // Up arrow: press moves, release stops, both at the slider speed.
+                Control picUp = Get<Control>(frm, "picUp");
+                Raise(picUp, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                Raise(picUp, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                // Go to preset: param1 is the preset number instead of the speed.
+                Get<DevComponents.Editors.IntegerInput>(frm, "txtPreValue").Value = 7;
+                Raise(Get<Control>(frm, "picPreGo"), "OnClick", EventArgs.Empty);
+
+                Assert.True(Pump(() => Requests(log, "ptzCtrl").Count >= 3));
+                List<JObject> sent = Requests(log, "ptzCtrl");
+                Assert.Equal(new[] { VideoEnum.PtzCtrlCmd.PTZ_CTRL_TILT_UP, VideoEnum.PtzCtrlCmd.PTZ_CTRL_STOP, VideoEnum.PtzCtrlCmd.GOTO_PRESET },
+                    sent.Select(d => (VideoEnum.PtzCtrlCmd)(int)d["ptzType"]).ToArray());
+                Assert.All(sent, d => { Assert.Equal("BWC0001", (string)d["devId"]); Assert.Equal("1", (string)d["channel"]); });
+                Assert.Equal(new[] { 128, 128, 7 }, sent.Select(d => (int)d["param1"]).ToArray());
+                frm.Close();
+            });
+        }
+
+        /// <summary>
+        /// The action panel's message and work-number buttons (sent as MESSAGE / WORKNO and passed on
+        /// unchanged by UC_TalkRealVideo) open their windows, which send to the devices and close.
+        /// </summary>
+        [Fact]
+        public void MessageAndWorkNumberWindowsSendToTheSelectedDevices()
+        {
+            WithPlatformLog((oPlatform, log) =>
+            {
+                Utils.oCureLoginModel = new ServerModel { UserName = "admin" };
+                List<NodeModeEx> devices = new List<NodeModeEx> { new NodeModeEx { oDvsModel = new DvsModel { szIDNO = "BWC0001", szName = "Officer 1" } } };
+                foreach (var send in new[] { (VideoEnum.RightClickNemuType.MESSAGE, "txtContent", "imMsg"), (VideoEnum.RightClickNemuType.WORKNO, "txtWorkNo", "sendWorkNo") })
+                {
+                    frmGroupMeeting frm = new frmGroupMeeting();
+                    frm.Show();
+                    frm.AddMeeting(send.Item1, VideoEnum.TemGroupType.common, devices, true, "");
+                    UserControl uc = Get<Panel>(frm, "pnlContent").Controls.OfType<UserControl>().Single();
+                    Get<TextBox>(uc, send.Item2).Text = "W-42";
+                    Raise(Get<Control>(uc, "btnSend"), "OnClick", EventArgs.Empty);
+                    Assert.True(frm.IsDisposed);
+                    Assert.True(Pump(() => Requests(log, send.Item3).Count == 1));
+                }
+                JObject msg = Requests(log, "imMsg")[0], work = Requests(log, "sendWorkNo")[0];
+                Assert.Equal(new[] { "BWC0001" }, msg["to"].Select(t => (string)t).ToArray());
+                Assert.Equal("W-42", (string)msg["content"]);
+                Assert.Equal(new[] { "BWC0001" }, work["devList"].Select(t => (string)t).ToArray());
+                Assert.Equal("W-42", (string)work["workNo"]);
+            });
+        }
+
+        [Fact]
         public void CallRoomPeersFollowThePlatformsPushes()
         {
-            using (PlatformFixture oPlatform = new PlatformFixture())
+            WithPlatformLog((oPlatform, log) =>
             {
-                Assert.Equal(VideoEnum.ErrorInfo.Success, oPlatform.LoginResult);
-                LocalConfig.RunConfig.oUiStyleModel = new UiStyleModel { BannerBackColor = "#1A284B", DefaultBackColor = "#000000", VideoBackColor = "#000000" };
                 // A voice call with BWC0001, as frmGroupMeeting opens it for 音频同话.
                 UC_P2PMeeting p2p = new UC_P2PMeeting();
                 IntPtr h = p2p.Handle;
@@ -125,7 +162,7 @@ namespace Client.Tests
                 oPlatform.WaitFor(VideoEnum.EventCallBackModelType.ClosePeer);
                 Assert.Empty(oRoom.PeerModelList);
                 p2p.UcClose();
-            }
+            });
         }
     }
 }
