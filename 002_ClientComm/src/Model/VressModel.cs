@@ -80,21 +80,25 @@ namespace Client.Comm.Model
         /// <summary>
         /// 窗口句柄
         /// </summary>
+        [System.Xml.Serialization.XmlIgnore]
         public IntPtr WinHandle { get; set; }
 
         /// <summary>
         /// 视频播放句柄
         /// </summary>
+        [System.Xml.Serialization.XmlIgnore]
         public IntPtr VideoPlayHandle { get; set; }
 
         /// <summary>
         /// 音频输出
         /// </summary>
+        [System.Xml.Serialization.XmlIgnore]
         public IntPtr AudioPlayHandle { get; set; }
 
         /// <summary>
         /// 对讲播放句柄
         /// </summary>
+        [System.Xml.Serialization.XmlIgnore]
         public IntPtr TalkPlayHandle { get; set; }
 
         /// <summary>
