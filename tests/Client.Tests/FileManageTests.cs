@@ -161,6 +161,12 @@ namespace Client.Tests
                     Assert.Equal(new[] { "BWC0001_20240101_090000.mp4", "BWC0001_20240101_101500.mp4" },
                         grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["colFileName"].Value));
                     Assert.Equal("50 MB", grid.Rows[0].Cells["colFileSize"].Value);
+                    // After the reply the device's GPS track is fetched and handed to the map player.
+                    Client.GIS.UC_GisPlayer gis = (Client.GIS.UC_GisPlayer)typeof(UC_DevPlayBack).GetField("ucGisPlayer", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(uc);
+                    Assert.True(Pump(() => gis.GpsModelList != null));
+                    // Let the map calls and the track request's connection finish before the platform stops:
+                    // Mono cannot end the test process while a socket of it is still in use.
+                    for (int i = 0; i < 150; i++) { Application.DoEvents(); Thread.Sleep(20); }
                 }
                 finally
                 {

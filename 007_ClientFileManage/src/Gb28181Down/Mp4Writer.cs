@@ -99,8 +99,7 @@ namespace Client.FileManage.Gb28181Down
                 isStopping = false;
                 this.WriteVideoThread = new Thread(this.DoWirteVideo);
                 this.WriteVideoThread.Start();
-                // The audio loop runs as a task and exits only when isStopping is set; Stop's
-                // immediate path never sets it.
+                // The audio loop runs as a task and exits when Stop sets isStopping.
                 new Task(this.DoWriteAudio).Start();
             }
         }
@@ -116,7 +115,7 @@ namespace Client.FileManage.Gb28181Down
             }
             if (vCnt <= 0)
             {
-                isStopping = false;
+                isStopping = true;
                 if (LocalRecordHadle != IntPtr.Zero)
                 {
                     var h = LocalRecordHadle;
