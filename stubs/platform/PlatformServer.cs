@@ -220,6 +220,12 @@ namespace PlatformStub
                     Send(c, Reply(req, true, 200, new JObject()));
                     return;
                 case "recordSearch": RecordSearch(c, req, d, dev); return;
+                case "gpsTrackSearch":
+                    // The platform's stored track (as the web API's GetGpsModelList), one DevAlarmModel per point.
+                    JArray track;
+                    lock (m_lock) track = new JArray(GpsTrack(c.User, devId, ParseTime((string)d["startTime"]), ParseTime((string)d["endTime"])).Select(TrackPoint));
+                    Send(c, Reply(req, true, 200, track));
+                    return;
                 case "fileInfoUpload": Send(c, Reply(req, true, 200, AddUploadedFile(d))); return;
                 case "gpsUpload":
                     lock (m_lock) devGps[devId ?? ""] = d;
@@ -539,6 +545,17 @@ namespace PlatformStub
                 ["gpsType"] = 0, ["accuracy"] = 0
             };
         }
+
+        /// <summary>DevAlarmModel of a gpsTrack point: the point is its GPSVehicleModel.</summary>
+        static JObject TrackPoint(JObject x) => new JObject
+        {
+            ["DeviceId"] = x["devId"], ["AlarmTime"] = x["gpsTime"],
+            ["GPSVehicleModel"] = new JObject
+            {
+                ["DeviceId"] = x["devId"], ["GpsTime"] = x["gpsTime"], ["nJingDu"] = x["lng"], ["nWeiDu"] = x["lat"],
+                ["uiSpeed"] = x["speed"] ?? 0, ["uiHangXiang"] = x["direct"] ?? 0, ["accuracy"] = x["accuracy"] ?? 0
+            }
+        };
 
         /// <summary>Members of a media room: the online devices of the group owning the room.</summary>
         JObject RoomPeers(string roomId)

@@ -276,11 +276,7 @@ namespace PlatformStub
                         if (file != null) file["del"] = int.TryParse(r.Q("del"), out int del) ? del : 1;
                         reply = Result(file != null ? 200 : 404, r.Q("id"));
                         break;
-                    case "getgpsmodellist":
-                        string devId = r.Q("devId");
-                        reply = Page(r, webLists["gpsTrack"].Where(x => devIds.Contains((string)x["devId"]) && (devId == null || (string)x["devId"] == devId) && inTime(x, "gpsTime"))
-                            .OrderBy(x => ParseTime((string)x["gpsTime"])));
-                        break;
+                    case "getgpsmodellist": reply = Page(r, GpsTrack(user, r.Q("devId"), st, et)); break;
                     case "getfacelist": reply = Page(r, webLists["fences"]); break;
                     case "editface":
                         if (body == null) { reply = Result(status = 400, null, "no data"); break; }
@@ -310,6 +306,15 @@ namespace PlatformStub
                         break;
                 }
             Json(r, status, reply);
+        }
+
+        /// <summary>The gpsTrack points of the user's devices (of devId only when given) from st to et, oldest first; called under m_lock.</summary>
+        IEnumerable<JObject> GpsTrack(JObject user, string devId, DateTime? st, DateTime? et)
+        {
+            var devIds = new HashSet<string>(VisibleDevices(user).Select(x => (string)x["szIDNO"]));
+            return webLists["gpsTrack"].Where(x => devIds.Contains((string)x["devId"]) && (devId == null || (string)x["devId"] == devId)
+                    && ParseTime((string)x["gpsTime"]) is DateTime t && (st == null || t >= st) && (et == null || t <= et))
+                .OrderBy(x => ParseTime((string)x["gpsTime"])).ToList();
         }
 
         /// <summary>/api/login?uid&amp;pwd (plain or md5(uid+pwd)): a new session token in Content.</summary>
