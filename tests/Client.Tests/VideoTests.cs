@@ -8,7 +8,6 @@ using System.Threading;
 using System.Windows.Forms;
 using Client.Comm;
 using Client.Comm.Model;
-using Client.Devices.Interface;
 using Client.Devices.MCS8;
 using Client.Devices.MCS8.Model;
 using Client.Video;
