@@ -804,6 +804,8 @@ namespace Client.Devices.MCS8
                     return data.ToObject<AiCallBackModel>();
                 case VideoEnum.EventCallBackModelType.PeerScoketClosed:
                     return data.ToObject<ClosePeerModel>();
+                case VideoEnum.EventCallBackModelType.MCS8_DEV_UPGRADE_RESPONSE:
+                    return data.ToObject<ResponseStatus>();
                 case VideoEnum.EventCallBackModelType.DevStatuCallBack:
                 case VideoEnum.EventCallBackModelType.OnlineDevice:
                 case VideoEnum.EventCallBackModelType.EVENTCALLBACK_RECEIVE_GB28181_ALARM_INFO:

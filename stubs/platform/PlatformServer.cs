@@ -238,6 +238,12 @@ namespace PlatformStub
                         if (FindDevice(id) is JObject peer && Status(id) > 0)
                             PushToRoom((string)d["roomId"], Push("newPeer", new JObject { ["id"] = id, ["DeviceId"] = id, ["displayName"] = peer["DeviceName"], ["roomId"] = d["roomId"] }));
                     return;
+                case "devUpgrade":
+                    // The device's outcome follows the reply as MCS8_DEV_UPGRADE_RESPONSE: 200, or 404 (unknown) / 504 (offline).
+                    int upgradeCode = dev == null ? 404 : Status(devId) == 0 ? 504 : 200;
+                    Send(c, Reply(req, upgradeCode == 200, upgradeCode, upgradeCode == 200 ? new JObject() : null));
+                    Send(c, Push("MCS8_DEV_UPGRADE_RESPONSE", new JObject { ["devId"] = devId, ["errorCode"] = upgradeCode }));
+                    return;
                 case "kickOutDev":
                     // The device leaves the room: its members are told (closePeer).
                     Send(c, Reply(req, true, 200, new JObject()));
@@ -287,7 +293,7 @@ namespace PlatformStub
                 return;
             }
 
-            // Any other command (ptzCtrl, mediaMonitor, teleReboot, devUpgrade, room media calls, ...) is acknowledged.
+            // Any other command (ptzCtrl, mediaMonitor, teleReboot, room media calls, ...) is acknowledged.
             Send(c, Reply(req, true, 200, new JObject()));
         }
 
