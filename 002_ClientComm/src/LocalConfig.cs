@@ -160,7 +160,7 @@ namespace Client.Comm
 
         #region 地图
         public MapModel Map;
-        public GisContentModel GisContentModel = new GisContentModel();
+        public GisContentModel GisContentModel;
         public VideoEnum.MapType MapType = VideoEnum.MapType.Baidu;
         public bool IsPoiAll = false;
         #endregion

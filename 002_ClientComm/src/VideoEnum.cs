@@ -1867,7 +1867,7 @@
             GbServer_30 = 30,
             Bwc = 31,
             CurrentLogin = 32,
-            Node_PICKUP_DEVICE = 33,
+            Node_PICKUP_DEVICE = Device_0,
             穿透式视频机 = 34,
             Dvs = Device_0,
             DvsNode = Device_0,

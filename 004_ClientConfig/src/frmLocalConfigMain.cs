@@ -393,9 +393,8 @@ namespace Client.Config
 
             if (DialogForm.Show(string.Concat(LanguageParse.GetContentByKey("39013"), ",", LanguageParse.GetContentByKey("39073")), "", MessageFormIcon.Question, MessageFormButtons.YesNo) == DialogResult.Yes)
             {
-                // The new instance is started from the startup folder under this process's name.
                 // isRestart is set before Close so it can be read after the dialog returns.
-                Process.Start(Application.StartupPath + "\\" + Process.GetCurrentProcess().ProcessName + ".exe");
+                Process.Start(Application.ExecutablePath);
                 this.isRestart = true;
                 this.Close();
             }

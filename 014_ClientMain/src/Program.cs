@@ -151,7 +151,7 @@ namespace Client.Main
                 {
                    string DevSourcePath= Application.StartupPath;
                     var allDrives = DriveInfo.GetDrives();
-                    if (allDrives != null && allDrives.Length > 1)
+                    if (allDrives != null && allDrives.Length > 0)
                     {
                         DriveInfo fixedDrive = allDrives.Where(m => m.DriveType == DriveType.Fixed).First();
                         if (fixedDrive != null)

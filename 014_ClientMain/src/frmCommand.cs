@@ -289,7 +289,7 @@ namespace Client.Main
             {
                 // On Yes, a new instance is started before this one exits; on No, the client just
                 // exits. Either branch ends in CloseWindow.
-                Process.Start(Application.StartupPath + @"\" + Process.GetCurrentProcess().ProcessName + ".exe");
+                Process.Start(Application.ExecutablePath);
                 
                 CloseWindow();
             }

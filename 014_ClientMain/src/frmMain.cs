@@ -744,9 +744,7 @@ namespace Client.Main
             string title = LanguageParse.GetContentByKey("32003");
             if (DialogForm.Show(LanguageParse.GetContentByKey("96050"), title, MessageFormIcon.Question, MessageFormButtons.YesNo) == DialogResult.Yes)
             {
-                // The relaunch path is built from the startup folder and the current process name
-                // plus ".exe".
-                Process.Start(Application.StartupPath + "\\" + Process.GetCurrentProcess().ProcessName + ".exe");
+                Process.Start(Application.ExecutablePath);
                 CloseWindow();
             }
             else
@@ -833,7 +831,7 @@ namespace Client.Main
             string title = LanguageParse.GetContentByKey("32003");
             if (DialogForm.Show(restart + "?", title, default(MessageFormIcon), MessageFormButtons.YesNo) == DialogResult.Yes)
             {
-                Process.Start(Application.StartupPath + "\\" + Process.GetCurrentProcess().ProcessName + ".exe");
+                Process.Start(Application.ExecutablePath);
                 CloseWindow();
             }
         }

@@ -129,7 +129,7 @@ namespace Client.Main
                 result = DialogForm.Show(LanguageParse.GetContentByKey("39013") + "," + LanguageParse.GetContentByKey("39073"),"" ,MessageFormIcon.Warning);
                 if (result == DialogResult.Yes)
                 {
-                    System.Diagnostics.Process.Start(Application.StartupPath + "\\" + System.Diagnostics.Process.GetCurrentProcess().ProcessName + ".exe");
+                    System.Diagnostics.Process.Start(Application.ExecutablePath);
                     System.Diagnostics.Process.GetCurrentProcess().Kill();
                 }
 

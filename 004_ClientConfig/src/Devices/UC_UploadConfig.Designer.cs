@@ -363,6 +363,7 @@ namespace Client.Config.Devices
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScroll = true;
             this.Controls.Add(this.btnSet);
             this.Controls.Add(this.btnGetDeviceInfo);
             this.Controls.Add(this.picLoading);

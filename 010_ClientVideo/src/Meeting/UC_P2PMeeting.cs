@@ -1018,6 +1018,7 @@ namespace Client.Video.Meeting
         //屏幕关闭
         public void UcClose()
         {
+            Client.Devices.Interface.DataAccess.INetClient.OnEventCBCallBack -= INetClient_OnEventCBCallBack;
             RunConfig.isAudioProcPlayRN = false;
             if (NodeModeEx != null && NodeModeEx.oDvsModel != null)
             {
