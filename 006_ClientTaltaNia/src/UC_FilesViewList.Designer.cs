@@ -48,27 +48,27 @@ namespace Client.TaltaNia
             // 
             // colName
             // 
-            this.colName.Text = "名称";
+            this.colName.Text = "Name";
             this.colName.Width = 240;
             // 
             // colTime
             // 
-            this.colTime.Text = "时间";
+            this.colTime.Text = "Time";
             this.colTime.Width = 150;
             // 
             // colType
             // 
-            this.colType.Text = "类型";
+            this.colType.Text = "Type";
             this.colType.Width = 80;
             // 
             // colSize
             // 
-            this.colSize.Text = "大小";
+            this.colSize.Text = "Size";
             this.colSize.Width = 100;
             // 
             // colPath
             // 
-            this.colPath.Text = "路径";
+            this.colPath.Text = "Path";
             this.colPath.Width = 380;
             // 
             // UC_FilesViewList

@@ -60,7 +60,7 @@ namespace Client.GIS
             this.lblDevId.Name = "lblDevId";
             this.lblDevId.Size = new System.Drawing.Size(29, 12);
             this.lblDevId.TabIndex = 0;
-            this.lblDevId.Text = "设备";
+            this.lblDevId.Text = "Device";
             // 
             // txtDevName
             // 
@@ -77,7 +77,7 @@ namespace Client.GIS
             this.btnSelectDeviceName.Name = "btnSelectDeviceName";
             this.btnSelectDeviceName.Size = new System.Drawing.Size(196, 28);
             this.btnSelectDeviceName.TabIndex = 2;
-            this.btnSelectDeviceName.Text = "选择设备";
+            this.btnSelectDeviceName.Text = "Select device";
             this.btnSelectDeviceName.Click += new System.EventHandler(this.btnSelectDeviceName_Click);
             // 
             // lblStartTime
@@ -88,7 +88,7 @@ namespace Client.GIS
             this.lblStartTime.Name = "lblStartTime";
             this.lblStartTime.Size = new System.Drawing.Size(53, 12);
             this.lblStartTime.TabIndex = 3;
-            this.lblStartTime.Text = "开始时间";
+            this.lblStartTime.Text = "Start time";
             // 
             // dtpStartTime
             // 
@@ -107,7 +107,7 @@ namespace Client.GIS
             this.lblEndTime.Name = "lblEndTime";
             this.lblEndTime.Size = new System.Drawing.Size(53, 12);
             this.lblEndTime.TabIndex = 5;
-            this.lblEndTime.Text = "结束时间";
+            this.lblEndTime.Text = "End time";
             // 
             // dtpEndTime
             // 
@@ -125,7 +125,7 @@ namespace Client.GIS
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new System.Drawing.Size(196, 28);
             this.btnOK.TabIndex = 7;
-            this.btnOK.Text = "查询";
+            this.btnOK.Text = "Search";
             this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
             // 
             // lblSpeed
@@ -136,7 +136,7 @@ namespace Client.GIS
             this.lblSpeed.Name = "lblSpeed";
             this.lblSpeed.Size = new System.Drawing.Size(29, 12);
             this.lblSpeed.TabIndex = 8;
-            this.lblSpeed.Text = "速度";
+            this.lblSpeed.Text = "Speed";
             // 
             // cbkSpeed
             // 
@@ -159,7 +159,7 @@ namespace Client.GIS
             this.btnPlay.Name = "btnPlay";
             this.btnPlay.Size = new System.Drawing.Size(196, 28);
             this.btnPlay.TabIndex = 10;
-            this.btnPlay.Text = "播放";
+            this.btnPlay.Text = "Play";
             this.btnPlay.Click += new System.EventHandler(this.btnPlay_Click);
             // 
             // ucGisPlayer

@@ -39,7 +39,7 @@ namespace Client.GIS
             this.lblName.Name = "lblName";
             this.lblName.Size = new System.Drawing.Size(80, 21);
             this.lblName.TabIndex = 0;
-            this.lblName.Text = "名称";
+            this.lblName.Text = "Name";
             this.lblName.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // txtName
@@ -56,7 +56,7 @@ namespace Client.GIS
             this.lblTime.Name = "lblTime";
             this.lblTime.Size = new System.Drawing.Size(80, 21);
             this.lblTime.TabIndex = 2;
-            this.lblTime.Text = "时间";
+            this.lblTime.Text = "Time";
             this.lblTime.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // dtpStartTime
@@ -98,7 +98,7 @@ namespace Client.GIS
             this.rbtnEnter.Size = new System.Drawing.Size(120, 21);
             this.rbtnEnter.TabIndex = 6;
             this.rbtnEnter.TabStop = true;
-            this.rbtnEnter.Text = "进入";
+            this.rbtnEnter.Text = "Enter";
             // 
             // rbtnLeave
             // 
@@ -107,7 +107,7 @@ namespace Client.GIS
             this.rbtnLeave.Name = "rbtnLeave";
             this.rbtnLeave.Size = new System.Drawing.Size(120, 21);
             this.rbtnLeave.TabIndex = 7;
-            this.rbtnLeave.Text = "离开";
+            this.rbtnLeave.Text = "Leave";
             // 
             // lblDev
             // 
@@ -116,7 +116,7 @@ namespace Client.GIS
             this.lblDev.Name = "lblDev";
             this.lblDev.Size = new System.Drawing.Size(80, 21);
             this.lblDev.TabIndex = 8;
-            this.lblDev.Text = "设备";
+            this.lblDev.Text = "Device";
             this.lblDev.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // txtDevList
@@ -134,7 +134,7 @@ namespace Client.GIS
             this.btnSelectDevice.Name = "btnSelectDevice";
             this.btnSelectDevice.Size = new System.Drawing.Size(84, 25);
             this.btnSelectDevice.TabIndex = 10;
-            this.btnSelectDevice.Text = "选择设备";
+            this.btnSelectDevice.Text = "Select...";
             this.btnSelectDevice.Click += new System.EventHandler(this.btnSelectDevice_Click);
             // 
             // btnOK
@@ -144,7 +144,7 @@ namespace Client.GIS
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new System.Drawing.Size(84, 28);
             this.btnOK.TabIndex = 11;
-            this.btnOK.Text = "确定";
+            this.btnOK.Text = "OK";
             this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
             // 
             // btnCancel
@@ -154,7 +154,7 @@ namespace Client.GIS
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(84, 28);
             this.btnCancel.TabIndex = 12;
-            this.btnCancel.Text = "取消";
+            this.btnCancel.Text = "Cancel";
             this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
             // 
             // frmEditFace
@@ -180,7 +180,7 @@ namespace Client.GIS
             this.Name = "frmEditFace";
             this.ShowIcon = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Text = "电子围栏";
+            this.Text = "Electronic fence";
             this.Load += new System.EventHandler(this.frmEditFace_Load);
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -44,7 +44,7 @@ namespace Client.GIS
             this.chkLastGpsTime.Name = "chkLastGpsTime";
             this.chkLastGpsTime.Size = new System.Drawing.Size(170, 22);
             this.chkLastGpsTime.TabIndex = 0;
-            this.chkLastGpsTime.Text = "最后定位时间";
+            this.chkLastGpsTime.Text = "Last GPS time";
             // 
             // chkMileage
             // 
@@ -53,7 +53,7 @@ namespace Client.GIS
             this.chkMileage.Name = "chkMileage";
             this.chkMileage.Size = new System.Drawing.Size(170, 22);
             this.chkMileage.TabIndex = 1;
-            this.chkMileage.Text = "里程";
+            this.chkMileage.Text = "Mileage";
             // 
             // chkSpeed
             // 
@@ -62,7 +62,7 @@ namespace Client.GIS
             this.chkSpeed.Name = "chkSpeed";
             this.chkSpeed.Size = new System.Drawing.Size(170, 22);
             this.chkSpeed.TabIndex = 2;
-            this.chkSpeed.Text = "速度";
+            this.chkSpeed.Text = "Speed";
             // 
             // chkNetWork
             // 
@@ -71,7 +71,7 @@ namespace Client.GIS
             this.chkNetWork.Name = "chkNetWork";
             this.chkNetWork.Size = new System.Drawing.Size(170, 22);
             this.chkNetWork.TabIndex = 3;
-            this.chkNetWork.Text = "网络";
+            this.chkNetWork.Text = "Network";
             // 
             // chkDeviceId
             // 
@@ -80,7 +80,7 @@ namespace Client.GIS
             this.chkDeviceId.Name = "chkDeviceId";
             this.chkDeviceId.Size = new System.Drawing.Size(170, 22);
             this.chkDeviceId.TabIndex = 4;
-            this.chkDeviceId.Text = "设备编号";
+            this.chkDeviceId.Text = "Device ID";
             // 
             // chkDeviceName
             // 
@@ -89,7 +89,7 @@ namespace Client.GIS
             this.chkDeviceName.Name = "chkDeviceName";
             this.chkDeviceName.Size = new System.Drawing.Size(170, 22);
             this.chkDeviceName.TabIndex = 5;
-            this.chkDeviceName.Text = "设备名称";
+            this.chkDeviceName.Text = "Device name";
             // 
             // chkPlate
             // 
@@ -98,7 +98,7 @@ namespace Client.GIS
             this.chkPlate.Name = "chkPlate";
             this.chkPlate.Size = new System.Drawing.Size(170, 22);
             this.chkPlate.TabIndex = 6;
-            this.chkPlate.Text = "车牌";
+            this.chkPlate.Text = "Plate number";
             // 
             // chkVechileType
             // 
@@ -107,7 +107,7 @@ namespace Client.GIS
             this.chkVechileType.Name = "chkVechileType";
             this.chkVechileType.Size = new System.Drawing.Size(170, 22);
             this.chkVechileType.TabIndex = 7;
-            this.chkVechileType.Text = "车辆类型";
+            this.chkVechileType.Text = "Vehicle type";
             // 
             // chkDriver
             // 
@@ -116,7 +116,7 @@ namespace Client.GIS
             this.chkDriver.Name = "chkDriver";
             this.chkDriver.Size = new System.Drawing.Size(170, 22);
             this.chkDriver.TabIndex = 8;
-            this.chkDriver.Text = "司机";
+            this.chkDriver.Text = "Driver";
             // 
             // chkJobNo
             // 
@@ -125,7 +125,7 @@ namespace Client.GIS
             this.chkJobNo.Name = "chkJobNo";
             this.chkJobNo.Size = new System.Drawing.Size(170, 22);
             this.chkJobNo.TabIndex = 9;
-            this.chkJobNo.Text = "工号";
+            this.chkJobNo.Text = "Job number";
             // 
             // chkSex
             // 
@@ -134,7 +134,7 @@ namespace Client.GIS
             this.chkSex.Name = "chkSex";
             this.chkSex.Size = new System.Drawing.Size(170, 22);
             this.chkSex.TabIndex = 10;
-            this.chkSex.Text = "性别";
+            this.chkSex.Text = "Gender";
             // 
             // chkTel
             // 
@@ -143,7 +143,7 @@ namespace Client.GIS
             this.chkTel.Name = "chkTel";
             this.chkTel.Size = new System.Drawing.Size(170, 22);
             this.chkTel.TabIndex = 11;
-            this.chkTel.Text = "电话";
+            this.chkTel.Text = "Phone";
             // 
             // chkCompany
             // 
@@ -152,7 +152,7 @@ namespace Client.GIS
             this.chkCompany.Name = "chkCompany";
             this.chkCompany.Size = new System.Drawing.Size(170, 22);
             this.chkCompany.TabIndex = 12;
-            this.chkCompany.Text = "单位";
+            this.chkCompany.Text = "Company";
             // 
             // chkLngLat
             // 
@@ -161,7 +161,7 @@ namespace Client.GIS
             this.chkLngLat.Name = "chkLngLat";
             this.chkLngLat.Size = new System.Drawing.Size(170, 22);
             this.chkLngLat.TabIndex = 13;
-            this.chkLngLat.Text = "经纬度";
+            this.chkLngLat.Text = "Lng, lat";
             // 
             // chkStatus
             // 
@@ -170,7 +170,7 @@ namespace Client.GIS
             this.chkStatus.Name = "chkStatus";
             this.chkStatus.Size = new System.Drawing.Size(170, 22);
             this.chkStatus.TabIndex = 14;
-            this.chkStatus.Text = "设备状态";
+            this.chkStatus.Text = "Device status";
             // 
             // chkLocation
             // 
@@ -179,7 +179,7 @@ namespace Client.GIS
             this.chkLocation.Name = "chkLocation";
             this.chkLocation.Size = new System.Drawing.Size(170, 22);
             this.chkLocation.TabIndex = 15;
-            this.chkLocation.Text = "位置";
+            this.chkLocation.Text = "Location";
             // 
             // btnOK
             // 
@@ -188,7 +188,7 @@ namespace Client.GIS
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new System.Drawing.Size(84, 28);
             this.btnOK.TabIndex = 16;
-            this.btnOK.Text = "确定";
+            this.btnOK.Text = "OK";
             this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
             // 
             // btnCancel
@@ -198,7 +198,7 @@ namespace Client.GIS
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(84, 28);
             this.btnCancel.TabIndex = 17;
-            this.btnCancel.Text = "取消";
+            this.btnCancel.Text = "Cancel";
             this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
             // 
             // frmGisContentConfig
@@ -229,7 +229,7 @@ namespace Client.GIS
             this.Name = "frmGisContentConfig";
             this.ShowIcon = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Text = "地图显示配置";
+            this.Text = "Map display settings";
             this.Load += new System.EventHandler(this.frmGisContentConfig_Load);
             this.ResumeLayout(false);
         }

@@ -56,7 +56,7 @@ namespace Client.Video
             this.lblTypeTitle.Name = "lblTypeTitle";
             this.lblTypeTitle.Size = new System.Drawing.Size(44, 17);
             this.lblTypeTitle.TabIndex = 1;
-            this.lblTypeTitle.Text = "类型：";
+            this.lblTypeTitle.Text = "Type:";
             // 
             // lblType
             // 
@@ -75,7 +75,7 @@ namespace Client.Video
             this.lblDeviceTitle.Name = "lblDeviceTitle";
             this.lblDeviceTitle.Size = new System.Drawing.Size(44, 17);
             this.lblDeviceTitle.TabIndex = 3;
-            this.lblDeviceTitle.Text = "设备：";
+            this.lblDeviceTitle.Text = "Device:";
             // 
             // lblDevice
             // 
@@ -94,7 +94,7 @@ namespace Client.Video
             this.lblTimeTitle.Name = "lblTimeTitle";
             this.lblTimeTitle.Size = new System.Drawing.Size(44, 17);
             this.lblTimeTitle.TabIndex = 5;
-            this.lblTimeTitle.Text = "时间：";
+            this.lblTimeTitle.Text = "Time:";
             // 
             // lblTime
             // 
@@ -120,7 +120,7 @@ namespace Client.Video
             this.LogoVisible = false;
             this.Name = "frmAiShow";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "AI智能检测";
+            this.Text = "AI detection";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmAiShow_FormClosing);
             ((System.ComponentModel.ISupportInitialize)(this.picAi)).EndInit();
             this.ResumeLayout(false);

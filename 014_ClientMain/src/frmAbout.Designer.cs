@@ -48,7 +48,7 @@ namespace Client.Main
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new System.Drawing.Size(90, 30);
             this.btnOK.TabIndex = 2;
-            this.btnOK.Text = "确定";
+            this.btnOK.Text = "OK";
             this.btnOK.UseVisualStyleBackColor = true;
             this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
             // 
@@ -67,7 +67,7 @@ namespace Client.Main
             this.Name = "frmAbout";
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Text = "关于";
+            this.Text = "About";
             this.Load += new System.EventHandler(this.frmAbout_Load);
             this.ResumeLayout(false);
         }

@@ -63,27 +63,27 @@ namespace Client.CommUI.Loop
             // 
             // colName
             // 
-            this.colName.Text = "名称";
+            this.colName.Text = "Name";
             this.colName.Width = 160;
             // 
             // colWindowCount
             // 
-            this.colWindowCount.Text = "窗口数";
+            this.colWindowCount.Text = "Windows";
             this.colWindowCount.Width = 70;
             // 
             // colCameraCount
             // 
-            this.colCameraCount.Text = "摄像机数";
+            this.colCameraCount.Text = "Cameras";
             this.colCameraCount.Width = 80;
             // 
             // colCreateTime
             // 
-            this.colCreateTime.Text = "创建时间";
+            this.colCreateTime.Text = "Creation time";
             this.colCreateTime.Width = 150;
             // 
             // colRemark
             // 
-            this.colRemark.Text = "说明";
+            this.colRemark.Text = "Description";
             this.colRemark.Width = 200;
             // 
             // tsToolBar
@@ -103,7 +103,7 @@ namespace Client.CommUI.Loop
             this.tsbAdd.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsbAdd.Name = "tsbAdd";
             this.tsbAdd.Size = new System.Drawing.Size(76, 22);
-            this.tsbAdd.Text = "添加轮巡";
+            this.tsbAdd.Text = "Add loop";
             this.tsbAdd.Click += new System.EventHandler(this.tsbAdd_Click);
             // 
             // tsbEdit
@@ -111,7 +111,7 @@ namespace Client.CommUI.Loop
             this.tsbEdit.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.tsbEdit.Name = "tsbEdit";
             this.tsbEdit.Size = new System.Drawing.Size(36, 22);
-            this.tsbEdit.Text = "编辑";
+            this.tsbEdit.Text = "Edit";
             this.tsbEdit.Click += new System.EventHandler(this.tsbEdit_Click);
             // 
             // tsbDelete
@@ -119,7 +119,7 @@ namespace Client.CommUI.Loop
             this.tsbDelete.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.tsbDelete.Name = "tsbDelete";
             this.tsbDelete.Size = new System.Drawing.Size(36, 22);
-            this.tsbDelete.Text = "删除";
+            this.tsbDelete.Text = "Delete";
             this.tsbDelete.Click += new System.EventHandler(this.tsbDelete_Click);
             // 
             // frmTemplateList
@@ -133,7 +133,7 @@ namespace Client.CommUI.Loop
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "轮巡设置";
+            this.Text = "Loop settings";
             this.Load += new System.EventHandler(this.frmTemplateList_Load);
             this.tsToolBar.ResumeLayout(false);
             this.tsToolBar.PerformLayout();

@@ -67,7 +67,7 @@ namespace Client.CommUI.Loop
         private void tsbDelete_Click(object sender, EventArgs e)
         {
             VideoLoopModel oVideoLoopModel = GetSelectModel();
-            if (oVideoLoopModel != null && MessageBox.Show(this, "确定删除轮巡“" + oVideoLoopModel.LoopName + "”？", "系统提示", MessageBoxButtons.YesNo) == DialogResult.Yes)
+            if (oVideoLoopModel != null && MessageBox.Show(this, "Delete loop \"" + oVideoLoopModel.LoopName + "\"?", "Prompt", MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
                 CameraLoop.RunConfig.VideoLoopModelList.Remove(oVideoLoopModel);
                 CameraLoop.UpdateLocalParaObject(CameraLoop.RunConfig);

@@ -46,7 +46,7 @@ namespace Client.CommUI.Yardman
             this.tsbAdd.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.tsbAdd.Name = "tsbAdd";
             this.tsbAdd.Size = new System.Drawing.Size(36, 22);
-            this.tsbAdd.Text = "新增";
+            this.tsbAdd.Text = "Add";
             this.tsbAdd.Click += new System.EventHandler(this.tsbAdd_Click);
             // 
             // tsbEdit
@@ -54,7 +54,7 @@ namespace Client.CommUI.Yardman
             this.tsbEdit.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.tsbEdit.Name = "tsbEdit";
             this.tsbEdit.Size = new System.Drawing.Size(36, 22);
-            this.tsbEdit.Text = "编辑";
+            this.tsbEdit.Text = "Edit";
             this.tsbEdit.Click += new System.EventHandler(this.tsbEdit_Click);
             // 
             // tsbRefresh
@@ -62,7 +62,7 @@ namespace Client.CommUI.Yardman
             this.tsbRefresh.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.tsbRefresh.Name = "tsbRefresh";
             this.tsbRefresh.Size = new System.Drawing.Size(36, 22);
-            this.tsbRefresh.Text = "刷新";
+            this.tsbRefresh.Text = "Refresh";
             this.tsbRefresh.Click += new System.EventHandler(this.tsbRefresh_Click);
             // 
             // tsbCall
@@ -70,7 +70,7 @@ namespace Client.CommUI.Yardman
             this.tsbCall.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.tsbCall.Name = "tsbCall";
             this.tsbCall.Size = new System.Drawing.Size(36, 22);
-            this.tsbCall.Text = "呼叫";
+            this.tsbCall.Text = "Call";
             this.tsbCall.Click += new System.EventHandler(this.tsbCall_Click);
             // 
             // lvwGroup
@@ -93,17 +93,17 @@ namespace Client.CommUI.Yardman
             // 
             // colName
             // 
-            this.colName.Text = "名称";
+            this.colName.Text = "Name";
             this.colName.Width = 160;
             // 
             // colType
             // 
-            this.colType.Text = "类型";
+            this.colType.Text = "Type";
             this.colType.Width = 110;
             // 
             // colCount
             // 
-            this.colCount.Text = "设备";
+            this.colCount.Text = "Devices";
             this.colCount.Width = 60;
             // 
             // UC_GroupList

@@ -52,7 +52,7 @@ namespace Client.Config.Devices
             this.lblDevId.Name = "lblDevId";
             this.lblDevId.Size = new System.Drawing.Size(100, 12);
             this.lblDevId.TabIndex = 0;
-            this.lblDevId.Text = "设备ID:";
+            this.lblDevId.Text = "Device ID:";
             // 
             // txtDevId
             // 
@@ -69,7 +69,7 @@ namespace Client.Config.Devices
             this.lblDevName.Name = "lblDevName";
             this.lblDevName.Size = new System.Drawing.Size(100, 12);
             this.lblDevName.TabIndex = 2;
-            this.lblDevName.Text = "设备名称:";
+            this.lblDevName.Text = "Device name:";
             // 
             // txtDevname
             // 
@@ -86,7 +86,7 @@ namespace Client.Config.Devices
             this.lblEnable.Name = "lblEnable";
             this.lblEnable.Size = new System.Drawing.Size(100, 12);
             this.lblEnable.TabIndex = 4;
-            this.lblEnable.Text = "启用录像:";
+            this.lblEnable.Text = "Enable recording:";
             // 
             // switchEnable
             // 
@@ -121,7 +121,7 @@ namespace Client.Config.Devices
             this.grpTime.Size = new System.Drawing.Size(475, 215);
             this.grpTime.TabIndex = 6;
             this.grpTime.TabStop = false;
-            this.grpTime.Text = "时间段";
+            this.grpTime.Text = "Time periods";
             // 
             // lblMon
             // 
@@ -130,7 +130,7 @@ namespace Client.Config.Devices
             this.lblMon.Name = "lblMon";
             this.lblMon.Size = new System.Drawing.Size(29, 12);
             this.lblMon.TabIndex = 0;
-            this.lblMon.Text = "周一";
+            this.lblMon.Text = "Monday";
             // 
             // txtMon
             // 
@@ -146,7 +146,7 @@ namespace Client.Config.Devices
             this.lblTues.Name = "lblTues";
             this.lblTues.Size = new System.Drawing.Size(29, 12);
             this.lblTues.TabIndex = 2;
-            this.lblTues.Text = "周二";
+            this.lblTues.Text = "Tuesday";
             // 
             // txtTues
             // 
@@ -162,7 +162,7 @@ namespace Client.Config.Devices
             this.lblWed.Name = "lblWed";
             this.lblWed.Size = new System.Drawing.Size(29, 12);
             this.lblWed.TabIndex = 4;
-            this.lblWed.Text = "周三";
+            this.lblWed.Text = "Wednesday";
             // 
             // txtWed
             // 
@@ -178,7 +178,7 @@ namespace Client.Config.Devices
             this.lblThur.Name = "lblThur";
             this.lblThur.Size = new System.Drawing.Size(29, 12);
             this.lblThur.TabIndex = 6;
-            this.lblThur.Text = "周四";
+            this.lblThur.Text = "Thursday";
             // 
             // txtThur
             // 
@@ -194,7 +194,7 @@ namespace Client.Config.Devices
             this.lblFri.Name = "lblFri";
             this.lblFri.Size = new System.Drawing.Size(29, 12);
             this.lblFri.TabIndex = 8;
-            this.lblFri.Text = "周五";
+            this.lblFri.Text = "Friday";
             // 
             // txtFri
             // 
@@ -210,7 +210,7 @@ namespace Client.Config.Devices
             this.lblSat.Name = "lblSat";
             this.lblSat.Size = new System.Drawing.Size(29, 12);
             this.lblSat.TabIndex = 10;
-            this.lblSat.Text = "周六";
+            this.lblSat.Text = "Saturday";
             // 
             // txtSat
             // 
@@ -226,7 +226,7 @@ namespace Client.Config.Devices
             this.lblSun.Name = "lblSun";
             this.lblSun.Size = new System.Drawing.Size(29, 12);
             this.lblSun.TabIndex = 12;
-            this.lblSun.Text = "周日";
+            this.lblSun.Text = "Sunday";
             // 
             // txtSun
             // 
@@ -249,7 +249,7 @@ namespace Client.Config.Devices
             this.btnGetDeviceInfo.Name = "btnGetDeviceInfo";
             this.btnGetDeviceInfo.Size = new System.Drawing.Size(75, 23);
             this.btnGetDeviceInfo.TabIndex = 8;
-            this.btnGetDeviceInfo.Text = "获取";
+            this.btnGetDeviceInfo.Text = "Get";
             this.btnGetDeviceInfo.UseVisualStyleBackColor = true;
             this.btnGetDeviceInfo.Click += new System.EventHandler(this.btnGetDeviceInfo_Click);
             // 
@@ -259,7 +259,7 @@ namespace Client.Config.Devices
             this.btnSet.Name = "btnSet";
             this.btnSet.Size = new System.Drawing.Size(75, 23);
             this.btnSet.TabIndex = 9;
-            this.btnSet.Text = "设置";
+            this.btnSet.Text = "Set";
             this.btnSet.UseVisualStyleBackColor = true;
             this.btnSet.Click += new System.EventHandler(this.btnSet_Click);
             // 

@@ -61,7 +61,7 @@ namespace Client.Config.Devices
             this.lblDevId.Name = "lblDevId";
             this.lblDevId.Size = new System.Drawing.Size(100, 12);
             this.lblDevId.TabIndex = 0;
-            this.lblDevId.Text = "设备ID:";
+            this.lblDevId.Text = "Device ID:";
             // 
             // txtDevId
             // 
@@ -78,7 +78,7 @@ namespace Client.Config.Devices
             this.lblDevName.Name = "lblDevName";
             this.lblDevName.Size = new System.Drawing.Size(100, 12);
             this.lblDevName.TabIndex = 2;
-            this.lblDevName.Text = "设备名称:";
+            this.lblDevName.Text = "Device name:";
             // 
             // txtDevname
             // 
@@ -95,7 +95,7 @@ namespace Client.Config.Devices
             this.lblEnable.Name = "lblEnable";
             this.lblEnable.Size = new System.Drawing.Size(100, 12);
             this.lblEnable.TabIndex = 4;
-            this.lblEnable.Text = "启用上传:";
+            this.lblEnable.Text = "Enable upload:";
             // 
             // switchEnable
             // 
@@ -116,17 +116,17 @@ namespace Client.Config.Devices
             this.lblNetModel.Name = "lblNetModel";
             this.lblNetModel.Size = new System.Drawing.Size(100, 12);
             this.lblNetModel.TabIndex = 6;
-            this.lblNetModel.Text = "上传网络:";
+            this.lblNetModel.Text = "Upload network:";
             // 
             // cbkNetModel
             // 
             this.cbkNetModel.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbkNetModel.FormattingEnabled = true;
             this.cbkNetModel.Items.AddRange(new object[] {
-            "全部",
-            "有线",
-            "无线",
-            "未知"});
+            "All",
+            "Wired",
+            "Wireless",
+            "Unknown"});
             this.cbkNetModel.Location = new System.Drawing.Point(181, 102);
             this.cbkNetModel.Name = "cbkNetModel";
             this.cbkNetModel.Size = new System.Drawing.Size(304, 20);
@@ -139,16 +139,16 @@ namespace Client.Config.Devices
             this.lblUploadType.Name = "lblUploadType";
             this.lblUploadType.Size = new System.Drawing.Size(100, 12);
             this.lblUploadType.TabIndex = 8;
-            this.lblUploadType.Text = "上传模式:";
+            this.lblUploadType.Text = "Upload mode:";
             // 
             // cbkUploadType
             // 
             this.cbkUploadType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbkUploadType.FormattingEnabled = true;
             this.cbkUploadType.Items.AddRange(new object[] {
-            "仅未上传",
-            "所有",
-            "10s内十五天的视频"});
+            "Not uploaded only",
+            "All",
+            "15 days of video within 10s"});
             this.cbkUploadType.Location = new System.Drawing.Point(181, 132);
             this.cbkUploadType.Name = "cbkUploadType";
             this.cbkUploadType.Size = new System.Drawing.Size(304, 20);
@@ -161,7 +161,7 @@ namespace Client.Config.Devices
             this.lblUploadedDel.Name = "lblUploadedDel";
             this.lblUploadedDel.Size = new System.Drawing.Size(100, 12);
             this.lblUploadedDel.TabIndex = 10;
-            this.lblUploadedDel.Text = "上传后删除:";
+            this.lblUploadedDel.Text = "Delete after upload:";
             // 
             // switchUploadedDel
             // 
@@ -182,7 +182,7 @@ namespace Client.Config.Devices
             this.lblTop.Name = "lblTop";
             this.lblTop.Size = new System.Drawing.Size(100, 12);
             this.lblTop.TabIndex = 12;
-            this.lblTop.Text = "最大使用空间:";
+            this.lblTop.Text = "Max space used:";
             // 
             // txtTop
             // 
@@ -217,7 +217,7 @@ namespace Client.Config.Devices
             this.grpTime.Size = new System.Drawing.Size(475, 215);
             this.grpTime.TabIndex = 14;
             this.grpTime.TabStop = false;
-            this.grpTime.Text = "时间段";
+            this.grpTime.Text = "Time periods";
             // 
             // lblMon
             // 
@@ -226,7 +226,7 @@ namespace Client.Config.Devices
             this.lblMon.Name = "lblMon";
             this.lblMon.Size = new System.Drawing.Size(29, 12);
             this.lblMon.TabIndex = 0;
-            this.lblMon.Text = "周一";
+            this.lblMon.Text = "Monday";
             // 
             // txtMon
             // 
@@ -242,7 +242,7 @@ namespace Client.Config.Devices
             this.lblTues.Name = "lblTues";
             this.lblTues.Size = new System.Drawing.Size(29, 12);
             this.lblTues.TabIndex = 2;
-            this.lblTues.Text = "周二";
+            this.lblTues.Text = "Tuesday";
             // 
             // txtTues
             // 
@@ -258,7 +258,7 @@ namespace Client.Config.Devices
             this.lblWed.Name = "lblWed";
             this.lblWed.Size = new System.Drawing.Size(29, 12);
             this.lblWed.TabIndex = 4;
-            this.lblWed.Text = "周三";
+            this.lblWed.Text = "Wednesday";
             // 
             // txtWed
             // 
@@ -274,7 +274,7 @@ namespace Client.Config.Devices
             this.lblThur.Name = "lblThur";
             this.lblThur.Size = new System.Drawing.Size(29, 12);
             this.lblThur.TabIndex = 6;
-            this.lblThur.Text = "周四";
+            this.lblThur.Text = "Thursday";
             // 
             // txtThur
             // 
@@ -290,7 +290,7 @@ namespace Client.Config.Devices
             this.lblFri.Name = "lblFri";
             this.lblFri.Size = new System.Drawing.Size(29, 12);
             this.lblFri.TabIndex = 8;
-            this.lblFri.Text = "周五";
+            this.lblFri.Text = "Friday";
             // 
             // txtFri
             // 
@@ -306,7 +306,7 @@ namespace Client.Config.Devices
             this.lblSat.Name = "lblSat";
             this.lblSat.Size = new System.Drawing.Size(29, 12);
             this.lblSat.TabIndex = 10;
-            this.lblSat.Text = "周六";
+            this.lblSat.Text = "Saturday";
             // 
             // txtSat
             // 
@@ -322,7 +322,7 @@ namespace Client.Config.Devices
             this.lblSun.Name = "lblSun";
             this.lblSun.Size = new System.Drawing.Size(29, 12);
             this.lblSun.TabIndex = 12;
-            this.lblSun.Text = "周日";
+            this.lblSun.Text = "Sunday";
             // 
             // txtSun
             // 
@@ -345,7 +345,7 @@ namespace Client.Config.Devices
             this.btnGetDeviceInfo.Name = "btnGetDeviceInfo";
             this.btnGetDeviceInfo.Size = new System.Drawing.Size(75, 23);
             this.btnGetDeviceInfo.TabIndex = 16;
-            this.btnGetDeviceInfo.Text = "获取";
+            this.btnGetDeviceInfo.Text = "Get";
             this.btnGetDeviceInfo.UseVisualStyleBackColor = true;
             this.btnGetDeviceInfo.Click += new System.EventHandler(this.btnGetDeviceInfo_Click);
             // 
@@ -355,7 +355,7 @@ namespace Client.Config.Devices
             this.btnSet.Name = "btnSet";
             this.btnSet.Size = new System.Drawing.Size(75, 23);
             this.btnSet.TabIndex = 17;
-            this.btnSet.Text = "设置";
+            this.btnSet.Text = "Set";
             this.btnSet.UseVisualStyleBackColor = true;
             this.btnSet.Click += new System.EventHandler(this.btnSet_Click);
             // 

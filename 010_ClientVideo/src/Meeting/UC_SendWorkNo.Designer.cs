@@ -52,7 +52,7 @@ namespace Client.Video.Meeting
             this.lblDevice.Name = "lblDevice";
             this.lblDevice.Size = new System.Drawing.Size(53, 12);
             this.lblDevice.TabIndex = 0;
-            this.lblDevice.Text = "接收设备";
+            this.lblDevice.Text = "Receiving devices";
             // 
             // lstDevice
             // 
@@ -75,7 +75,7 @@ namespace Client.Video.Meeting
             this.lblWorkNo.Name = "lblWorkNo";
             this.lblWorkNo.Size = new System.Drawing.Size(53, 12);
             this.lblWorkNo.TabIndex = 2;
-            this.lblWorkNo.Text = "任务编号";
+            this.lblWorkNo.Text = "Task No.";
             // 
             // txtWorkNo
             // 
@@ -93,7 +93,7 @@ namespace Client.Video.Meeting
             this.lblCaseNo.Name = "lblCaseNo";
             this.lblCaseNo.Size = new System.Drawing.Size(53, 12);
             this.lblCaseNo.TabIndex = 4;
-            this.lblCaseNo.Text = "案编号";
+            this.lblCaseNo.Text = "Case No.";
             // 
             // txtCaseNo
             // 
@@ -111,7 +111,7 @@ namespace Client.Video.Meeting
             this.lblName.Name = "lblName";
             this.lblName.Size = new System.Drawing.Size(53, 12);
             this.lblName.TabIndex = 6;
-            this.lblName.Text = "任务名称";
+            this.lblName.Text = "Task name";
             // 
             // txtName
             // 
@@ -129,7 +129,7 @@ namespace Client.Video.Meeting
             this.lblDes.Name = "lblDes";
             this.lblDes.Size = new System.Drawing.Size(53, 12);
             this.lblDes.TabIndex = 8;
-            this.lblDes.Text = "任务描述";
+            this.lblDes.Text = "Description";
             // 
             // txtDes
             // 
@@ -160,7 +160,7 @@ namespace Client.Video.Meeting
             this.btnSend.Name = "btnSend";
             this.btnSend.Size = new System.Drawing.Size(72, 23);
             this.btnSend.TabIndex = 0;
-            this.btnSend.Text = "发送";
+            this.btnSend.Text = "Send";
             this.btnSend.TextColor = System.Drawing.Color.White;
             this.btnSend.Click += new System.EventHandler(this.btnSend_Click);
             // 
@@ -173,7 +173,7 @@ namespace Client.Video.Meeting
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(72, 23);
             this.btnCancel.TabIndex = 1;
-            this.btnCancel.Text = "取消";
+            this.btnCancel.Text = "Cancel";
             this.btnCancel.TextColor = System.Drawing.Color.White;
             this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
             // 

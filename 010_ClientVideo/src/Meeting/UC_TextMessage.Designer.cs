@@ -46,7 +46,7 @@ namespace Client.Video.Meeting
             this.lblDevice.Name = "lblDevice";
             this.lblDevice.Size = new System.Drawing.Size(53, 12);
             this.lblDevice.TabIndex = 0;
-            this.lblDevice.Text = "接收设备";
+            this.lblDevice.Text = "Receiving devices";
             // 
             // lstDevice
             // 
@@ -69,7 +69,7 @@ namespace Client.Video.Meeting
             this.lblContent.Name = "lblContent";
             this.lblContent.Size = new System.Drawing.Size(53, 12);
             this.lblContent.TabIndex = 2;
-            this.lblContent.Text = "消息内容";
+            this.lblContent.Text = "Message";
             // 
             // txtContent
             // 
@@ -104,7 +104,7 @@ namespace Client.Video.Meeting
             this.btnSend.Name = "btnSend";
             this.btnSend.Size = new System.Drawing.Size(72, 23);
             this.btnSend.TabIndex = 0;
-            this.btnSend.Text = "发送";
+            this.btnSend.Text = "Send";
             this.btnSend.TextColor = System.Drawing.Color.White;
             this.btnSend.Click += new System.EventHandler(this.btnSend_Click);
             // 
@@ -117,7 +117,7 @@ namespace Client.Video.Meeting
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(72, 23);
             this.btnCancel.TabIndex = 1;
-            this.btnCancel.Text = "取消";
+            this.btnCancel.Text = "Cancel";
             this.btnCancel.TextColor = System.Drawing.Color.White;
             this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
             // 
