@@ -1,4 +1,4 @@
-﻿namespace Client.Comm
+namespace Client.Comm
 {
     public class VideoEnum
     {

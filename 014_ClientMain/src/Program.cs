@@ -1,4 +1,4 @@
-﻿using Client.Comm;
+using Client.Comm;
 using Client.Comm.Language;
 using Client.Comm.Model;
 using System;
