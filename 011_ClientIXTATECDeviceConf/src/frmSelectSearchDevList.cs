@@ -154,6 +154,7 @@ namespace Client.IXTATEC.DeviceConf
                         
 
                         break;
+                    case DevConfigEnum.CmdType.CW_SETTIME:
                     case DevConfigEnum.CmdType.CW_SETVIDEOENCODE_EX:
                     case DevConfigEnum.CmdType.CW_SET_PLATFORMPARAM:
                     case DevConfigEnum.CmdType.CW_SET_UI:
