@@ -20,11 +20,11 @@ namespace Client.Tests
     [Collection("TreeNodeDataPool")]
     public class VideoTests
     {
-        static T Get<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+        internal static T Get<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
 
-        static void Raise(Control c, string on, EventArgs e) => typeof(Control).GetMethod(on, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { e });
+        internal static void Raise(Control c, string on, EventArgs e) => typeof(Control).GetMethod(on, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { e });
 
-        static bool Pump(Func<bool> until)
+        internal static bool Pump(Func<bool> until)
         {
             DateTime end = DateTime.Now.AddSeconds(15);
             while (!until() && DateTime.Now < end)
@@ -36,7 +36,7 @@ namespace Client.Tests
         }
 
         /// <summary>The platform stand-in logs each frame it receives ("&lt;- {json}"); these are its requests of one method.</summary>
-        static List<JObject> Requests(StringBuilder log, string method)
+        internal static List<JObject> Requests(StringBuilder log, string method)
         {
             string[] lines;
             lock (log) lines = log.ToString().Split('\n');
@@ -45,7 +45,7 @@ namespace Client.Tests
         }
 
         /// <summary>Runs body with the platform stand-in up, the connector logged in and the frames the platform receives logged.</summary>
-        static void WithPlatformLog(Action<PlatformFixture, StringBuilder> body)
+        internal static void WithPlatformLog(Action<PlatformFixture, StringBuilder> body)
         {
             StringBuilder log = new StringBuilder();
             TextWriter console = Console.Out;
