@@ -150,7 +150,7 @@ namespace Client.Config
 
             cbkEnableACE.Checked = LocalConfig.RunConfig.isAudioProcACE;
 
-            // The value is shown through Text here but read back through Value in btnOK_Click.
+            // Shown through Text here and read back through Value in btnOK_Click; the box keeps the two in step.
             txtRecordSize.Text= LocalConfig.RunConfig.RecordSize.ToString();
 
             txtDefaultVideoCount.Value = LocalConfig.RunConfig.DefaultVideoCount;

@@ -5,6 +5,8 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Client.Comm;
+using Client.Comm.Language;
+using Client.Config;
 using Client.Comm.Model;
 using Client.Config.Devices;
 using Client.Devices.Interface;
@@ -73,6 +75,52 @@ namespace Client.Tests
             {
                 closer.Stop();
                 oPlatform.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// System settings shows the saved record length, and OK keeps it untouched or takes the
+        /// digits typed over it.
+        /// </summary>
+        [Fact]
+        public void SystemSettingsKeepTheRecordLength()
+        {
+            // OK also saves the language choice into Language.ini; here into a file of the test's own.
+            FieldInfo langPath = typeof(LanguageParse).GetField("CureLangPath", BindingFlags.Static | BindingFlags.NonPublic);
+            object oldLangPath = langPath.GetValue(null);
+            string ini = Path.GetTempFileName();
+            langPath.SetValue(null, ini);
+            int oldSize = LocalConfig.RunConfig.RecordSize;
+            // Answers the "Restart now?" question after OK with No.
+            System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 50 };
+            closer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.OfType<WinForm.UI.Forms.DialogForm>().ToList()) f.Close(); };
+            closer.Start();
+            try
+            {
+                // Opened again after the first OK, the box shows the length that OK kept.
+                LocalConfig.RunConfig.RecordSize = 2;
+                foreach (string typed in new[] { null, "7" })
+                {
+                    frmLocalConfigMain frm = new frmLocalConfigMain();
+                    frm.Show();
+                    DevComponents.Editors.IntegerInput txtRecordSize = Get<DevComponents.Editors.IntegerInput>(frm, "txtRecordSize");
+                    Assert.Equal("2", txtRecordSize.Text);
+                    if (typed != null)
+                    {
+                        txtRecordSize.Text = typed;
+                    }
+                    frm.GetType().GetMethod("btnOK_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { null, EventArgs.Empty });
+                    Assert.Equal(typed ?? "2", LocalConfig.RunConfig.RecordSize.ToString());
+                    Assert.Equal(typed ?? "2", LocalConfig.GetLocalParaByXmlFile().RecordSize.ToString());
+                    frm.Close();
+                }
+            }
+            finally
+            {
+                closer.Stop();
+                LocalConfig.RunConfig.RecordSize = oldSize;
+                langPath.SetValue(null, oldLangPath);
+                File.Delete(ini);
             }
         }
 

@@ -1,5 +1,6 @@
 // Stand-in for DevComponents.Editors.IntegerInput (DotNetBar, commercial, not on NuGet): a numeric
-// box with an up/down spinner and an int Value kept between MinValue and MaxValue.
+// box with an up/down spinner and an int Value kept between MinValue and MaxValue; Value reads the
+// box's text as it stands (set through Text or typed), as the control's Value and Text stay in step.
 using System;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
@@ -24,7 +25,7 @@ namespace DevComponents.Editors
 
         public new int Value
         {
-            get { return (int)base.Value; }
+            get { ValidateEditText(); return (int)base.Value; }
             set { base.Value = Math.Max(Minimum, Math.Min(Maximum, value)); }
         }
 
