@@ -133,6 +133,7 @@ namespace Client.Video.Meeting
             this.Name = "UC_TextMessage";
             this.Size = new System.Drawing.Size(788, 515);
             this.Load += new System.EventHandler(this.UC_TextMessage_Load);
+            this.Resize += new System.EventHandler(this.UC_TextMessage_Resize);
             this.pnlBottom.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -37,6 +37,16 @@ namespace Client.Video.Meeting
             }
         }
 
+        /// <summary>
+        /// The window may dock this control into its content panel before that panel has its size
+        /// (the tree's message icon adds it before the window is shown and scaled), so the text box
+        /// is fitted above the button strip at every resize rather than left to its anchors alone.
+        /// </summary>
+        private void UC_TextMessage_Resize(object sender, EventArgs e)
+        {
+            txtContent.Height = Math.Max(0, pnlBottom.Top - 12 - txtContent.Top);
+        }
+
         private void btnSend_Click(object sender, EventArgs e)
         {
             string content = txtContent.Text.Trim();
