@@ -1927,8 +1927,9 @@
             /// 终端录像回放
             /// </summary>
             DeviceRecordPlay,
-            // Names the other folders use for these values.
-            PlayType_Vod = CenterRecordPlay,
+            // Names the other folders use for these values. PlayType_Vod is the live stream a cell
+            // asks for: live cells leave CurePlayType unset, and only playback sets PLAY_BACK.
+            PlayType_Vod = none,
             PLAY_BACK = DeviceRecordPlay,
         }
 

@@ -129,6 +129,33 @@ namespace Client.Tests
             });
         }
 
+        /// <summary>
+        /// A live video opened in a cell gets its stream rate once a second, and the cell shows it
+        /// with its toolbar: sound, capture, record and real-time / smooth.
+        /// </summary>
+        [Fact]
+        public void LiveCellShowsItsRateAndToolbar()
+        {
+            WithPlatformLog((oPlatform, log) =>
+            {
+                Form frm = new Form { Size = new System.Drawing.Size(1200, 800) };
+                UC_Video ucVideo = new UC_Video { Dock = DockStyle.Fill };
+                frm.Controls.Add(ucVideo);
+                frm.Show();
+                ucVideo.OpenVideo(new NodeModeEx
+                {
+                    oDvsModel = new DvsModel { szIDNO = "BWC0002", szName = "Officer 2" },
+                    oDeviceInfoModel = new DeviceInfoModel { DeviceId = "BWC0002", ChannelNum = "1" }
+                }, VideoEnum.StreamType.SubStream);
+                Client.Video.UI.UCCell cell = ucVideo.bUCWindow.UcCellArray.First(c => c.oNodeModeEx != null);
+
+                Assert.True(Pump(() => cell.lblDownloadSpeed.Text.EndsWith(" kb/s")));
+                Assert.All(new[] { "picSound", "picCapture", "picRecord", "picFluent" }, name => Assert.True(Get<PictureBox>(cell, name).Visible, name));
+                ucVideo.StopAllVideo();
+                frm.Close();
+            });
+        }
+
         [Fact]
         public void CallRoomPeersFollowThePlatformsPushes()
         {
