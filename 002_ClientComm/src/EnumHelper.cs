@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.ComponentModel;
 using System.Reflection;
 
@@ -45,7 +46,7 @@ namespace Client.Comm
         }
 
         /// <summary>
-        /// 每个不同的值一项，顺序同 Enum.GetValues。
+        /// 每个不同的值一项，按数值从小到大（Enum.GetValues 把负值排在最后，-1 的“全部”项应在最前）。
         /// </summary>
         public static List<EnumItem> GetEnumContextItems(Type enumType)
         {
@@ -59,7 +60,7 @@ namespace Client.Comm
                     list.Add(new EnumItem() { EnumValue = value, EnumNumberValue = number, Description = GetDescription(enumType, number) });
                 }
             }
-            return list;
+            return list.OrderBy(m => m.EnumNumberValue).ToList();
         }
     }
 }

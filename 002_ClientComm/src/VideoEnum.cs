@@ -1688,7 +1688,8 @@
             Video_alarm = 9,
             Warning = 10,
             Unkown = none,
-            DevClientFileType_UnKnow = none,
+            // The local-disk search's filter for files that are neither video nor picture.
+            DevClientFileType_UnKnow = Warning + 1,
             image = img,
             Picture = img,
             JPG = img,
@@ -1698,7 +1699,8 @@
             Video = video,
             MP4 = video,
             DevClientFileType_Main_Av = video,
-            DevClientFileType_AllFile = All,
+            // 0, no type filter: the local-disk search's first entry and its default.
+            DevClientFileType_AllFile = none,
         }
 
         public enum FtpConnType

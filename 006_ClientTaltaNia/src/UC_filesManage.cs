@@ -64,8 +64,9 @@ namespace Client.TaltaNia
             this.uC_FilesViewList1.floderPath = path.FullName;
             // Shows the path relative to the storage root, e.g. root "D:\Media" and folder
             // "D:\Media\Cam1" give "\Cam1". Selecting the root itself gives an empty string, so
-            // the root node's name is shown instead.
-            this.txtDevName.Text = path.FullName.Replace(Client.Comm.LocalConfig.RunConfig.DevSourcePath, "");
+            // the root node's name is shown instead. The root is taken as a full name too, as the
+            // folder's is (under Mono a configured "/DevSource\AllDevices" is "/DevSource/AllDevices").
+            this.txtDevName.Text = path.FullName.Replace(new DirectoryInfo(Client.Comm.LocalConfig.RunConfig.DevSourcePath).FullName, "");
             if((this.txtDevName.Text == "") && (this.treeView1.Nodes.Count > 0))
             {
                 this.txtDevName.Text = this.treeView1.Nodes[0].Text;

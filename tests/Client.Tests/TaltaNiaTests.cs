@@ -1,5 +1,11 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Client.Comm;
 using Client.Comm.Model;
 using Client.Data;
 using Client.TaltaNia;
@@ -42,6 +48,53 @@ namespace Client.Tests
             Assert.Equal(0, DataDb.CountSeach("bwc2"));
             DataDb.ClearData();
             Assert.Equal(0, DataDb.Count(null));
+        }
+
+        static T Get<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+
+        /// <summary>
+        /// Local disk files: Search with its defaults (all types, all labels) lists every file of the
+        /// chosen folder, the important one too, and none of the folders above it. The storage
+        /// folder is set with a backslash, as the client's default "/DevSource\AllDevices" is.
+        /// </summary>
+        [Fact]
+        public void LocalDiskSearchWithItsDefaultsListsTheChosenFolder()
+        {
+            string root = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(root, "AllDevices", "Cam1"));
+            string[] names = { "BWC0002_clip_01.mp4", "BWC0002_imp_01.mp4", "BWC0002_snap_01.jpg" };
+            foreach (string name in names)
+            {
+                File.WriteAllText(Path.Combine(root, "AllDevices", "Cam1", name), "x");
+            }
+            File.WriteAllText(Path.Combine(root, "AllDevices", "BWC0001_root_01.jpg"), "x");
+            string oldPath = LocalConfig.RunConfig.DevSourcePath;
+            LocalConfig.RunConfig.DevSourcePath = root + "\\AllDevices";
+            Form frm = new Form();
+            try
+            {
+                UC_filesManage uc = new UC_filesManage { Dock = DockStyle.Fill };
+                frm.Controls.Add(uc);
+                frm.Show();
+                TreeView tree = Get<TreeView>(uc, "treeView1");
+                DateTime end = DateTime.Now.AddSeconds(15);
+                while (DateTime.Now < end && tree.Nodes[0].Nodes.Cast<TreeNode>().All(n => n.Text != "Cam1"))
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(20);
+                }
+                tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "Cam1");
+                uc.GetType().GetMethod("btnOk_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(uc, new object[] { null, EventArgs.Empty });
+
+                ListView lvwFiles = Get<ListView>(Get<UC_FilesViewList>(uc, "uC_FilesViewList1"), "lvwFiles");
+                Assert.Equal(names, lvwFiles.Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(t => t).ToArray());
+            }
+            finally
+            {
+                frm.Close();
+                LocalConfig.RunConfig.DevSourcePath = oldPath;
+                Directory.Delete(root, true);
+            }
         }
 
         [Fact]
