@@ -18,9 +18,13 @@ namespace Client.VlcPlayer
             InitializeComponent();
         }
 
+        /// <summary>
+        /// The program builds its file paths with backslashes; libvlc opens the path as given, so
+        /// they become the platform's separator (no change on Windows).
+        /// </summary>
         public void play(string videoFilePath)
         {
-            Play(videoFilePath, FromType.FromPath);
+            Play(videoFilePath.Replace('\\', System.IO.Path.DirectorySeparatorChar), FromType.FromPath);
         }
 
         /// <summary>
