@@ -1688,7 +1688,8 @@ namespace Client.Comm
             Video_alarm = 9,
             Warning = 10,
             Unkown = none,
-            DevClientFileType_UnKnow = none,
+            // The local-disk search's filter for files that are neither video nor picture.
+            DevClientFileType_UnKnow = Warning + 1,
             image = img,
             Picture = img,
             JPG = img,
@@ -1698,7 +1699,8 @@ namespace Client.Comm
             Video = video,
             MP4 = video,
             DevClientFileType_Main_Av = video,
-            DevClientFileType_AllFile = All,
+            // 0, no type filter: the local-disk search's first entry and its default.
+            DevClientFileType_AllFile = none,
         }
 
         public enum FtpConnType
@@ -1927,8 +1929,9 @@ namespace Client.Comm
             /// 终端录像回放
             /// </summary>
             DeviceRecordPlay,
-            // Names the other folders use for these values.
-            PlayType_Vod = CenterRecordPlay,
+            // Names the other folders use for these values. PlayType_Vod is the live stream a cell
+            // asks for: live cells leave CurePlayType unset, and only playback sets PLAY_BACK.
+            PlayType_Vod = none,
             PLAY_BACK = DeviceRecordPlay,
         }
 
