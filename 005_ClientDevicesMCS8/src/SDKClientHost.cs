@@ -343,6 +343,8 @@ namespace Client.Devices.MCS8
             ResponseModel<List<GroupModel>> oGroupResponse = JsonHelper.JsonToObject<ResponseModel<List<GroupModel>>>(strGroup);
             ResponseModel<List<DevModel>> oDevResponse = JsonHelper.JsonToObject<ResponseModel<List<DevModel>>>(strDevice);
             FillDeviceTree(oGroupResponse == null ? null : oGroupResponse.data, oDevResponse == null ? null : oDevResponse.data);
+            // This client is a device of the platform too (its login devid).
+            Utils.oCureNodeModeEx = TreeNodeDataPool.GetDvsNodeModeEx(VideoEnum.NodeType.Device, _oConnecteInfo.devid);
             Raise(VideoEnum.EventCallBackModelType.LocalNetCBEvent_Api_CMD, VideoEnum.ErrorInfo.Success, null);
             return VideoEnum.ErrorInfo.Success;
         }
@@ -396,6 +398,7 @@ namespace Client.Devices.MCS8
                 oDvsModel.GpsTime = oDevModel.GpsTime;
                 oDvsModel.ServerCode = oDevModel.ServerCode;
                 oDvsModel.Props = oDevModel.Props;
+                oDvsModel.oVehicleInfo = oDevModel.oVehicleInfo ?? new VehicleInfo();
                 oDvsModel.DeviceInfoModelList = new List<DeviceInfoModel>();
                 if (oDevModel.deviceInfoModelList != null)
                 {
@@ -714,6 +717,14 @@ namespace Client.Devices.MCS8
                 case PUSH_GPS:
                     {
                         GPSVehicleModel oGPSVehicleModel = ToGPSVehicleModel(data.ToObject<GPSModel>());
+                        NodeModeEx oNodeModeEx = TreeNodeDataPool.GetDvsNodeModeEx(VideoEnum.NodeType.Device, oGPSVehicleModel.DeviceId);
+                        if (oNodeModeEx != null)
+                        {
+                            oNodeModeEx.oGPSVehicleModel = oGPSVehicleModel;
+                            oNodeModeEx.oDvsModel.nJingDu = oGPSVehicleModel.nJingDu;
+                            oNodeModeEx.oDvsModel.nWeiDu = oGPSVehicleModel.nWeiDu;
+                            oNodeModeEx.oDvsModel.GpsTime = oGPSVehicleModel.GpsTime;
+                        }
                         Raise(VideoEnum.EventCallBackModelType.UpdateGpsCallBack, VideoEnum.ErrorInfo.Success, null, null, oGPSVehicleModel);
                         Raise(VideoEnum.EventCallBackModelType.GpsInfo, VideoEnum.ErrorInfo.Success, null, null, oGPSVehicleModel);
                     }
@@ -814,7 +825,7 @@ namespace Client.Devices.MCS8
                 case VideoEnum.EventCallBackModelType.NewGroupConnectCallBack:
                     {
                         TalkMediaGroup oTalkMediaGroup = data.ToObject<TalkMediaGroup>();
-                        return new MediaGroupEx() { GroupName = oTalkMediaGroup.GroupName, oTalkMediaGroup = oTalkMediaGroup, TalkGroupType = oTalkMediaGroup.TalkGroupType };
+                        return new MediaGroupEx() { GroupName = oTalkMediaGroup.GroupName, oTalkMediaGroup = oTalkMediaGroup, TalkGroupType = oTalkMediaGroup.TalkGroupType, Ex = data.ToObject<JoinRoomProduct>() };
                     }
                 default:
                     return data.Type == JTokenType.String ? (string)data : data.ToString(Formatting.None);

@@ -2,7 +2,9 @@
 // It speaks the stand-in SDK's loopback transport (stubs/native/PROTOCOL.md: 4-byte big-endian length + compact JSON)
 // and the method names of the client's connector (005 SDKClientHost). Every reply and push is built from the data
 // file (platform-data.json) and the request; what a client sets (set*/startRecord/gpsUpload/alarmDevCtrl) is kept in
-// memory and returned by later requests. Its HTTP side (web API, file server) is in PlatformWebApi.cs.
+// memory and returned by later requests. Pushes come from the data file's events, timed from each login, or from a line
+// of JSON typed at its console (Program.Main). Its HTTP side (web API, file server) is in PlatformWebApi.cs, the record
+// download server in PlatformDownload.cs.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -31,6 +33,8 @@ namespace PlatformStub
         readonly Dictionary<string, int> alarmCtrlState = new Dictionary<string, int>();
         readonly Dictionary<string, Conn> subTalks = new Dictionary<string, Conn>();
         readonly Dictionary<string, Conn> talkers = new Dictionary<string, Conn>();
+        // Devices the platform put into a meeting room (invited with JoinRoomAndProduct, or the inviting device of an invitation).
+        readonly Dictionary<string, HashSet<string>> roomDevices = new Dictionary<string, HashSet<string>>();
         readonly List<Conn> conns = new List<Conn>();
         TcpListener listener;
         volatile bool running;
@@ -71,6 +75,7 @@ namespace PlatformStub
             running = true;
             new Thread(AcceptLoop) { IsBackground = true, Name = "PlatformStub.Accept" }.Start();
             StartWeb();
+            StartDownloads();
             return this;
         }
 
@@ -79,6 +84,7 @@ namespace PlatformStub
             running = false;
             listener.Stop();
             StopWeb();
+            StopDownloads();
             lock (m_lock)
             {
                 foreach (Conn c in conns) { c.Closed = true; c.Client.Close(); }
@@ -139,6 +145,7 @@ namespace PlatformStub
         void Close(Conn c)
         {
             c.Closed = true;
+            SetOwnDevice(c, 0);
             lock (m_lock)
             {
                 conns.Remove(c);
@@ -194,20 +201,27 @@ namespace PlatformStub
             {
                 case "login": Login(c, req, d); return;
                 case "logout":
+                    SetOwnDevice(c, 0);
                     c.User = null;
                     Send(c, Reply(req, true, 200, new JObject()));
                     return;
-                case "getGroupList": Send(c, Reply(req, true, 200, new JArray(VisibleGroups(c.User).Select(GroupModel)))); return;
+                // The user's groups and the chain of their parents, so that the tree reaches them from the root.
+                case "getGroupList": Send(c, Reply(req, true, 200, new JArray(GroupChain(c.User).Select(GroupModel)))); return;
                 case "getDeviceList": Send(c, Reply(req, true, 200, new JArray(VisibleDevices(c.User).Select(DevModel)))); return;
                 case "getDevOnlineList": Send(c, Reply(req, true, 200, new JObject { ["RetCode"] = 200, ["Content"] = OnlineList(VisibleDevices(c.User)) })); return;
                 case "queryGbDevStatus":
-                    Send(c, Reply(req, true, 200, new JObject { ["RetCode"] = 200, ["Content"] = OnlineList(VisibleDevices(c.User).Where(x => (string)x["ServerCode"] == (string)d["serverId"])) }));
+                    // The GB28181 server's own status (a CMS) and that of each of its devices, online or not.
+                    JObject gb = Groups.FirstOrDefault(g => (string)g["ServerCode"] == (string)d["serverId"] && (int?)g["GroupType"] == 101);
+                    JArray gbStatus = new JArray(VisibleDevices(c.User).Where(x => (string)x["ServerCode"] == (string)d["serverId"]).Select(DevStatus));
+                    if (gb != null) gbStatus.AddFirst(new JObject { ["DevId"] = d["serverId"], ["Status"] = gb["status"] ?? 1, ["userType"] = 33 });
+                    Send(c, Reply(req, true, 200, new JObject { ["RetCode"] = 200, ["Content"] = gbStatus }));
                     return;
                 case "joinRoom":
                 case "createRoom":
                 case "queryRoom":
                     if (method == "joinRoom") c.Rooms.Add((string)d["roomId"]);
                     Send(c, Reply(req, true, 200, RoomPeers((string)d["roomId"])));
+                    if (method == "joinRoom") JoinedRoom(c, (string)d["roomId"]);
                     return;
                 case "leaveRoom":
                     c.Rooms.Clear();
@@ -236,8 +250,26 @@ namespace PlatformStub
                     Send(c, Reply(req, true, 200, new JObject()));
                     foreach (string id in (d["DevList"] as JArray ?? new JArray()).Select(x => (string)x))
                         if (FindDevice(id) is JObject peer && Status(id) > 0)
-                            PushToRoom((string)d["roomId"], Push("newPeer", new JObject { ["id"] = id, ["DeviceId"] = id, ["displayName"] = peer["DeviceName"], ["roomId"] = d["roomId"] }));
+                        {
+                            lock (m_lock) RoomDevices((string)d["roomId"]).Add(id);
+                            PushToRoom((string)d["roomId"], NewPeer(peer, (string)d["roomId"]));
+                        }
                     return;
+                case "meetingOut":
+                case "noAgreeIntoGroup":
+                    // The meeting is over (its creator ended it, or the invited user declined): its devices leave the room.
+                    lock (m_lock) roomDevices.Remove((string)d["roomId"] ?? "");
+                    Send(c, Reply(req, true, 200, new JObject()));
+                    return;
+                case "getClientVersion": Send(c, Reply(req, true, 200, ClientVersion(c))); return;
+                case "shareVideo":
+                    // The shared video opens at the clients logged in as one of the destination devices.
+                    Send(c, Reply(req, true, 200, new JObject()));
+                    List<Conn> dest;
+                    lock (m_lock) dest = conns.Where(x => x.User != null && (d["destDevList"] as JArray ?? new JArray()).Any(t => (string)t == (string)x.User["devid"])).ToList();
+                    foreach (Conn x in dest) Send(x, Push("OpenShareVideo", new JObject { ["srcdevId"] = d["srcdevId"], ["channelId"] = d["channelId"] ?? "1", ["destDevList"] = d["destDevList"] }));
+                    return;
+                case "stopDownload": StopDownload((string)d["sessionId"]); Send(c, Reply(req, true, 200, new JObject())); return;
                 case "devUpgrade":
                     // The device's outcome follows the reply as MCS8_DEV_UPGRADE_RESPONSE: 200, or 404 (unknown) / 504 (offline).
                     int upgradeCode = dev == null ? 404 : Status(devId) == 0 ? 504 : 200;
@@ -246,6 +278,7 @@ namespace PlatformStub
                     return;
                 case "kickOutDev":
                     // The device leaves the room: its members are told (closePeer).
+                    lock (m_lock) RoomDevices((string)d["roomId"] ?? "").Remove((string)d["devId"] ?? "");
                     Send(c, Reply(req, true, 200, new JObject()));
                     PushToRoom((string)d["roomId"], Push("closePeer", new JObject { ["peerId"] = d["peerId"], ["devId"] = d["devId"], ["roomId"] = d["roomId"] }));
                     return;
@@ -273,9 +306,14 @@ namespace PlatformStub
                 case "freeSubTalk":
                     lock (m_lock) if (subTalks.TryGetValue(devId, out Conn holder) && holder == c) subTalks.Remove(devId);
                     Send(c, Reply(req, true, 200, new JObject()));
-                    Send(c, Push("SubTalkStatus", new JObject { ["roomId"] = "subtalk_" + devId, ["devId"] = devId, ["channelId"] = d["channelId"], ["status"] = 0 }));
+                    // The talk is released: status 200 as for every other successful call.
+                    Send(c, Push("SubTalkStatus", new JObject { ["roomId"] = "subtalk_" + devId, ["devId"] = devId, ["channelId"] = d["channelId"], ["status"] = 200 }));
                     return;
                 case "uploadFile": UploadFile(c, req, d); return;
+                case "downloadRecord":
+                    bool started = StartDownload(d);
+                    Send(c, Reply(req, started, started ? 200 : 404, new JObject()));
+                    return;
             }
 
             // Config pairs: getX returns the device's stored X (defaults from the data file); setX merges what was sent.
@@ -298,7 +336,7 @@ namespace PlatformStub
         }
 
         static readonly HashSet<string> DeviceCommands = new HashSet<string>
-            { "alarmDevCtrl", "startRecord", "stopRecord", "getGps", "canSubTalk", "setSubTalk", "freeSubTalk", "uploadFile", "teleReboot" };
+            { "alarmDevCtrl", "startRecord", "stopRecord", "getGps", "canSubTalk", "setSubTalk", "freeSubTalk", "uploadFile", "teleReboot", "downloadRecord" };
 
         void Login(Conn c, JObject req, JObject d)
         {
@@ -317,13 +355,15 @@ namespace PlatformStub
             }
 
             c.User = user;
+            SetOwnDevice(c, 1);
             string ip = ((IPEndPoint)c.Client.Client.LocalEndPoint).Address.ToString();
             JObject srv = (JObject)oData["servers"];
             JObject ftp = (JObject)srv["ftp"].DeepClone(); ftp["ip"] = ip; ftp["private_Ip"] = ip;
             JObject web = (JObject)srv["webaip"].DeepClone(); web["ip"] = ip; web["private_Ip"] = ip;
             JObject down = (JObject)srv["downloadServer"].DeepClone(); down["ip"] = ip;
-            // The HTTP ports follow this server's own port (7713 web API, 7715 files for 7711).
+            // The HTTP ports follow this server's own port (7713 web API, 7715 files, 7716 record downloads for 7711).
             web["port"] = Port + WebApiPortOffset;
+            down["port"] = Port + DownloadPortOffset;
             ftp["httpPort"] = down["httpPort"] = Port + FileHttpPortOffset;
             string token = Guid.NewGuid().ToString("N");
             AddSession(token, user);
@@ -343,7 +383,7 @@ namespace PlatformStub
             new Thread(() => RunEvents(c, user)) { IsBackground = true, Name = "PlatformStub.Events" }.Start();
         }
 
-        /// <summary>Plays the data file's events (status changes, alarms, positions) to a session, timed from its login.</summary>
+        /// <summary>Plays the data file's events (status changes, alarms, positions, ...) to a session, timed from its login.</summary>
         void RunEvents(Conn c, JObject user)
         {
             DateTime loginTime = DateTime.Now;
@@ -352,31 +392,86 @@ namespace PlatformStub
                 int wait = (int)(loginTime.AddSeconds((double?)ev["after"] ?? 0) - DateTime.Now).TotalMilliseconds;
                 if (wait > 0) Thread.Sleep(wait);
                 if (c.Closed || c.User != user) return;
-                JObject dev = VisibleDevices(user).FirstOrDefault(x => (string)x["szIDNO"] == (string)ev["devId"]);
-                if (dev == null) continue;
-                string devId = (string)dev["szIDNO"];
-                if (ev["status"] != null)
-                {
-                    lock (m_lock) devStatus[devId] = (int)ev["status"];
-                    Send(c, Push("devStatus", new JArray(DevStatus(dev))));
-                    SendOnlinePeerList(c);
-                }
-                if (ev["gps"] != null)
-                {
-                    JObject gps = (JObject)ev["gps"];
-                    lock (m_lock) devGps[devId] = new JObject { ["lng"] = gps["lng"], ["lat"] = gps["lat"], ["speed"] = gps["speed"], ["direct"] = gps["direct"] };
-                    Send(c, Push("gps", Gps(dev)));
-                }
-                if (ev["alarm"] != null)
-                {
-                    JObject alarm = (JObject)ev["alarm"];
-                    Send(c, Push("alarm", new JObject
-                    {
-                        ["devId"] = devId, ["alarmTime"] = DateTime.Now.ToString(TimeFormat), ["alarmType"] = alarm["alarmType"],
-                        ["alarmDesc"] = alarm["alarmDesc"], ["status"] = alarm["status"] ?? 1, ["GPSModel"] = Gps(dev), ["ex"] = null
-                    }));
-                }
+                ApplyEvent(c, user, ev);
             }
+        }
+
+        /// <summary>An event typed at the console (one line, a data-file event without "after"), sent at once to every logged-in session.</summary>
+        public void Inject(JObject ev)
+        {
+            List<Conn> sessions;
+            lock (m_lock) sessions = conns.Where(x => x.User != null).ToList();
+            foreach (Conn c in sessions) ApplyEvent(c, c.User, ev);
+        }
+
+        void ApplyEvent(Conn c, JObject user, JObject ev)
+        {
+            if (ev["logout"] != null)
+            {
+                // The platform ends the session (an administrator logged the user out).
+                Send(c, Push("logout", new JObject()));
+                SetOwnDevice(c, 0);
+                c.User = null;
+                return;
+            }
+            JObject dev = VisibleDevices(user).FirstOrDefault(x => (string)x["szIDNO"] == (string)ev["devId"]);
+            if (dev == null) return;
+            string devId = (string)dev["szIDNO"];
+            if (ev["status"] != null)
+            {
+                lock (m_lock) devStatus[devId] = (int)ev["status"];
+                Send(c, Push("devStatus", new JArray(DevStatus(dev))));
+                SendOnlinePeerList(c);
+            }
+            if (ev["gps"] != null)
+            {
+                JObject gps = (JObject)ev["gps"];
+                lock (m_lock) devGps[devId] = new JObject { ["lng"] = gps["lng"], ["lat"] = gps["lat"], ["speed"] = gps["speed"], ["direct"] = gps["direct"] };
+                Send(c, Push("gps", Gps(dev)));
+            }
+            if (ev["alarm"] != null)
+            {
+                JObject alarm = (JObject)ev["alarm"];
+                Send(c, Push("alarm", new JObject
+                {
+                    ["devId"] = devId, ["alarmTime"] = DateTime.Now.ToString(TimeFormat), ["alarmType"] = alarm["alarmType"],
+                    ["alarmDesc"] = alarm["alarmDesc"], ["status"] = alarm["status"] ?? 1, ["GPSModel"] = Gps(dev), ["ex"] = null
+                }));
+            }
+            if (ev["invite"] != null) Invite(c, user, dev, (string)ev["invite"] == "audio");
+            if (ev["ai"] != null)
+            {
+                // An AI recognition of the device; its picture is a platform file (made in the FTP folder when missing).
+                string picture = (string)ev["ai"]["picture"] ?? devId + "/" + devId + "_ai.jpg";
+                MakeFile(picture, null);
+                Send(c, Push("GetAiCallBack", new JObject
+                {
+                    ["datetime"] = DateTime.Now.ToString(TimeFormat), ["AiType"] = ev["ai"]["aiType"] ?? 1, ["devId"] = devId, ["imgData"] = "",
+                    ["resUrl"] = "http://" + ((IPEndPoint)c.Client.Client.LocalEndPoint).Address + ":" + (Port + FileHttpPortOffset) + "/" + picture.TrimStart('/')
+                }));
+            }
+            if (ev["share"] != null)
+                // Another user shares the device's video (channel "share") with this user's own device.
+                Send(c, Push("OpenShareVideo", new JObject { ["srcdevId"] = devId, ["channelId"] = (string)ev["share"], ["destDevList"] = new JArray(user["devid"]) }));
+        }
+
+        /// <summary>
+        /// The device calls the user: a meeting room is made with the device in it, and the user's client is asked to
+        /// join it (NewGroupConnectCallBack: the room as TalkMediaGroup, the invitation as JoinRoomProduct).
+        /// </summary>
+        void Invite(Conn c, JObject user, JObject dev, bool audio)
+        {
+            string roomId = "invite_" + dev["szIDNO"] + "_" + Interlocked.Increment(ref serverMsgId);
+            lock (m_lock) RoomDevices(roomId).Add((string)dev["szIDNO"]);
+            JArray devList = new JArray(new[] { dev, FindDevice((string)user["devid"]) }.Where(x => x != null).Select(x => new JObject
+                { ["szIDNO"] = x["szIDNO"], ["szName"] = x["DeviceName"], ["nOnline"] = Status((string)x["szIDNO"]) > 0 ? 1 : 0 }));
+            Send(c, Push("NewGroupConnectCallBack", new JObject
+            {
+                // TalkGroupType 13 is the voice call, 24 the video meeting; both sides produce sound, the video call also video.
+                ["GroupName"] = roomId, ["TalkGroupType"] = audio ? 13 : 24, ["TemGroupType"] = 7, ["isCreator"] = 0, ["isAuto2Product"] = true,
+                ["isAudioProduct"] = true, ["isAudioProductPause"] = false, ["isVideoProduct"] = !audio, ["isVideoProductPause"] = audio,
+                ["roomId"] = roomId, ["creatorId"] = dev["szIDNO"], ["creatorName"] = Convert.ToBase64String(Encoding.UTF8.GetBytes((string)dev["DeviceName"])), ["devList"] = devList
+            }));
         }
 
         /// <summary>Server request telling the client which devices are in which media room (online devices sit in their group's room).</summary>
@@ -563,15 +658,73 @@ namespace PlatformStub
             }
         };
 
-        /// <summary>Members of a media room: the online devices of the group owning the room.</summary>
+        /// <summary>Members of a media room: the online devices of the group owning the room, and those the platform put into it.</summary>
         JObject RoomPeers(string roomId)
         {
             JObject group = Groups.FirstOrDefault(g => (string)g["roomId"] == roomId);
             JArray peers = new JArray();
-            if (group != null)
-                foreach (JObject dev in Devices.Where(x => (int)x["GroupId"] == (int)group["Id"] && Status((string)x["szIDNO"]) > 0))
-                    peers.Add(new JObject { ["id"] = dev["szIDNO"], ["devId"] = dev["szIDNO"], ["Creator"] = "0" });
+            foreach (JObject dev in RoomMembers(roomId, group))
+                peers.Add(new JObject { ["id"] = dev["szIDNO"], ["devId"] = dev["szIDNO"], ["Creator"] = "0" });
             return new JObject { ["roomId"] = roomId, ["TemGroupType"] = 0, ["GroupType"] = group?["GroupType"] ?? 0, ["peerList"] = peers };
+        }
+
+        List<JObject> RoomMembers(string roomId, JObject group)
+        {
+            HashSet<string> added;
+            lock (m_lock) added = new HashSet<string>(RoomDevices(roomId));
+            return Devices.Where(x => (group != null && (int)x["GroupId"] == (int)group["Id"] || added.Contains((string)x["szIDNO"])) && Status((string)x["szIDNO"]) > 0).ToList();
+        }
+
+        HashSet<string> RoomDevices(string roomId)
+        {
+            if (!roomDevices.TryGetValue(roomId, out HashSet<string> set)) roomDevices[roomId] = set = new HashSet<string>();
+            return set;
+        }
+
+        static JObject NewPeer(JObject dev, string roomId) =>
+            Push("newPeer", new JObject { ["id"] = dev["szIDNO"], ["DeviceId"] = dev["szIDNO"], ["displayName"] = dev["DeviceName"], ["roomId"] = roomId });
+
+        /// <summary>
+        /// A client joined a media room: the joiner is told of the devices already in it (newPeer), and the room's members
+        /// that a member came in, under the three names the meeting windows wait for (the call MeetingUserAdd, the audio
+        /// meeting DevOnLine, the video meeting middleJoin); the room's creator then invites its devices (JoinRoomAndProduct).
+        /// </summary>
+        void JoinedRoom(Conn c, string roomId)
+        {
+            foreach (JObject dev in RoomMembers(roomId, Groups.FirstOrDefault(g => (string)g["roomId"] == roomId))) Send(c, NewPeer(dev, roomId));
+            PushToRoom(roomId, Push("MeetingUserAdd", new JObject { ["GroupName"] = roomId, ["roomId"] = roomId }));
+            PushToRoom(roomId, Push("DevOnLine", new JObject { ["roomId"] = roomId }));
+            PushToRoom(roomId, Push("middleJoin", new JObject { ["roomId"] = roomId }));
+        }
+
+        /// <summary>The user's own device (the client itself, devid of the login) is online while the user is logged in.</summary>
+        void SetOwnDevice(Conn c, int status)
+        {
+            string devId = (string)c.User?["devid"];
+            if (devId != null && FindDevice(devId) != null) lock (m_lock) devStatus[devId] = status;
+        }
+
+        /// <summary>The client package the data file offers (getClientVersion): its version, and its file served over HTTP from the FTP folder.</summary>
+        JObject ClientVersion(Conn c)
+        {
+            JObject offer = oData["clientVersion"] as JObject;
+            if (offer == null) return new JObject();
+            MakeFile((string)offer["file"], (string)offer["desc"]);
+            return new JObject
+            {
+                ["version"] = offer["version"], ["desc"] = offer["desc"],
+                ["url"] = "http://" + ((IPEndPoint)c.Client.Client.LocalEndPoint).Address + ":" + (Port + FileHttpPortOffset) + "/" + ((string)offer["file"]).TrimStart('/')
+            };
+        }
+
+        /// <summary>The groups the user sees and their parents up to the root.</summary>
+        IEnumerable<JObject> GroupChain(JObject user)
+        {
+            List<JObject> chain = VisibleGroups(user).ToList();
+            JObject g = Groups.FirstOrDefault(x => (int)x["Id"] == ((int?)user?["groupId"] ?? 0));
+            while (g != null && (g = Groups.FirstOrDefault(p => (int)p["Id"] == ((int?)g["PGroupId"] ?? 0))) != null)
+                chain.Insert(0, g);
+            return chain;
         }
 
         static string Md5(string text)
@@ -593,7 +746,14 @@ namespace PlatformStub
             PlatformServer.Verbose = true;
             PlatformServer server = new PlatformServer(port, dataFile).Start();
             Console.WriteLine("platform stand-in listening on 127.0.0.1:" + server.Port + " (data " + dataFile + "), web API on port "
-                + (server.Port + PlatformServer.WebApiPortOffset) + ", files of " + PlatformServer.FtpRoot + " on port " + (server.Port + PlatformServer.FileHttpPortOffset));
+                + (server.Port + PlatformServer.WebApiPortOffset) + ", files of " + PlatformServer.FtpRoot + " on port " + (server.Port + PlatformServer.FileHttpPortOffset)
+                + ", record downloads on port " + (server.Port + PlatformServer.DownloadPortOffset) + "; a line of JSON typed here is an event for every session");
+            // Each line typed at the console is an event as in the data file (without "after"), sent at once.
+            for (string line; (line = Console.ReadLine()) != null;)
+            {
+                try { if (line.Trim() != "") server.Inject(JObject.Parse(line)); }
+                catch (Exception ex) { Console.WriteLine("not an event: " + ex.Message); }
+            }
             Thread.Sleep(Timeout.Infinite);
         }
     }

@@ -30,6 +30,8 @@ namespace Client.Tests
                 Assert.Same(oPlatform.oClient.oConnecteInfo, Utils.oConnecteInfo);
                 Assert.Equal("admin", Utils.oConnecteInfo.userName);
                 Assert.Equal("PC0001", Utils.oConnecteInfo.devid);
+                // The client is a device of the platform: its own node (mute-all, sharing and the meetings' creator read it).
+                Assert.Equal("Administrator PC", Utils.oCureNodeModeEx.oDvsModel.szName);
                 Assert.Equal(oPlatform.Server.Port, Utils.oConnecteInfo.mediaPort);
 
                 List<EventCallBackModel> events = oPlatform.WaitFor(EventType.SDK_CMD_LOGIN_MEDIA);
@@ -62,14 +64,29 @@ namespace Client.Tests
 
                 Assert.Equal(new[] { "Headquarters<0", "Patrol<1", "Sirens<1" },
                     TreeNodeDataPool.GetNodeModeExList(VideoEnum.NodeType.Entrance).Select(n => n.oGroupModel.GroupName + "<" + n.oGroupModel.pGroupId).OrderBy(s => s));
-                Assert.Equal(new[] { "BWC0001", "BWC0002" }, TreeNodeDataPool.GetSubDeviceListByGroupId(2).Select(n => n.oDvsModel.szIDNO).OrderBy(s => s));
-                Assert.Equal(4, TreeNodeDataPool.GetNodeModeExList(VideoEnum.NodeType.Dvs).Count);
+                Assert.Equal(new[] { "BWC0001", "BWC0002", "PC0002" }, TreeNodeDataPool.GetSubDeviceListByGroupId(2).Select(n => n.oDvsModel.szIDNO).OrderBy(s => s));
+                Assert.Equal(7, TreeNodeDataPool.GetNodeModeExList(VideoEnum.NodeType.Dvs).Count);
                 NodeModeEx oCar = TreeNodeDataPool.GetDvsNodeModeEx(VideoEnum.NodeType.Dvs, "CAR0001");
                 Assert.Equal("Patrol car", oCar.oDvsModel.szName);
                 Assert.Equal(1, oCar.oDvsModel.nOnline);
                 Assert.Equal(new[] { "1:Front", "2:Rear", "3:Cabin", "4:Side" },
                     TreeNodeDataPool.GetSubChannelListListByDeviceId("CAR0001").Select(n => n.oDeviceInfoModel.ChannelNum + ":" + n.oDeviceInfoModel.AvName).OrderBy(s => s));
-                Assert.Equal(7, TreeNodeDataPool.GetNodeModeExList(VideoEnum.NodeType.Camera).Count);
+                Assert.Equal(10, TreeNodeDataPool.GetNodeModeExList(VideoEnum.NodeType.Camera).Count);
+            }
+        }
+
+        [Fact]
+        public void OperatorGetsItsGroupsWithTheirParentsAndOnlyItsDevices()
+        {
+            using (PlatformFixture oPlatform = new PlatformFixture("operator", "operator"))
+            {
+                TreeNodeDataPool.Clear();
+                Assert.Equal(VideoEnum.ErrorInfo.Success, oPlatform.oClient.GetDeviceList());
+                // The tree is built from the root (parent 0) down, so Patrol comes with Headquarters.
+                Assert.Equal(new[] { "Headquarters<0", "Patrol<1" },
+                    TreeNodeDataPool.GetNodeModeExList(VideoEnum.NodeType.Entrance).Select(n => n.oGroupModel.GroupName + "<" + n.oGroupModel.pGroupId).OrderBy(s => s));
+                Assert.Empty(TreeNodeDataPool.GetSubDeviceListByGroupId(1));
+                Assert.Equal(new[] { "BWC0001", "BWC0002", "PC0002" }, TreeNodeDataPool.GetSubDeviceListByGroupId(2).Select(n => n.oDvsModel.szIDNO).OrderBy(s => s));
             }
         }
 
@@ -93,6 +110,84 @@ namespace Client.Tests
                 Assert.Equal(VideoEnum.AlarmStartEnd.AlarmStart, oAlarm.AlarmStartType);
                 Assert.Equal("BWC0001", oAlarm.GPSVehicleModel.DeviceId);
                 Assert.Contains(events, e => e.bEventCallBackModelType == EventType.AlarmPush && e.ModelEx == oAlarm);
+            }
+        }
+
+        [Fact]
+        public void GpsPushMovesTheDeviceItself()
+        {
+            using (PlatformFixture oPlatform = new PlatformFixture())
+            {
+                // The data file moves BWC0001 4 s after login; its node keeps the new place and time.
+                oPlatform.WaitFor(EventType.UpdateGpsCallBack);
+                NodeModeEx oNode = TreeNodeDataPool.GetDvsNodeModeEx(VideoEnum.NodeType.Device, "BWC0001");
+                Assert.Equal(114.0590, oNode.oDvsModel.nJingDu);
+                Assert.Equal(22.5440, oNode.oDvsModel.nWeiDu);
+                Assert.Equal(DateTime.Today, oNode.oDvsModel.GpsTime.Date);
+                Assert.Equal(4.5, oNode.oGPSVehicleModel.uiSpeed);
+            }
+        }
+
+        [Fact]
+        public void GbServerStatusQueryRaisesTheServersAndItsDevicesStatus()
+        {
+            using (PlatformFixture oPlatform = new PlatformFixture())
+            {
+                oPlatform.oClient.SendMsg2Server("", "queryGbDevStatus", new QueryGbDevStatus { serverId = "34020000002000000001" }, 0);
+                List<EventCallBackModel> events = oPlatform.WaitFor(EventType.EVENTCALLBACK_RECEIVE_GB28181_ALARM_INFO);
+                List<DevStatus> oList = (List<DevStatus>)events.Single(e => e.bEventCallBackModelType == EventType.EVENTCALLBACK_RECEIVE_GB28181_ALARM_INFO).ModelEx;
+                // userType 33 is a CMS (the server), 42 the server's recorder.
+                Assert.Equal(new[] { "34020000002000000001:1:33", "GB0001:1:42" }, oList.Select(x => x.DevId + ":" + x.Status + ":" + (int)x.userType));
+                // frmMain names the server by its group.
+                Assert.Equal("GB28181 server", TreeNodeDataPool.GetGbServerByServerId("34020000002000000001").oGroupModel.GroupName);
+            }
+        }
+
+        [Fact]
+        public void ClientVersionOfferNamesAPackageTheFileServerHands()
+        {
+            using (PlatformFixture oPlatform = new PlatformFixture())
+            {
+                string text = oPlatform.oClient.GetMsgFromServer("", "getClientVersion", new Client.Upgrade.UpgradeVersionModel { version = "1.0.0.15" });
+                Client.Upgrade.UpgradeVersionModel oOffer = JsonHelper.JsonToObject<ResponseModel<Client.Upgrade.UpgradeVersionModel>>(text).data;
+                Assert.Equal("1.0.0.16", oOffer.version);
+                using (System.Net.WebClient web = new System.Net.WebClient())
+                    Assert.NotEmpty(web.DownloadData(oOffer.url));
+            }
+        }
+
+        /// <summary>
+        /// Pushes a user makes at the platform's console (or as data-file events): a device's call, an AI alert, a
+        /// shared video, the end of the session; and a video this client shares with its own device.
+        /// </summary>
+        [Fact]
+        public void ConsoleEventsReachTheEventCallBackWithTheirModels()
+        {
+            using (PlatformFixture oPlatform = new PlatformFixture())
+            {
+                oPlatform.Server.Inject(Newtonsoft.Json.Linq.JObject.Parse("{\"devId\":\"BWC0001\",\"invite\":\"video\"}"));
+                MediaGroupEx oInvite = (MediaGroupEx)oPlatform.WaitFor(EventType.NewGroupConnectCallBack).Single(e => e.bEventCallBackModelType == EventType.NewGroupConnectCallBack).ModelEx;
+                JoinRoomProduct oJoin = (JoinRoomProduct)oInvite.Ex;
+                Assert.Equal(VideoEnum.TalkGroupType.多视频, oInvite.TalkGroupType);
+                Assert.Equal(oInvite.GroupName, oJoin.roomId);
+                Assert.Equal("BWC0001", oJoin.creatorId);
+                Assert.Equal(new[] { "BWC0001", "PC0001" }, oJoin.devList.Select(d => d.szIDNO));
+
+                oPlatform.Server.Inject(Newtonsoft.Json.Linq.JObject.Parse("{\"devId\":\"CAR0001\",\"ai\":{\"aiType\":3}}"));
+                AiCallBackModel oAi = (AiCallBackModel)oPlatform.WaitFor(EventType.GetAiCallBack).Single(e => e.bEventCallBackModelType == EventType.GetAiCallBack).ModelEx;
+                Assert.Equal("CAR0001", oAi.devId);
+                Assert.Equal(3, oAi.AiType);
+                using (System.Net.WebClient web = new System.Net.WebClient())
+                    Assert.NotEmpty(web.DownloadData(oAi.resUrl));
+
+                oPlatform.Server.Inject(Newtonsoft.Json.Linq.JObject.Parse("{\"devId\":\"CAR0001\",\"share\":\"2\"}"));
+                oPlatform.oClient.SendMsg2Server("", "shareVideo", new shareVideo { srcdevId = "BWC0001", channelId = "1", destDevList = new List<string> { "PC0001" } }, 0);
+                Func<EventCallBackModel, bool> shared = e => e.bEventCallBackModelType == EventType.OpenShareVideo;
+                List<EventCallBackModel> events = oPlatform.WaitFor(EventType.OpenShareVideo, e => ((shareVideo)e.ModelEx).srcdevId == "BWC0001");
+                Assert.Equal(new[] { "CAR0001:2", "BWC0001:1" }, events.Where(shared).Select(e => ((shareVideo)e.ModelEx).srcdevId + ":" + ((shareVideo)e.ModelEx).channelId));
+
+                oPlatform.Server.Inject(Newtonsoft.Json.Linq.JObject.Parse("{\"logout\":true}"));
+                Assert.Contains(oPlatform.WaitFor(EventType.EVENTCALLBACK_LOGOUT), e => e.bEventCallBackModelType == EventType.EVENTCALLBACK_LOGOUT);
             }
         }
 

@@ -177,6 +177,52 @@ namespace Client.Tests
             }
         }
 
+        /// <summary>A GB28181 recorder's record found in the Playback tab downloads from the platform into an MP4.</summary>
+        [Fact]
+        public void Gb28181RecordDownloadsFromThePlatformIntoAnMp4()
+        {
+            string oldPath = LocalConfig.RunConfig.DownloadPath;
+            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            using (PlatformFixture oPlatform = new PlatformFixture())
+            {
+                LocalConfig.RunConfig.DownloadPath = dir;
+                LocalConfig.RunConfig.oUiStyleModel = new UiStyleModel { BannerBackColor = "#1A284B" };
+                Utils.oCureLoginModel = new ServerModel { IpAddress = "127.0.0.1", Port = oPlatform.Server.Port };
+                Form form = new Form();
+                UC_DevPlayBack uc = new UC_DevPlayBack { Dock = DockStyle.Fill };
+                form.Controls.Add(uc);
+                form.Show();
+                UISync.Init(form);
+                try
+                {
+                    DataGridView grid = (DataGridView)uc.Controls.Find("dgvSearchList", true)[0];
+                    uc.DoSearchDevice(new SearchDeviceModel
+                    {
+                        devId = "GB0001", channelId = "", keyword = "", devType = VideoEnum.DeviceType.DEV_VIRDEV_INNER_DATABASE,
+                        startTime = "2024-01-01 00:00:00", endTime = "2024-01-02 00:00:00"
+                    });
+                    Assert.True(Pump(() => grid.Rows.Count == 1));
+                    Assert.True(((ToolStripItem)typeof(UC_DevPlayBack).GetField("tsmiDownload", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(uc)).Available);
+                    grid.Rows[0].Selected = true;
+                    typeof(UC_DevPlayBack).GetMethod("tsmiDownload_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(uc, new object[] { null, EventArgs.Empty });
+
+                    // Granted and sent (one key frame per second of the five-minute record): the row turns blue, the MP4 grows.
+                    Assert.True(Pump(() => grid.Rows[0].DefaultCellStyle.ForeColor == System.Drawing.Color.Blue));
+                    Assert.True(Pump(() => Directory.GetFiles(dir, "*.mp4", SearchOption.AllDirectories).Any(f => new FileInfo(f).Length > 50000)));
+                }
+                finally
+                {
+                    DownloadDataPool.GetAllDeviceList().ForEach(d => d.Stop());
+                    DownloadDataPool.Clear();
+                    MethodInfo handler = typeof(UC_DevPlayBack).GetMethod("INetClient_OnEventCBCallBack", BindingFlags.Instance | BindingFlags.NonPublic);
+                    DataAccess.INetClient.OnEventCBCallBack -= (EventCBCallBackDelegate)Delegate.CreateDelegate(typeof(EventCBCallBackDelegate), uc, handler);
+                    form.Close();
+                    LocalConfig.RunConfig.DownloadPath = oldPath;
+                    if (Directory.Exists(dir)) Directory.Delete(dir, true);
+                }
+            }
+        }
+
         [Fact]
         public void DownloadListShowsTheOutcomeAndKeepsOnlyUnfinishedDownloads()
         {

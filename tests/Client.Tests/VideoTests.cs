@@ -129,6 +129,57 @@ namespace Client.Tests
             });
         }
 
+        /// <summary>
+        /// A voice call, an audio meeting and a video meeting opened on a device invite it as soon as their room is
+        /// entered (MeetingUserAdd, DevOnLine, middleJoin), with no click on Add; the video meeting shows its tile.
+        /// </summary>
+        [Fact]
+        public void MeetingWindowsInviteTheirDevicesOnceInTheRoom()
+        {
+            WithPlatformLog((oPlatform, log) =>
+            {
+                Utils.oCureLoginModel = new ServerModel { UserName = "admin", DevId = "PC0001" };
+                List<NodeModeEx> devices = new List<NodeModeEx> { Client.DataPool.TreeNodeDataPool.GetDvsNodeModeEx(VideoEnum.NodeType.Device, "BWC0001") };
+                List<frmGroupMeeting> windows = new List<frmGroupMeeting>();
+                foreach (VideoEnum.RightClickNemuType type in new[] { VideoEnum.RightClickNemuType.音频同话, VideoEnum.RightClickNemuType.多音频, VideoEnum.RightClickNemuType.多视频 })
+                {
+                    frmGroupMeeting frm = new frmGroupMeeting();
+                    frm.Show();
+                    UISync.Init(frm);
+                    frm.AddMeeting(type, VideoEnum.TemGroupType.common, devices, true, "");
+                    windows.Add(frm);
+                }
+                Assert.True(Pump(() => Requests(log, "JoinRoomAndProduct").Select(d => (string)d["roomId"]).Distinct().Count() == 3));
+                Assert.All(Requests(log, "JoinRoomAndProduct"), d => { Assert.Equal("BWC0001", (string)d["DevList"].Single()); Assert.Equal("PC0001", (string)d["creatorId"]); });
+                Client.Video.Meeting.VideoMeeting.UC_VideoMain video = Get<Panel>(windows[2], "pnlContent").Controls.OfType<Client.Video.Meeting.VideoMeeting.UC_VideoMain>().Single();
+                Assert.True(Pump(() => Get<Dictionary<string, Client.Video.Meeting.VideoMeeting.UC_Peer>>(video, "ucPeerList").ContainsKey("BWC0001")));
+                windows.ForEach(w => w.frmClose());
+            });
+        }
+
+        /// <summary>Talk on, then off, in a live-video window: the talk is released once.</summary>
+        [Fact]
+        public void TalkInAVideoWindowIsReleasedOnce()
+        {
+            WithPlatformLog((oPlatform, log) =>
+            {
+                UC_P2PMeeting p2p = new UC_P2PMeeting { TalkGroupType = VideoEnum.TalkGroupType.VideoMonitoring };
+                IntPtr h = p2p.Handle;
+                UISync.Init(p2p);
+                p2p.NodeModeEx = Client.DataPool.TreeNodeDataPool.GetDvsNodeModeEx(VideoEnum.NodeType.Device, "BWC0001");
+                p2p.CreateGroup();
+                Control picTalking = Get<Control>(p2p, "picTalking");
+                Raise(picTalking, "OnClick", EventArgs.Empty);
+                Assert.True(Pump(() => MediaGroupDatapool.GetMediaGroupEx("subtalk_BWC0001")?.CureStatus == MediaGroupEx.Status.Connected));
+                Raise(picTalking, "OnClick", EventArgs.Empty);
+                Assert.True(Pump(() => Requests(log, "freeSubTalk").Count == 1));
+                DateTime end = DateTime.Now.AddSeconds(1.5);
+                Pump(() => DateTime.Now > end);
+                Assert.Single(Requests(log, "freeSubTalk"));
+                p2p.UcClose();
+            });
+        }
+
         [Fact]
         public void CallRoomPeersFollowThePlatformsPushes()
         {

@@ -43,6 +43,7 @@ namespace Client.Devices.MCS8.Model
         /// </summary>
         public string ServerCode { get; set; }
         public DeviceProps Props { get; set; }
+        public VehicleInfo oVehicleInfo { get; set; }
         /// <summary>
         /// Shallow copy. The clone shares deviceInfoModelList and Props with the original, so
         /// changing those affects both.
