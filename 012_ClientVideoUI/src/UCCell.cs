@@ -85,6 +85,14 @@ namespace Client.Video.UI
         public UCCell()
         {
             InitializeComponent();
+            // The title bar's icons and record badge, hidden until used, show at their distance
+            // from the bar's right end, as Top|Right anchoring places them on Windows; Mono does
+            // not move hidden controls when the bar resizes and then anchors them where they were.
+            foreach (Control c in new Control[] { picSound, picRecord, picCapture, picFluent, btnRecording })
+            {
+                int gap = pnlTitle.Width - c.Left;
+                c.VisibleChanged += (s, e) => c.Left = pnlTitle.Width - gap;
+            }
             // Any style value that fails to parse leaves all later colours at the defaults set in
             // their field initializers.
             try
