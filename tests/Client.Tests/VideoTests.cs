@@ -131,7 +131,7 @@ namespace Client.Tests
 
         /// <summary>
         /// A live video opened in a cell gets its stream rate once a second, and the cell shows it
-        /// with its toolbar: sound, capture, record and real-time / smooth.
+        /// with its toolbar: sound, capture, record and real-time / smooth, inside its title bar.
         /// </summary>
         [Fact]
         public void LiveCellShowsItsRateAndToolbar()
@@ -150,7 +150,8 @@ namespace Client.Tests
                 Client.Video.UI.UCCell cell = ucVideo.bUCWindow.UcCellArray.First(c => c.oNodeModeEx != null);
 
                 Assert.True(Pump(() => cell.lblDownloadSpeed.Text.EndsWith(" kb/s")));
-                Assert.All(new[] { "picSound", "picCapture", "picRecord", "picFluent" }, name => Assert.True(Get<PictureBox>(cell, name).Visible, name));
+                int titleWidth = Get<Control>(cell, "pnlTitle").ClientSize.Width;
+                Assert.All(new[] { "picSound", "picCapture", "picRecord", "picFluent" }, name => Assert.True(Get<PictureBox>(cell, name).Visible && Get<PictureBox>(cell, name).Right <= titleWidth, name));
                 ucVideo.StopAllVideo();
                 frm.Close();
             });
