@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -10,6 +11,7 @@ using Client.Config.Devices;
 using Client.Devices.Interface;
 using Client.IXTATEC.DeviceConf;
 using Client.IXTATEC.DeviceConf.Model;
+using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace Client.Tests
@@ -74,6 +76,88 @@ namespace Client.Tests
                 closer.Stop();
                 oPlatform.Dispose();
             }
+        }
+
+        /// <summary>
+        /// The device configuration window (as the tree's ConfigDevice opens it): each page's tab reads
+        /// the device from the platform, Set saves what was typed and tells the outcome, and the tab
+        /// opened again reads the saved values back. The server page refuses a port that is no number.
+        /// </summary>
+        [Fact]
+        public void DeviceConfigPagesReadTheDeviceAndSaveWhatIsSet()
+        {
+            VideoTests.WithPlatformLog((oPlatform, log) =>
+            {
+                List<string> shown = new List<string>();
+                frmDeviceConfigMain frm = new frmDeviceConfigMain { oNodeModeEx = new NodeModeEx { oDvsModel = new DvsModel { szIDNO = "BWC0001", szName = "Officer 1" } } };
+                UISync.Init(frm);
+                UserControl net = Get<UserControl>(frm, "ucNetConfig"), server = Get<UserControl>(frm, "ucServer"), code = Get<UserControl>(frm, "ucVideoCodeConfig");
+                UserControl gat = Get<UserControl>(frm, "ucGat1400"), gb = Get<UserControl>(frm, "ucGb28181Config");
+                // Opens a page's tab, waits for the device's value in field, types, presses Set, then reads the tab again.
+                Action<string, UserControl, string, Action, string> setAndRead = (tab, uc, field, type, said) =>
+                {
+                    TextBox box = Get<TextBox>(uc, field);
+                    box.Text = "";
+                    Get<Button>(frm, tab).PerformClick();
+                    Assert.True(Pump(() => box.Text != ""));
+                    string read = box.Text;
+                    type();
+                    string typed = box.Text;
+                    int count = shown.Count;
+                    Get<Button>(uc, "btnSet").PerformClick();
+                    Assert.True(Pump(() => shown.Count > count));
+                    Assert.Equal(said, shown.Last());
+                    box.Text = "";
+                    Get<Button>(frm, tab).PerformClick();
+                    Assert.True(Pump(() => box.Text != ""));
+                    Assert.NotEqual(read, typed);
+                    Assert.Equal(typed, box.Text);
+                };
+                using (VideoTests.ShippedStrings())
+                using (VideoTests.AnswerDialogs(shown))
+                {
+                    frm.Show();
+                    setAndRead("btnNetWork", net, "txtSsid", () => { Get<TextBox>(net, "txtSsid").Text = "patrol-ap"; Get<TextBox>(net, "txtPwd").Text = "pass-2"; }, "Operation: succeeded");
+                    setAndRead("btnServer", server, "txtPort", () => Get<TextBox>(server, "txtPort").Text = "7799", "Operation: succeeded");
+                    setAndRead("btnGat1400", gat, "txtIp", () => { Get<TextBox>(gat, "txtIp").Text = "10.1.1.4"; Get<TextBox>(gat, "txtPort").Text = "8081"; }, "Setting saved");
+                    setAndRead("btnGb28181Config", gb, "txtName", () => Get<TextBox>(gb, "txtName").Text = "Gate camera", "Setting saved");
+
+                    // Encoding: the record tab's frame rate and the network stream tab's bit rate.
+                    DevComponents.Editors.IntegerInput fps = Get<DevComponents.Editors.IntegerInput>(code, "txtfps"), bps = Get<DevComponents.Editors.IntegerInput>(code, "txtNetBpsRate");
+                    Get<Button>(frm, "btnVideoCode").PerformClick();
+                    Assert.True(Pump(() => fps.Value == 25 && bps.Value == 512));
+                    fps.Value = 30;
+                    Get<Button>(code, "btnSet").PerformClick();
+                    Assert.True(Pump(() => shown.Count == 5));
+                    Get<TabControl>(code, "tabRecordDecode").SelectedTab = Get<TabPage>(code, "tpageNet");
+                    bps.Value = 1024;
+                    Get<Button>(code, "btnNetSet").PerformClick();
+                    Assert.True(Pump(() => shown.Count == 6));
+                    Assert.Equal(new[] { "Setting saved", "Setting saved" }, shown.Skip(4));
+                    fps.Value = bps.Value = 5;
+                    Get<Button>(frm, "btnVideoCode").PerformClick();
+                    Assert.True(Pump(() => fps.Value == 30 && bps.Value == 1024));
+
+                    // The server page refuses a port that is no number and sends nothing.
+                    Get<Button>(frm, "btnServer").PerformClick();
+                    Assert.True(Pump(() => Get<TextBox>(server, "txtPort").Text == "7799"));
+                    Get<TextBox>(server, "txtPort").Text = "port";
+                    Get<Button>(server, "btnSet").PerformClick();
+                    Assert.True(Pump(() => shown.Count == 7));
+                    Assert.Equal("Please enter a valid port", shown.Last());
+                    frm.Close();
+                }
+
+                JObject wifi = VideoTests.Requests(log, "setDeviceWifi").Single(), gat1400 = VideoTests.Requests(log, "setGb1400Conf").Single(), gbConf = VideoTests.Requests(log, "setGb28181Conf").Single();
+                Assert.Equal(new object[] { "BWC0001", "patrol-ap", "pass-2", 1 }, new object[] { (string)wifi["devId"], (string)wifi["ssid"], (string)wifi["pwd"], (int)wifi["wifiMode"] });
+                Assert.Equal(7799, (int)VideoTests.Requests(log, "setServerInfo").Single()["port"]);
+                Assert.Equal("10.1.1.4:8081", (string)gat1400["ip"] + ":" + (int)gat1400["port"]);
+                // The name travels as Base64; the other fields as the page read them.
+                Assert.Equal(Utils.ToBase64String("Gate camera"), (string)gbConf["name"]);
+                Assert.Equal("34020000002000000001", (string)gbConf["serverId"]);
+                Assert.Equal(30, (int)VideoTests.Requests(log, "setRecordInfo").Single()["fps"]);
+                Assert.Equal(1024, (int)VideoTests.Requests(log, "setVideo2NetInfo").Single()["bpsRate"]);
+            });
         }
 
         [Fact]

@@ -49,7 +49,7 @@ namespace Client.Tests
         {
             StringBuilder log = new StringBuilder();
             TextWriter console = Console.Out;
-            Console.SetOut(TextWriter.Synchronized(new StringWriter(log)));
+            Console.SetOut(new LogWriter(log));
             PlatformStub.PlatformServer.Verbose = true;
             try
             {
@@ -66,6 +66,60 @@ namespace Client.Tests
                 Console.SetOut(console);
             }
         }
+
+        /// <summary>Writes under a lock on the log, the lock Requests reads it under (a line is written in one call).</summary>
+        private class LogWriter : StringWriter
+        {
+            public LogWriter(StringBuilder log) : base(log) { }
+            public override void Write(char value) { lock (GetStringBuilder()) base.Write(value); }
+            public override void Write(string value) { lock (GetStringBuilder()) base.Write(value); }
+            public override void Write(char[] buffer, int index, int count) { lock (GetStringBuilder()) base.Write(buffer, index, count); }
+        }
+
+        /// <summary>
+        /// Answers the program's message boxes (WinForm.UI DialogForm, MessageBox) as a user does: every
+        /// 50 ms it notes the text of each one open and presses its button named answer (else its first).
+        /// Runs on the UI thread; dispose it to stop.
+        /// </summary>
+        internal static System.Windows.Forms.Timer AnswerDialogs(List<string> texts, string answer = "OK")
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && (f is WinForm.UI.Forms.DialogForm || f.GetType().Name == "MessageBoxForm")).ToList())
+                {
+                    List<Control> all = Descendants(f).ToList();
+                    FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                    lock (texts) texts.Add(text != null ? (string)text.GetValue(f) : string.Join(" ", all.OfType<Label>().Select(l => l.Text)));
+                    List<Button> buttons = all.OfType<Button>().ToList();
+                    (buttons.FirstOrDefault(b => b.Text == answer) ?? buttons.First()).PerformClick();
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        /// <summary>
+        /// The program's shipped strings (Language/English.ini, which Program.Main loads at start) in the
+        /// language table for the scope, so a test reads the messages a user reads; the table is left as found.
+        /// </summary>
+        internal static IDisposable ShippedStrings()
+        {
+            Dictionary<string, string> table = (Dictionary<string, string>)typeof(Client.Comm.Language.LanguageParse).GetField("_LanguageContentList", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            List<string> added = new List<string>();
+            foreach (KeyValuePair<string, string> kv in new IniFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Language", "English.ini")).ReadSingleSection("STRING"))
+                if (!table.ContainsKey(kv.Key)) { table.Add(kv.Key, kv.Value); added.Add(kv.Key); }
+            return new Scope(() => added.ForEach(k => table.Remove(k)));
+        }
+
+        private class Scope : IDisposable
+        {
+            private readonly Action end;
+            public Scope(Action end) { this.end = end; }
+            public void Dispose() { end(); }
+        }
+
+        internal static IEnumerable<Control> Descendants(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Descendants(x)));
 
         [Fact]
         public void PtzPanelPressesSendPtzCtrlToThePlatform()
