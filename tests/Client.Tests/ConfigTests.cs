@@ -79,6 +79,18 @@ namespace Client.Tests
         }
 
         /// <summary>
+        /// Closes a device configuration window. Its upgrade page (loaded with the window under Mono)
+        /// never leaves the connector's events; unhooked here, a closed page takes no later test's events.
+        /// </summary>
+        static void Close(frmDeviceConfigMain frm)
+        {
+            UC_DevUpgrade uc = Get<UC_DevUpgrade>(frm, "ucDevUpgrade");
+            frm.Close();
+            MethodInfo handler = typeof(UC_DevUpgrade).GetMethod("INetClient_OnEventCBCallBack", BindingFlags.Instance | BindingFlags.NonPublic);
+            DataAccess.INetClient.OnEventCBCallBack -= (EventCBCallBackDelegate)Delegate.CreateDelegate(typeof(EventCBCallBackDelegate), uc, handler);
+        }
+
+        /// <summary>
         /// The device configuration window (as the tree's ConfigDevice opens it): each page's tab reads
         /// the device from the platform, Set saves what was typed and tells the outcome, and the tab
         /// opened again reads the saved values back. The server page refuses a port that is no number.
@@ -145,7 +157,7 @@ namespace Client.Tests
                     Get<Button>(server, "btnSet").PerformClick();
                     Assert.True(Pump(() => shown.Count == 7));
                     Assert.Equal("Please enter a valid port", shown.Last());
-                    frm.Close();
+                    Close(frm);
                 }
 
                 JObject wifi = VideoTests.Requests(log, "setDeviceWifi").Single(), gat1400 = VideoTests.Requests(log, "setGb1400Conf").Single(), gbConf = VideoTests.Requests(log, "setGb28181Conf").Single();
@@ -158,6 +170,52 @@ namespace Client.Tests
                 Assert.Equal(30, (int)VideoTests.Requests(log, "setRecordInfo").Single()["fps"]);
                 Assert.Equal(1024, (int)VideoTests.Requests(log, "setVideo2NetInfo").Single()["bpsRate"]);
             });
+        }
+
+        /// <summary>
+        /// The upgrade tab refuses an empty or missing file; a file is put on the platform's file
+        /// server, the device is told its address (devUpgrade), and the device's outcome is shown.
+        /// </summary>
+        [Fact]
+        public void UpgradeTabSendsTheFileAndShowsTheOutcome()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "upgrade-" + Guid.NewGuid().ToString("N") + ".bin");
+            byte[] content = Enumerable.Range(0, 5000).Select(i => (byte)(i * 7)).ToArray();
+            File.WriteAllBytes(file, content);
+            string ftpRoot = Environment.GetEnvironmentVariable("MCS8_FTP_ROOT");
+            VideoTests.WithPlatformLog((oPlatform, log) =>
+            {
+                List<string> shown = new List<string>();
+                frmDeviceConfigMain frm = new frmDeviceConfigMain { oNodeModeEx = new NodeModeEx { oDvsModel = new DvsModel { szIDNO = "BWC0001", szName = "Officer 1" } } };
+                UISync.Init(frm);
+                UC_DevUpgrade uc = Get<UC_DevUpgrade>(frm, "ucDevUpgrade");
+                using (VideoTests.ShippedStrings())
+                using (VideoTests.AnswerDialogs(shown))
+                {
+                    frm.Show();
+                    Get<Button>(frm, "btnDevUpgrade").PerformClick();
+                    ListViewItem row = Get<ListView>(uc, "lvGpsList").Items.Cast<ListViewItem>().Single();
+                    Assert.Equal("Officer 1(BWC0001)", row.Text);
+                    foreach (string path in new[] { "", file + ".missing", file })
+                    {
+                        // As the file dialog of the browse button sets them.
+                        uc.filePath = Get<TextBox>(uc, "txtFilePath").Text = path;
+                        Get<Button>(uc, "btnSet").PerformClick();
+                    }
+                    Assert.True(Pump(() => row.SubItems[2].Text == "Upgrade succeeded"));
+                    Assert.Equal(new[] { "Please select the upgrade file", "The upgrade file does not exist" }, shown);
+                    Close(frm);
+                }
+
+                // The device is sent the file's address on the platform's file server, which serves the file.
+                JObject sent = VideoTests.Requests(log, "devUpgrade").Single();
+                string url = "http://127.0.0.1:" + (oPlatform.Server.Port + 4) + "/upgradefile/" + Path.GetFileName(file);
+                Assert.Equal(new object[] { "BWC0001", url, (long)content.Length }, new object[] { (string)sent["devId"], (string)sent["httpUrl"], (long)sent["fileSize"] });
+                using (System.Net.WebClient web = new System.Net.WebClient())
+                    Assert.Equal(content, web.DownloadData(url));
+            });
+            File.Delete(file);
+            File.Delete(Path.Combine(string.IsNullOrEmpty(ftpRoot) ? "/tmp/mcs8_ftp" : ftpRoot, "upgradefile", Path.GetFileName(file)));
         }
 
         [Fact]
