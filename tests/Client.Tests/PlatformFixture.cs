@@ -26,6 +26,8 @@ namespace Client.Tests
         public PlatformFixture(string userName = "admin", string password = "admin")
         {
             Server = new PlatformStub.PlatformServer(0, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "platform-data.json")).Start();
+            // The program logs in once a run; the web API token it keeps (Utils.GetWebAipToken) is an earlier platform's here.
+            typeof(Utils).GetField("WebAipToken", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, "");
             DataAccess.AssemblyPath = "Client.Devices.MCS8";
             oClient = DataAccess.INetClient;
             oClient.Init();
