@@ -482,7 +482,7 @@ namespace Client.FileManage
         /// <param name="e"></param>
         private void tsmiThumbnail_Click(object sender, EventArgs e)
         {
-            imageListView.View = Manina.Windows.Forms.View.Details;
+            imageListView.View = Manina.Windows.Forms.View.Thumbnails;
         }
 
         /// <summary>
@@ -512,7 +512,7 @@ namespace Client.FileManage
         /// <param name="e"></param>
         private void tsmiDetails_Click(object sender, EventArgs e)
         {
-            imageListView.View = Manina.Windows.Forms.View.List;
+            imageListView.View = Manina.Windows.Forms.View.Details;
         }
 
         private void imageListView_ItemClick(object sender, ItemClickEventArgs e)

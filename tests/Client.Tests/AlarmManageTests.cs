@@ -17,9 +17,28 @@ namespace Client.Tests
     public class AlarmManageTests
     {
         /// <summary>The web API requests the platform stand-in logged ("&lt;- HTTP GET /api/name query").</summary>
-        static List<string> WebRequests(StringBuilder log, string name)
+        internal static List<string> WebRequests(StringBuilder log, string name)
         {
             lock (log) return log.ToString().Split('\n').Where(l => l.Contains("<- HTTP GET /api/" + name + " ")).Select(l => l.Substring(l.IndexOf(name) + name.Length + 1)).ToList();
+        }
+
+        /// <summary>Presses opener, and in the device picker it opens ticks the device and presses OK.</summary>
+        internal static void Pick(Button opener, string devId)
+        {
+            using (Timer pick = new Timer { Interval = 50 })
+            {
+                pick.Tick += (s, e) =>
+                {
+                    frmSelectDevice picker = Application.OpenForms.OfType<frmSelectDevice>().FirstOrDefault(f => f.Visible);
+                    Node node = picker == null ? null : VideoTests.Get<UC_DeviceTree>(picker, "bUcDeviceTree").GetTreeNodeList.FirstOrDefault(n => (n.Tag as NodeModeEx)?.oDvsModel?.szIDNO == devId);
+                    if (node == null) return;
+                    pick.Stop();
+                    node.Checked = true;
+                    VideoTests.Get<Button>(picker, "btnOK").PerformClick();
+                };
+                pick.Start();
+                opener.PerformClick();
+            }
         }
 
         static UC_AlarmMain Open(Form form)
@@ -51,20 +70,7 @@ namespace Client.Tests
                     Func<string[]> shown = () => grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["colAlarmDevName"].Value + "/" + r.Cells["colAlarmContent"].Value).ToArray();
                     Assert.True(VideoTests.Pump(() => WebRequests(log, "GetAlarmList").Count == 1));
 
-                    // The picker: tick the patrol car, OK.
-                    Timer pick = new Timer { Interval = 50 };
-                    pick.Tick += (s, e) =>
-                    {
-                        frmSelectDevice picker = Application.OpenForms.OfType<frmSelectDevice>().FirstOrDefault(f => f.Visible);
-                        Node car = picker == null ? null : VideoTests.Get<UC_DeviceTree>(picker, "bUcDeviceTree").GetTreeNodeList.FirstOrDefault(n => (n.Tag as NodeModeEx)?.oDvsModel?.szIDNO == "CAR0001");
-                        if (car == null) return;
-                        pick.Stop();
-                        car.Checked = true;
-                        VideoTests.Get<Button>(picker, "btnOK").PerformClick();
-                    };
-                    pick.Start();
-                    VideoTests.Get<Button>(uc, "btnSelectDeviceName").PerformClick();
-                    pick.Dispose();
+                    Pick(VideoTests.Get<Button>(uc, "btnSelectDeviceName"), "CAR0001");
                     Assert.Equal("Patrol car", VideoTests.Get<TextBox>(uc, "txtDevName").Text);
 
                     DateTime from = DateTime.Now.AddHours(-3), to = DateTime.Now.AddHours(1);

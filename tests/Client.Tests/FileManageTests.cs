@@ -177,6 +177,79 @@ namespace Client.Tests
             }
         }
 
+        /// <summary>
+        /// Opens the playback tab (as the main window does) and waits for its first search of the
+        /// platform's files; body runs with the tab, its file list and the platform's log.
+        /// </summary>
+        static void WithPlaybackTab(Action<UC_SearchFileList, Manina.Windows.Forms.ImageListView, StringBuilder> body)
+        {
+            VideoTests.WithPlatformLog((oPlatform, log) =>
+            {
+                Form form = new Form { Width = 1300, Height = 800 };
+                UISync.Init(form);
+                UC_SearchFileList uc = new UC_SearchFileList { Dock = DockStyle.Fill };
+                form.Controls.Add(uc);
+                form.Show();
+                Manina.Windows.Forms.ImageListView files = VideoTests.Get<Manina.Windows.Forms.ImageListView>(VideoTests.Get<UC_RemoteFileList>(uc, "uC_RemoteFileList1"), "imageListView");
+                try
+                {
+                    Assert.True(Pump(() => files.Items.Count == 3));
+                    body(uc, files, log);
+                }
+                finally
+                {
+                    MethodInfo handler = typeof(UC_DevPlayBack).GetMethod("INetClient_OnEventCBCallBack", BindingFlags.Instance | BindingFlags.NonPublic);
+                    DataAccess.INetClient.OnEventCBCallBack -= (EventCBCallBackDelegate)Delegate.CreateDelegate(typeof(EventCBCallBackDelegate), VideoTests.Get<UC_DevPlayBack>(uc, "ucDevPlayBack"), handler);
+                    form.Close();
+                }
+            });
+        }
+
+        static string[] Names(Manina.Windows.Forms.ImageListView files) => files.Items.Select(i => CustomAdaptor.GetFileName(i.FolderName)).ToArray();
+
+        /// <summary>
+        /// The platform's files are searched by time, the device picked in the picker, file type,
+        /// mark and keyword; the list menu changes the view and refreshes the search.
+        /// </summary>
+        [Fact]
+        public void PlatformFilesAreSearchedWithTheFiltersAndShownInEachView()
+        {
+            WithPlaybackTab((uc, files, log) =>
+            {
+                UC_RemoteFileList list = VideoTests.Get<UC_RemoteFileList>(uc, "uC_RemoteFileList1");
+                Assert.Equal(new[] { "CAR0001_cabin_01.wav", "BWC0001_scene_01.png", "BWC0001_snapshot_01.jpg" }, Names(files));
+                AlarmManageTests.Pick(VideoTests.Get<Button>(uc, "btnSelectDeviceName"), "BWC0001");
+                Assert.Equal("Officer 1", VideoTests.Get<TextBox>(uc, "txtDevName").Text);
+                ComboBox type = VideoTests.Get<ComboBox>(uc, "cbkFileType"), mark = VideoTests.Get<ComboBox>(uc, "cblLableFileType");
+                type.SelectedItem = type.Items.Cast<EnumHelper.EnumItem>().Single(i => i.EnumNumberValue == (int)VideoEnum.FileType.Picture);
+                VideoTests.Get<TextBox>(uc, "txtKeyword").Text = "station";
+                DateTime from = VideoTests.Get<DateTimePicker>(uc, "dtpStartTime").Value, to = VideoTests.Get<DateTimePicker>(uc, "dtpEndTime").Value;
+                VideoTests.Get<Button>(uc, "btnOK").PerformClick();
+                Assert.True(Pump(() => AlarmManageTests.WebRequests(log, "GetRecordFileList").Count == 2 && files.Items.Count == 1));
+                Assert.Equal(new[] { "BWC0001_snapshot_01.jpg" }, Names(files));
+                string query = "st=" + from.ToString("yyyy-MM-dd HH:mm:ss") + "&et=" + to.ToString("yyyy-MM-dd HH:mm:ss") + "&did=BWC0001&ft=1&lt=-1&key=station&page=1&pagesize=25";
+                Assert.StartsWith(query + "&", AlarmManageTests.WebRequests(log, "GetRecordFileList")[1]);
+
+                // Any type, important files only: the device's marked picture.
+                type.SelectedIndex = 0;
+                mark.SelectedItem = mark.Items.Cast<EnumHelper.EnumItem>().Single(i => i.EnumNumberValue == (int)VideoEnum.FileLableType.Important);
+                VideoTests.Get<TextBox>(uc, "txtKeyword").Text = "";
+                VideoTests.Get<Button>(uc, "btnOK").PerformClick();
+                Assert.True(Pump(() => AlarmManageTests.WebRequests(log, "GetRecordFileList").Count == 3 && files.Items.Count == 1 && Names(files)[0] == "BWC0001_scene_01.png"));
+
+                // The list menu: each view, and Refresh runs the last search again.
+                foreach (var view in new[] { ("tsmiDetails", Manina.Windows.Forms.View.Details), ("tsmiGallery", Manina.Windows.Forms.View.Gallery), ("tsmiPane", Manina.Windows.Forms.View.Pane), ("tsmiThumbnail", Manina.Windows.Forms.View.Thumbnails) })
+                {
+                    VideoTests.Get<ToolStripMenuItem>(list, view.Item1).PerformClick();
+                    Assert.Equal(view.Item2, files.View);
+                }
+                VideoTests.Get<ToolStripMenuItem>(list, "tmisRefresh").PerformClick();
+                Assert.True(Pump(() => AlarmManageTests.WebRequests(log, "GetRecordFileList").Count == 4 && files.Items.Count == 1));
+                List<string> searches = AlarmManageTests.WebRequests(log, "GetRecordFileList");
+                Assert.Equal(searches[2], searches[3]);
+            });
+        }
+
         [Fact]
         public void DownloadListShowsTheOutcomeAndKeepsOnlyUnfinishedDownloads()
         {
