@@ -250,6 +250,55 @@ namespace Client.Tests
             });
         }
 
+        /// <summary>
+        /// The list menu's Download saves the selected platform file into the download folder, as the
+        /// platform has it; Delete, once confirmed, marks the file deleted on the platform, so it leaves
+        /// the list and a new search no longer finds it.
+        /// </summary>
+        [Fact]
+        public void PlatformFileIsDownloadedAndDeletedFromTheListMenu()
+        {
+            string oldPath = LocalConfig.RunConfig.DownloadPath, dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            string ftpRoot = Environment.GetEnvironmentVariable("MCS8_FTP_ROOT");
+            LocalConfig.RunConfig.DownloadPath = dir;
+            List<string> asked = new List<string>();
+            try
+            {
+                WithPlaybackTab((uc, files, log) =>
+                {
+                    UC_RemoteFileList list = VideoTests.Get<UC_RemoteFileList>(uc, "uC_RemoteFileList1");
+                    Action<string> select = name =>
+                    {
+                        foreach (ListViewItem item in ((ListView)files).Items) item.Selected = item.Text.EndsWith(name);
+                    };
+                    using (VideoTests.ShippedStrings())
+                    {
+                        select("BWC0001_scene_01.png");
+                        using (VideoTests.AnswerDialogs(asked))
+                            VideoTests.Get<ToolStripMenuItem>(list, "tsmiDownload").PerformClick();
+                        string saved = Path.Combine(dir, "BWC0001_scene_01.png");
+                        byte[] platformFile = File.ReadAllBytes(Path.Combine(string.IsNullOrEmpty(ftpRoot) ? "/tmp/mcs8_ftp" : ftpRoot, "BWC0001", "BWC0001_scene_01.png"));
+                        Assert.True(Pump(() => { try { return File.ReadAllBytes(saved).SequenceEqual(platformFile); } catch (IOException) { return false; } }));
+
+                        select("BWC0001_snapshot_01.jpg");
+                        using (VideoTests.AnswerDialogs(asked, "Yes"))
+                            VideoTests.Get<ToolStripMenuItem>(list, "tsmiDeleteFile").PerformClick();
+                    }
+                    Assert.Equal(new[] { "Added to the download list", "Delete the selected items?" }, asked);
+                    Assert.Equal(new[] { "CAR0001_cabin_01.wav", "BWC0001_scene_01.png" }, Names(files));
+                    Assert.StartsWith("del=1&id=1&", AlarmManageTests.WebRequests(log, "Update2DelStatusById").Single());
+                    VideoTests.Get<Button>(uc, "btnOK").PerformClick();
+                    Assert.True(Pump(() => AlarmManageTests.WebRequests(log, "GetRecordFileList").Count == 2 && files.Items.Count == 2));
+                });
+            }
+            finally
+            {
+                LocalConfig.RunConfig.DownloadPath = oldPath;
+                File.Delete(DownLoadList.GetLocalParaXmlFile());
+                if (Directory.Exists(dir)) Directory.Delete(dir, true);
+            }
+        }
+
         [Fact]
         public void DownloadListShowsTheOutcomeAndKeepsOnlyUnfinishedDownloads()
         {
