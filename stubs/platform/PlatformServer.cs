@@ -456,15 +456,23 @@ namespace PlatformStub
             JObject rec = oData["records"].Children<JObject>().FirstOrDefault(r => (string)r["devId"] == (string)d["devId"] && (string)r["filePath"] == path);
             if (rec == null) { Send(c, Reply(req, false, 404, null)); return; }
             Send(c, Reply(req, true, 200, new JObject { ["devId"] = d["devId"], ["path"] = path }));
-            foreach (int pos in new[] { 50, 100 })
-                Send(c, Push("UploadFilePos", new JObject { ["devId"] = d["devId"], ["path"] = path, ["pos"] = pos, ["status"] = pos == 100 ? 2 : 1 }));
-            JObject dev = FindDevice((string)d["devId"]);
-            Send(c, Push("UploadFileEnd", new JObject
+            // The device uploads once told: its progress and the end follow the reply a moment apart, as a device's do.
+            string ip = ((IPEndPoint)c.Client.Client.LocalEndPoint).Address.ToString();
+            new Thread(() =>
             {
-                ["fileTime"] = rec["startTime"], ["ip"] = ((IPEndPoint)c.Client.Client.LocalEndPoint).Address.ToString(),
-                ["fileLen"] = (long)rec["size"], ["path"] = (string)d["devId"] + "/" + (string)rec["fileName"],
-                ["lng"] = dev["nJingDu"], ["lat"] = dev["nWeiDu"], ["devId"] = d["devId"], ["fType"] = 2, ["lType"] = rec["type"], ["signType"] = 1
-            }));
+                foreach (int pos in new[] { 50, 100 })
+                {
+                    Thread.Sleep(300);
+                    Send(c, Push("UploadFilePos", new JObject { ["devId"] = d["devId"], ["path"] = path, ["pos"] = pos, ["status"] = pos == 100 ? 2 : 1 }));
+                }
+                JObject dev = FindDevice((string)d["devId"]);
+                Send(c, Push("UploadFileEnd", new JObject
+                {
+                    ["fileTime"] = rec["startTime"], ["ip"] = ip,
+                    ["fileLen"] = (long)rec["size"], ["path"] = (string)d["devId"] + "/" + (string)rec["fileName"],
+                    ["lng"] = dev["nJingDu"], ["lat"] = dev["nWeiDu"], ["devId"] = d["devId"], ["fType"] = 2, ["lType"] = rec["type"], ["signType"] = 1
+                }));
+            }) { IsBackground = true, Name = "PlatformStub.Upload" }.Start();
         }
 
         // ---- data helpers ----

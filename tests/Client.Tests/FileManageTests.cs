@@ -299,6 +299,83 @@ namespace Client.Tests
             }
         }
 
+        /// <summary>
+        /// A found device recording plays in the tab with its controls (pause and play, faster and
+        /// slower, seek, stop), each sending its request to the platform; the grid's upload items ask
+        /// the device to upload the recording to the platform and to stop.
+        /// </summary>
+        [Fact]
+        public void DeviceRecordingPlaysWithItsControlsAndIsUploaded()
+        {
+            VideoTests.WithPlatformLog((oPlatform, log) =>
+            {
+                Form form = new Form { Width = 1300, Height = 800 };
+                UC_DevPlayBack uc = new UC_DevPlayBack { Dock = DockStyle.Fill };
+                form.Controls.Add(uc);
+                form.Show();
+                UISync.Init(form);
+                List<string> shown = new List<string>();
+                try
+                {
+                    using (VideoTests.ShippedStrings())
+                    using (VideoTests.AnswerDialogs(shown))
+                    {
+                        DataGridView grid = VideoTests.Get<DataGridView>(uc, "dgvSearchList");
+                        uc.DoSearchDevice(new SearchDeviceModel { devId = "BWC0001", channelId = "", keyword = "", devType = VideoEnum.DeviceType.BwcDev, startTime = "2024-01-01 00:00:00", endTime = "2024-01-02 00:00:00" });
+                        Assert.True(Pump(() => grid.Rows.Count == 2));
+                        // Clicked as a user clicks: the icons a click sets have loaded before the next click
+                        // (Mono's PictureBox refuses a new ImageLocation while it loads one).
+                        FieldInfo loading = typeof(PictureBox).GetField("image_download", BindingFlags.Instance | BindingFlags.NonPublic);
+                        Action<Action> click = press =>
+                        {
+                            press();
+                            Assert.True(Pump(() => VideoTests.Descendants(uc).OfType<PictureBox>().All(p => ((System.Net.WebClient)loading.GetValue(p))?.IsBusy != true)));
+                        };
+                        grid.ClearSelection();
+                        grid.Rows[1].Selected = true;
+                        click(VideoTests.Get<ToolStripMenuItem>(uc, "tsmiPlay").PerformClick);
+                        JObject play = VideoTests.Requests(log, "playback").Single();
+                        Assert.Equal("/sd/record/BWC0001_20240101_101500.mp4", (string)play["filePath"]);
+                        Assert.Equal("00:06:00", VideoTests.Get<Label>(uc, "lblDuration").Text);
+
+                        foreach (string control in new[] { "picPlay", "picPlay", "picFastPlay", "picFastPlay", "picSlowPlay" })
+                            click(() => VideoTests.Raise(VideoTests.Get<Control>(uc, control), "OnClick", EventArgs.Empty));
+                        Assert.Equal("2X", VideoTests.Get<Label>(uc, "lblPlaySpeed").Text);
+                        // The position slider dragged from the start to its middle.
+                        Control slider = VideoTests.Get<Control>(uc, "sliderbarPosition");
+                        int middle = slider.Height / 2 + (slider.Width - slider.Height) / 2;
+                        foreach (var drag in new[] { ("OnMouseDown", slider.Height / 2), ("OnMouseMove", middle), ("OnMouseUp", middle) })
+                            VideoTests.Raise(slider, drag.Item1, new MouseEventArgs(MouseButtons.Left, 1, drag.Item2, slider.Height / 2, 0));
+                        click(() => VideoTests.Raise(VideoTests.Get<Control>(uc, "picStop"), "OnClick", EventArgs.Empty));
+                        Assert.True(Pump(() => VideoTests.Requests(log, "stopPlayback").Count == 2));
+                        Assert.Equal(new[] { "pause", "1", "2", "3", "2" }, VideoTests.Requests(log, "playCtrl").Select(d => (string)d["speed"]));
+                        Assert.Equal("180", (string)VideoTests.Requests(log, "playMove").Single()["position"]);
+                        List<JObject> stops = VideoTests.Requests(log, "stopPlayback");
+                        Assert.Equal(new[] { "video", "audio" }, stops.Select(d => (string)d["kind"]));
+                        Assert.All(VideoTests.Requests(log, "playCtrl").Concat(VideoTests.Requests(log, "playMove")).Concat(stops), d => Assert.Equal((string)play["sessionId"], (string)d["sessionId"]));
+                        Assert.Equal("00:00:00", VideoTests.Get<Label>(uc, "lblTime").Text);
+
+                        VideoTests.Get<ToolStripMenuItem>(uc, "tsmiStartFileUpload").PerformClick();
+                        Assert.True(Pump(() => (string)grid.Rows[1].Cells["colFileId"].Value == "100%"));
+                        // The toast names the recording's address on the platform's file server.
+                        string url = "http://127.0.0.1:" + (oPlatform.Server.Port + 4) + "/BWC0001/BWC0001_20240101_101500.mp4";
+                        Assert.Contains(NotifyWindow.NotifyWindowList.ToList(), n => VideoTests.Get<Label>(n, "lblTitle").Text == url);
+                        VideoTests.Get<ToolStripMenuItem>(uc, "tsmiStopUpload").PerformClick();
+                        Assert.True(Pump(() => VideoTests.Requests(log, "stopuploadFile").Count == 1));
+                        Assert.Equal("/sd/record/BWC0001_20240101_101500.mp4", (string)VideoTests.Requests(log, "uploadFile").Single()["path"]);
+                        Assert.Equal("/sd/record/BWC0001_20240101_101500.mp4", (string)VideoTests.Requests(log, "stopuploadFile").Single()["path"]);
+                    }
+                    Assert.Empty(shown);
+                }
+                finally
+                {
+                    MethodInfo handler = typeof(UC_DevPlayBack).GetMethod("INetClient_OnEventCBCallBack", BindingFlags.Instance | BindingFlags.NonPublic);
+                    DataAccess.INetClient.OnEventCBCallBack -= (EventCBCallBackDelegate)Delegate.CreateDelegate(typeof(EventCBCallBackDelegate), uc, handler);
+                    form.Close();
+                }
+            });
+        }
+
         [Fact]
         public void DownloadListShowsTheOutcomeAndKeepsOnlyUnfinishedDownloads()
         {
