@@ -356,10 +356,10 @@ namespace Client.Tests
                         Assert.Equal("00:00:00", VideoTests.Get<Label>(uc, "lblTime").Text);
 
                         VideoTests.Get<ToolStripMenuItem>(uc, "tsmiStartFileUpload").PerformClick();
-                        Assert.True(Pump(() => (string)grid.Rows[1].Cells["colFileId"].Value == "100%"));
-                        // The toast names the recording's address on the platform's file server.
+                        // The row shows the progress; at the end a toast names the recording's address on the platform's file server.
                         string url = "http://127.0.0.1:" + (oPlatform.Server.Port + 4) + "/BWC0001/BWC0001_20240101_101500.mp4";
-                        Assert.Contains(NotifyWindow.NotifyWindowList.ToList(), n => VideoTests.Get<Label>(n, "lblTitle").Text == url);
+                        Assert.True(Pump(() => (string)grid.Rows[1].Cells["colFileId"].Value == "100%"));
+                        Assert.True(Pump(() => { lock (NotifyWindow.NotifyWindowList) return NotifyWindow.NotifyWindowList.Any(n => VideoTests.Get<Label>(n, "lblTitle").Text == url); }));
                         VideoTests.Get<ToolStripMenuItem>(uc, "tsmiStopUpload").PerformClick();
                         Assert.True(Pump(() => VideoTests.Requests(log, "stopuploadFile").Count == 1));
                         Assert.Equal("/sd/record/BWC0001_20240101_101500.mp4", (string)VideoTests.Requests(log, "uploadFile").Single()["path"]);
