@@ -183,39 +183,45 @@ namespace Client.Tests
             byte[] content = Enumerable.Range(0, 5000).Select(i => (byte)(i * 7)).ToArray();
             File.WriteAllBytes(file, content);
             string ftpRoot = Environment.GetEnvironmentVariable("MCS8_FTP_ROOT");
-            VideoTests.WithPlatformLog((oPlatform, log) =>
+            try
             {
-                List<string> shown = new List<string>();
-                frmDeviceConfigMain frm = new frmDeviceConfigMain { oNodeModeEx = new NodeModeEx { oDvsModel = new DvsModel { szIDNO = "BWC0001", szName = "Officer 1" } } };
-                UISync.Init(frm);
-                UC_DevUpgrade uc = Get<UC_DevUpgrade>(frm, "ucDevUpgrade");
-                using (VideoTests.ShippedStrings())
-                using (VideoTests.AnswerDialogs(shown))
+                VideoTests.WithPlatformLog((oPlatform, log) =>
                 {
-                    frm.Show();
-                    Get<Button>(frm, "btnDevUpgrade").PerformClick();
-                    ListViewItem row = Get<ListView>(uc, "lvGpsList").Items.Cast<ListViewItem>().Single();
-                    Assert.Equal("Officer 1(BWC0001)", row.Text);
-                    foreach (string path in new[] { "", file + ".missing", file })
+                    List<string> shown = new List<string>();
+                    frmDeviceConfigMain frm = new frmDeviceConfigMain { oNodeModeEx = new NodeModeEx { oDvsModel = new DvsModel { szIDNO = "BWC0001", szName = "Officer 1" } } };
+                    UISync.Init(frm);
+                    UC_DevUpgrade uc = Get<UC_DevUpgrade>(frm, "ucDevUpgrade");
+                    using (VideoTests.ShippedStrings())
+                    using (VideoTests.AnswerDialogs(shown))
                     {
-                        // As the file dialog of the browse button sets them.
-                        uc.filePath = Get<TextBox>(uc, "txtFilePath").Text = path;
-                        Get<Button>(uc, "btnSet").PerformClick();
+                        frm.Show();
+                        Get<Button>(frm, "btnDevUpgrade").PerformClick();
+                        ListViewItem row = Get<ListView>(uc, "lvGpsList").Items.Cast<ListViewItem>().Single();
+                        Assert.Equal("Officer 1(BWC0001)", row.Text);
+                        foreach (string path in new[] { "", file + ".missing", file })
+                        {
+                            // As the file dialog of the browse button sets them.
+                            uc.filePath = Get<TextBox>(uc, "txtFilePath").Text = path;
+                            Get<Button>(uc, "btnSet").PerformClick();
+                        }
+                        Assert.True(Pump(() => row.SubItems[2].Text == "Upgrade succeeded"));
+                        Assert.Equal(new[] { "Please select the upgrade file", "The upgrade file does not exist" }, shown);
+                        Close(frm);
                     }
-                    Assert.True(Pump(() => row.SubItems[2].Text == "Upgrade succeeded"));
-                    Assert.Equal(new[] { "Please select the upgrade file", "The upgrade file does not exist" }, shown);
-                    Close(frm);
-                }
 
-                // The device is sent the file's address on the platform's file server, which serves the file.
-                JObject sent = VideoTests.Requests(log, "devUpgrade").Single();
-                string url = "http://127.0.0.1:" + (oPlatform.Server.Port + 4) + "/upgradefile/" + Path.GetFileName(file);
-                Assert.Equal(new object[] { "BWC0001", url, (long)content.Length }, new object[] { (string)sent["devId"], (string)sent["httpUrl"], (long)sent["fileSize"] });
-                using (System.Net.WebClient web = new System.Net.WebClient())
-                    Assert.Equal(content, web.DownloadData(url));
-            });
-            File.Delete(file);
-            File.Delete(Path.Combine(string.IsNullOrEmpty(ftpRoot) ? "/tmp/mcs8_ftp" : ftpRoot, "upgradefile", Path.GetFileName(file)));
+                    // The device is sent the file's address on the platform's file server, which serves the file.
+                    JObject sent = VideoTests.Requests(log, "devUpgrade").Single();
+                    string url = "http://127.0.0.1:" + (oPlatform.Server.Port + 4) + "/upgradefile/" + Path.GetFileName(file);
+                    Assert.Equal(new object[] { "BWC0001", url, (long)content.Length }, new object[] { (string)sent["devId"], (string)sent["httpUrl"], (long)sent["fileSize"] });
+                    using (System.Net.WebClient web = new System.Net.WebClient())
+                        Assert.Equal(content, web.DownloadData(url));
+                });
+            }
+            finally
+            {
+                File.Delete(file);
+                File.Delete(Path.Combine(string.IsNullOrEmpty(ftpRoot) ? "/tmp/mcs8_ftp" : ftpRoot, "upgradefile", Path.GetFileName(file)));
+            }
         }
 
         [Fact]
