@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -12,6 +13,7 @@ using Client.Config.Devices;
 using Client.Devices.Interface;
 using Client.IXTATEC.DeviceConf;
 using Client.IXTATEC.DeviceConf.Model;
+using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace Client.Tests
@@ -121,6 +123,152 @@ namespace Client.Tests
                 LocalConfig.RunConfig.RecordSize = oldSize;
                 langPath.SetValue(null, oldLangPath);
                 File.Delete(ini);
+            }
+        }
+
+        /// <summary>
+        /// Closes a device configuration window. Its upgrade page (loaded with the window under Mono)
+        /// never leaves the connector's events; unhooked here, a closed page takes no later test's events.
+        /// </summary>
+        static void Close(frmDeviceConfigMain frm)
+        {
+            UC_DevUpgrade uc = Get<UC_DevUpgrade>(frm, "ucDevUpgrade");
+            frm.Close();
+            MethodInfo handler = typeof(UC_DevUpgrade).GetMethod("INetClient_OnEventCBCallBack", BindingFlags.Instance | BindingFlags.NonPublic);
+            DataAccess.INetClient.OnEventCBCallBack -= (EventCBCallBackDelegate)Delegate.CreateDelegate(typeof(EventCBCallBackDelegate), uc, handler);
+        }
+
+        /// <summary>
+        /// The device configuration window (as the tree's ConfigDevice opens it): each page's tab reads
+        /// the device from the platform, Set saves what was typed and tells the outcome, and the tab
+        /// opened again reads the saved values back. The server page refuses a port that is no number.
+        /// </summary>
+        [Fact]
+        public void DeviceConfigPagesReadTheDeviceAndSaveWhatIsSet()
+        {
+            VideoTests.WithPlatformLog((oPlatform, log) =>
+            {
+                List<string> shown = new List<string>();
+                frmDeviceConfigMain frm = new frmDeviceConfigMain { oNodeModeEx = new NodeModeEx { oDvsModel = new DvsModel { szIDNO = "BWC0001", szName = "Officer 1" } } };
+                UISync.Init(frm);
+                UserControl net = Get<UserControl>(frm, "ucNetConfig"), server = Get<UserControl>(frm, "ucServer"), code = Get<UserControl>(frm, "ucVideoCodeConfig");
+                UserControl gat = Get<UserControl>(frm, "ucGat1400"), gb = Get<UserControl>(frm, "ucGb28181Config");
+                // Opens a page's tab, waits for the device's value in field, types, presses Set, then reads the tab again.
+                Action<string, UserControl, string, Action, string> setAndRead = (tab, uc, field, type, said) =>
+                {
+                    TextBox box = Get<TextBox>(uc, field);
+                    box.Text = "";
+                    Get<Button>(frm, tab).PerformClick();
+                    Assert.True(Pump(() => box.Text != ""));
+                    string read = box.Text;
+                    type();
+                    string typed = box.Text;
+                    int count = shown.Count;
+                    Get<Button>(uc, "btnSet").PerformClick();
+                    Assert.True(Pump(() => shown.Count > count));
+                    Assert.Equal(said, shown.Last());
+                    box.Text = "";
+                    Get<Button>(frm, tab).PerformClick();
+                    Assert.True(Pump(() => box.Text != ""));
+                    Assert.NotEqual(read, typed);
+                    Assert.Equal(typed, box.Text);
+                };
+                using (VideoTests.ShippedStrings())
+                using (VideoTests.AnswerDialogs(shown))
+                {
+                    frm.Show();
+                    setAndRead("btnNetWork", net, "txtSsid", () => { Get<TextBox>(net, "txtSsid").Text = "patrol-ap"; Get<TextBox>(net, "txtPwd").Text = "pass-2"; }, "Operation: succeeded");
+                    setAndRead("btnServer", server, "txtPort", () => Get<TextBox>(server, "txtPort").Text = "7799", "Operation: succeeded");
+                    setAndRead("btnGat1400", gat, "txtIp", () => { Get<TextBox>(gat, "txtIp").Text = "10.1.1.4"; Get<TextBox>(gat, "txtPort").Text = "8081"; }, "Setting saved");
+                    setAndRead("btnGb28181Config", gb, "txtName", () => Get<TextBox>(gb, "txtName").Text = "Gate camera", "Setting saved");
+
+                    // Encoding: the record tab's frame rate and the network stream tab's bit rate.
+                    DevComponents.Editors.IntegerInput fps = Get<DevComponents.Editors.IntegerInput>(code, "txtfps"), bps = Get<DevComponents.Editors.IntegerInput>(code, "txtNetBpsRate");
+                    Get<Button>(frm, "btnVideoCode").PerformClick();
+                    Assert.True(Pump(() => fps.Value == 25 && bps.Value == 512));
+                    fps.Value = 30;
+                    Get<Button>(code, "btnSet").PerformClick();
+                    Assert.True(Pump(() => shown.Count == 5));
+                    Get<TabControl>(code, "tabRecordDecode").SelectedTab = Get<TabPage>(code, "tpageNet");
+                    bps.Value = 1024;
+                    Get<Button>(code, "btnNetSet").PerformClick();
+                    Assert.True(Pump(() => shown.Count == 6));
+                    Assert.Equal(new[] { "Setting saved", "Setting saved" }, shown.Skip(4));
+                    fps.Value = bps.Value = 5;
+                    Get<Button>(frm, "btnVideoCode").PerformClick();
+                    Assert.True(Pump(() => fps.Value == 30 && bps.Value == 1024));
+
+                    // The server page refuses a port that is no number and sends nothing.
+                    Get<Button>(frm, "btnServer").PerformClick();
+                    Assert.True(Pump(() => Get<TextBox>(server, "txtPort").Text == "7799"));
+                    Get<TextBox>(server, "txtPort").Text = "port";
+                    Get<Button>(server, "btnSet").PerformClick();
+                    Assert.True(Pump(() => shown.Count == 7));
+                    Assert.Equal("Please enter a valid port", shown.Last());
+                    Close(frm);
+                }
+
+                JObject wifi = VideoTests.Requests(log, "setDeviceWifi").Single(), gat1400 = VideoTests.Requests(log, "setGb1400Conf").Single(), gbConf = VideoTests.Requests(log, "setGb28181Conf").Single();
+                Assert.Equal(new object[] { "BWC0001", "patrol-ap", "pass-2", 1 }, new object[] { (string)wifi["devId"], (string)wifi["ssid"], (string)wifi["pwd"], (int)wifi["wifiMode"] });
+                Assert.Equal(7799, (int)VideoTests.Requests(log, "setServerInfo").Single()["port"]);
+                Assert.Equal("10.1.1.4:8081", (string)gat1400["ip"] + ":" + (int)gat1400["port"]);
+                // The name travels as Base64; the other fields as the page read them.
+                Assert.Equal(Utils.ToBase64String("Gate camera"), (string)gbConf["name"]);
+                Assert.Equal("34020000002000000001", (string)gbConf["serverId"]);
+                Assert.Equal(30, (int)VideoTests.Requests(log, "setRecordInfo").Single()["fps"]);
+                Assert.Equal(1024, (int)VideoTests.Requests(log, "setVideo2NetInfo").Single()["bpsRate"]);
+            });
+        }
+
+        /// <summary>
+        /// The upgrade tab refuses an empty or missing file; a file is put on the platform's file
+        /// server, the device is told its address (devUpgrade), and the device's outcome is shown.
+        /// </summary>
+        [Fact]
+        public void UpgradeTabSendsTheFileAndShowsTheOutcome()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "upgrade-" + Guid.NewGuid().ToString("N") + ".bin");
+            byte[] content = Enumerable.Range(0, 5000).Select(i => (byte)(i * 7)).ToArray();
+            File.WriteAllBytes(file, content);
+            string ftpRoot = Environment.GetEnvironmentVariable("MCS8_FTP_ROOT");
+            try
+            {
+                VideoTests.WithPlatformLog((oPlatform, log) =>
+                {
+                    List<string> shown = new List<string>();
+                    frmDeviceConfigMain frm = new frmDeviceConfigMain { oNodeModeEx = new NodeModeEx { oDvsModel = new DvsModel { szIDNO = "BWC0001", szName = "Officer 1" } } };
+                    UISync.Init(frm);
+                    UC_DevUpgrade uc = Get<UC_DevUpgrade>(frm, "ucDevUpgrade");
+                    using (VideoTests.ShippedStrings())
+                    using (VideoTests.AnswerDialogs(shown))
+                    {
+                        frm.Show();
+                        Get<Button>(frm, "btnDevUpgrade").PerformClick();
+                        ListViewItem row = Get<ListView>(uc, "lvGpsList").Items.Cast<ListViewItem>().Single();
+                        Assert.Equal("Officer 1(BWC0001)", row.Text);
+                        foreach (string path in new[] { "", file + ".missing", file })
+                        {
+                            // As the file dialog of the browse button sets them.
+                            uc.filePath = Get<TextBox>(uc, "txtFilePath").Text = path;
+                            Get<Button>(uc, "btnSet").PerformClick();
+                        }
+                        Assert.True(Pump(() => row.SubItems[2].Text == "Upgrade succeeded"));
+                        Assert.Equal(new[] { "Please select the upgrade file", "The upgrade file does not exist" }, shown);
+                        Close(frm);
+                    }
+
+                    // The device is sent the file's address on the platform's file server, which serves the file.
+                    JObject sent = VideoTests.Requests(log, "devUpgrade").Single();
+                    string url = "http://127.0.0.1:" + (oPlatform.Server.Port + 4) + "/upgradefile/" + Path.GetFileName(file);
+                    Assert.Equal(new object[] { "BWC0001", url, (long)content.Length }, new object[] { (string)sent["devId"], (string)sent["httpUrl"], (long)sent["fileSize"] });
+                    using (System.Net.WebClient web = new System.Net.WebClient())
+                        Assert.Equal(content, web.DownloadData(url));
+                });
+            }
+            finally
+            {
+                File.Delete(file);
+                File.Delete(Path.Combine(string.IsNullOrEmpty(ftpRoot) ? "/tmp/mcs8_ftp" : ftpRoot, "upgradefile", Path.GetFileName(file)));
             }
         }
 

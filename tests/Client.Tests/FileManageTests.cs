@@ -177,6 +177,205 @@ namespace Client.Tests
             }
         }
 
+        /// <summary>
+        /// Opens the playback tab (as the main window does) and waits for its first search of the
+        /// platform's files; body runs with the tab, its file list and the platform's log.
+        /// </summary>
+        static void WithPlaybackTab(Action<UC_SearchFileList, Manina.Windows.Forms.ImageListView, StringBuilder> body)
+        {
+            VideoTests.WithPlatformLog((oPlatform, log) =>
+            {
+                Form form = new Form { Width = 1300, Height = 800 };
+                UISync.Init(form);
+                UC_SearchFileList uc = new UC_SearchFileList { Dock = DockStyle.Fill };
+                form.Controls.Add(uc);
+                form.Show();
+                Manina.Windows.Forms.ImageListView files = VideoTests.Get<Manina.Windows.Forms.ImageListView>(VideoTests.Get<UC_RemoteFileList>(uc, "uC_RemoteFileList1"), "imageListView");
+                try
+                {
+                    Assert.True(Pump(() => files.Items.Count == 3));
+                    body(uc, files, log);
+                }
+                finally
+                {
+                    MethodInfo handler = typeof(UC_DevPlayBack).GetMethod("INetClient_OnEventCBCallBack", BindingFlags.Instance | BindingFlags.NonPublic);
+                    DataAccess.INetClient.OnEventCBCallBack -= (EventCBCallBackDelegate)Delegate.CreateDelegate(typeof(EventCBCallBackDelegate), VideoTests.Get<UC_DevPlayBack>(uc, "ucDevPlayBack"), handler);
+                    form.Close();
+                }
+            });
+        }
+
+        static string[] Names(Manina.Windows.Forms.ImageListView files) => files.Items.Select(i => CustomAdaptor.GetFileName(i.FolderName)).ToArray();
+
+        /// <summary>
+        /// The platform's files are searched by time, the device picked in the picker, file type,
+        /// mark and keyword; the list menu changes the view and refreshes the search.
+        /// </summary>
+        [Fact]
+        public void PlatformFilesAreSearchedWithTheFiltersAndShownInEachView()
+        {
+            WithPlaybackTab((uc, files, log) =>
+            {
+                UC_RemoteFileList list = VideoTests.Get<UC_RemoteFileList>(uc, "uC_RemoteFileList1");
+                Assert.Equal(new[] { "CAR0001_cabin_01.wav", "BWC0001_scene_01.png", "BWC0001_snapshot_01.jpg" }, Names(files));
+                AlarmManageTests.Pick(VideoTests.Get<Button>(uc, "btnSelectDeviceName"), "BWC0001");
+                Assert.Equal("Officer 1", VideoTests.Get<TextBox>(uc, "txtDevName").Text);
+                ComboBox type = VideoTests.Get<ComboBox>(uc, "cbkFileType"), mark = VideoTests.Get<ComboBox>(uc, "cblLableFileType");
+                type.SelectedItem = type.Items.Cast<EnumHelper.EnumItem>().Single(i => i.EnumNumberValue == (int)VideoEnum.FileType.Picture);
+                VideoTests.Get<TextBox>(uc, "txtKeyword").Text = "station";
+                DateTime from = VideoTests.Get<DateTimePicker>(uc, "dtpStartTime").Value, to = VideoTests.Get<DateTimePicker>(uc, "dtpEndTime").Value;
+                VideoTests.Get<Button>(uc, "btnOK").PerformClick();
+                Assert.True(Pump(() => AlarmManageTests.WebRequests(log, "GetRecordFileList").Count == 2 && files.Items.Count == 1));
+                Assert.Equal(new[] { "BWC0001_snapshot_01.jpg" }, Names(files));
+                string query = "st=" + from.ToString("yyyy-MM-dd HH:mm:ss") + "&et=" + to.ToString("yyyy-MM-dd HH:mm:ss") + "&did=BWC0001&ft=1&lt=-1&key=station&page=1&pagesize=25";
+                Assert.StartsWith(query + "&", AlarmManageTests.WebRequests(log, "GetRecordFileList")[1]);
+
+                // Any type, important files only: the device's marked picture.
+                type.SelectedIndex = 0;
+                mark.SelectedItem = mark.Items.Cast<EnumHelper.EnumItem>().Single(i => i.EnumNumberValue == (int)VideoEnum.FileLableType.Important);
+                VideoTests.Get<TextBox>(uc, "txtKeyword").Text = "";
+                VideoTests.Get<Button>(uc, "btnOK").PerformClick();
+                Assert.True(Pump(() => AlarmManageTests.WebRequests(log, "GetRecordFileList").Count == 3 && files.Items.Count == 1 && Names(files)[0] == "BWC0001_scene_01.png"));
+
+                // The list menu: each view, and Refresh runs the last search again.
+                foreach (var view in new[] { ("tsmiDetails", Manina.Windows.Forms.View.Details), ("tsmiGallery", Manina.Windows.Forms.View.Gallery), ("tsmiPane", Manina.Windows.Forms.View.Pane), ("tsmiThumbnail", Manina.Windows.Forms.View.Thumbnails) })
+                {
+                    VideoTests.Get<ToolStripMenuItem>(list, view.Item1).PerformClick();
+                    Assert.Equal(view.Item2, files.View);
+                }
+                VideoTests.Get<ToolStripMenuItem>(list, "tmisRefresh").PerformClick();
+                Assert.True(Pump(() => AlarmManageTests.WebRequests(log, "GetRecordFileList").Count == 4 && files.Items.Count == 1));
+                List<string> searches = AlarmManageTests.WebRequests(log, "GetRecordFileList");
+                Assert.Equal(searches[2], searches[3]);
+            });
+        }
+
+        /// <summary>
+        /// The list menu's Download saves the selected platform file into the download folder, as the
+        /// platform has it; Delete, once confirmed, marks the file deleted on the platform, so it leaves
+        /// the list and a new search no longer finds it.
+        /// </summary>
+        [Fact]
+        public void PlatformFileIsDownloadedAndDeletedFromTheListMenu()
+        {
+            string oldPath = LocalConfig.RunConfig.DownloadPath, dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            string ftpRoot = Environment.GetEnvironmentVariable("MCS8_FTP_ROOT");
+            LocalConfig.RunConfig.DownloadPath = dir;
+            List<string> asked = new List<string>();
+            try
+            {
+                WithPlaybackTab((uc, files, log) =>
+                {
+                    UC_RemoteFileList list = VideoTests.Get<UC_RemoteFileList>(uc, "uC_RemoteFileList1");
+                    Action<string> select = name =>
+                    {
+                        foreach (ListViewItem item in ((ListView)files).Items) item.Selected = item.Text.EndsWith(name);
+                    };
+                    using (VideoTests.ShippedStrings())
+                    {
+                        select("BWC0001_scene_01.png");
+                        using (VideoTests.AnswerDialogs(asked))
+                            VideoTests.Get<ToolStripMenuItem>(list, "tsmiDownload").PerformClick();
+                        string saved = Path.Combine(dir, "BWC0001_scene_01.png");
+                        byte[] platformFile = File.ReadAllBytes(Path.Combine(string.IsNullOrEmpty(ftpRoot) ? "/tmp/mcs8_ftp" : ftpRoot, "BWC0001", "BWC0001_scene_01.png"));
+                        Assert.True(Pump(() => { try { return File.ReadAllBytes(saved).SequenceEqual(platformFile); } catch (IOException) { return false; } }));
+
+                        select("BWC0001_snapshot_01.jpg");
+                        using (VideoTests.AnswerDialogs(asked, "Yes"))
+                            VideoTests.Get<ToolStripMenuItem>(list, "tsmiDeleteFile").PerformClick();
+                    }
+                    Assert.Equal(new[] { "Added to the download list", "Delete the selected items?" }, asked);
+                    Assert.Equal(new[] { "CAR0001_cabin_01.wav", "BWC0001_scene_01.png" }, Names(files));
+                    Assert.StartsWith("del=1&id=1&", AlarmManageTests.WebRequests(log, "Update2DelStatusById").Single());
+                    VideoTests.Get<Button>(uc, "btnOK").PerformClick();
+                    Assert.True(Pump(() => AlarmManageTests.WebRequests(log, "GetRecordFileList").Count == 2 && files.Items.Count == 2));
+                });
+            }
+            finally
+            {
+                LocalConfig.RunConfig.DownloadPath = oldPath;
+                File.Delete(DownLoadList.GetLocalParaXmlFile());
+                if (Directory.Exists(dir)) Directory.Delete(dir, true);
+            }
+        }
+
+        /// <summary>
+        /// A found device recording plays in the tab with its controls (pause and play, faster and
+        /// slower, seek, stop), each sending its request to the platform; the grid's upload items ask
+        /// the device to upload the recording to the platform and to stop.
+        /// </summary>
+        [Fact]
+        public void DeviceRecordingPlaysWithItsControlsAndIsUploaded()
+        {
+            VideoTests.WithPlatformLog((oPlatform, log) =>
+            {
+                Form form = new Form { Width = 1300, Height = 800 };
+                UC_DevPlayBack uc = new UC_DevPlayBack { Dock = DockStyle.Fill };
+                form.Controls.Add(uc);
+                form.Show();
+                UISync.Init(form);
+                List<string> shown = new List<string>();
+                try
+                {
+                    using (VideoTests.ShippedStrings())
+                    using (VideoTests.AnswerDialogs(shown))
+                    {
+                        DataGridView grid = VideoTests.Get<DataGridView>(uc, "dgvSearchList");
+                        uc.DoSearchDevice(new SearchDeviceModel { devId = "BWC0001", channelId = "", keyword = "", devType = VideoEnum.DeviceType.BwcDev, startTime = "2024-01-01 00:00:00", endTime = "2024-01-02 00:00:00" });
+                        Assert.True(Pump(() => grid.Rows.Count == 2));
+                        // Clicked as a user clicks: the icons a click sets have loaded before the next click
+                        // (Mono's PictureBox refuses a new ImageLocation while it loads one).
+                        FieldInfo loading = typeof(PictureBox).GetField("image_download", BindingFlags.Instance | BindingFlags.NonPublic);
+                        Action<Action> click = press =>
+                        {
+                            press();
+                            Assert.True(Pump(() => VideoTests.Descendants(uc).OfType<PictureBox>().All(p => ((System.Net.WebClient)loading.GetValue(p))?.IsBusy != true)));
+                        };
+                        grid.ClearSelection();
+                        grid.Rows[1].Selected = true;
+                        click(VideoTests.Get<ToolStripMenuItem>(uc, "tsmiPlay").PerformClick);
+                        JObject play = VideoTests.Requests(log, "playback").Single();
+                        Assert.Equal("/sd/record/BWC0001_20240101_101500.mp4", (string)play["filePath"]);
+                        Assert.Equal("00:06:00", VideoTests.Get<Label>(uc, "lblDuration").Text);
+
+                        foreach (string control in new[] { "picPlay", "picPlay", "picFastPlay", "picFastPlay", "picSlowPlay" })
+                            click(() => VideoTests.Raise(VideoTests.Get<Control>(uc, control), "OnClick", EventArgs.Empty));
+                        Assert.Equal("2X", VideoTests.Get<Label>(uc, "lblPlaySpeed").Text);
+                        // The position slider dragged from the start to its middle.
+                        Control slider = VideoTests.Get<Control>(uc, "sliderbarPosition");
+                        int middle = slider.Height / 2 + (slider.Width - slider.Height) / 2;
+                        foreach (var drag in new[] { ("OnMouseDown", slider.Height / 2), ("OnMouseMove", middle), ("OnMouseUp", middle) })
+                            VideoTests.Raise(slider, drag.Item1, new MouseEventArgs(MouseButtons.Left, 1, drag.Item2, slider.Height / 2, 0));
+                        click(() => VideoTests.Raise(VideoTests.Get<Control>(uc, "picStop"), "OnClick", EventArgs.Empty));
+                        Assert.True(Pump(() => VideoTests.Requests(log, "stopPlayback").Count == 2));
+                        Assert.Equal(new[] { "pause", "1", "2", "3", "2" }, VideoTests.Requests(log, "playCtrl").Select(d => (string)d["speed"]));
+                        Assert.Equal("180", (string)VideoTests.Requests(log, "playMove").Single()["position"]);
+                        List<JObject> stops = VideoTests.Requests(log, "stopPlayback");
+                        Assert.Equal(new[] { "video", "audio" }, stops.Select(d => (string)d["kind"]));
+                        Assert.All(VideoTests.Requests(log, "playCtrl").Concat(VideoTests.Requests(log, "playMove")).Concat(stops), d => Assert.Equal((string)play["sessionId"], (string)d["sessionId"]));
+                        Assert.Equal("00:00:00", VideoTests.Get<Label>(uc, "lblTime").Text);
+
+                        VideoTests.Get<ToolStripMenuItem>(uc, "tsmiStartFileUpload").PerformClick();
+                        // The row shows the progress; at the end a toast names the recording's address on the platform's file server.
+                        string url = "http://127.0.0.1:" + (oPlatform.Server.Port + 4) + "/BWC0001/BWC0001_20240101_101500.mp4";
+                        Assert.True(Pump(() => (string)grid.Rows[1].Cells["colFileId"].Value == "100%"));
+                        Assert.True(Pump(() => { lock (NotifyWindow.NotifyWindowList) return NotifyWindow.NotifyWindowList.Any(n => VideoTests.Get<Label>(n, "lblTitle").Text == url); }));
+                        VideoTests.Get<ToolStripMenuItem>(uc, "tsmiStopUpload").PerformClick();
+                        Assert.True(Pump(() => VideoTests.Requests(log, "stopuploadFile").Count == 1));
+                        Assert.Equal("/sd/record/BWC0001_20240101_101500.mp4", (string)VideoTests.Requests(log, "uploadFile").Single()["path"]);
+                        Assert.Equal("/sd/record/BWC0001_20240101_101500.mp4", (string)VideoTests.Requests(log, "stopuploadFile").Single()["path"]);
+                    }
+                    Assert.Empty(shown);
+                }
+                finally
+                {
+                    MethodInfo handler = typeof(UC_DevPlayBack).GetMethod("INetClient_OnEventCBCallBack", BindingFlags.Instance | BindingFlags.NonPublic);
+                    DataAccess.INetClient.OnEventCBCallBack -= (EventCBCallBackDelegate)Delegate.CreateDelegate(typeof(EventCBCallBackDelegate), uc, handler);
+                    form.Close();
+                }
+            });
+        }
+
         /// <summary>A GB28181 recorder's record found in the Playback tab downloads from the platform into an MP4.</summary>
         [Fact]
         public void Gb28181RecordDownloadsFromThePlatformIntoAnMp4()
