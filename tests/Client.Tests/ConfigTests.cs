@@ -92,6 +92,8 @@ namespace Client.Tests
             object oldLangPath = langPath.GetValue(null);
             string ini = Path.GetTempFileName();
             langPath.SetValue(null, ini);
+            // The settings the program's start-up makes before any screen opens (FTP server, map, colours).
+            typeof(Client.Main.frmMain).Assembly.GetType("Client.Main.Program").GetMethod("initConfig", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
             int oldSize = LocalConfig.RunConfig.RecordSize;
             // Answers the "Restart now?" question after OK with No.
             System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 50 };
