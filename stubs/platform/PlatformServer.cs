@@ -197,7 +197,10 @@ namespace PlatformStub
                     c.User = null;
                     Send(c, Reply(req, true, 200, new JObject()));
                     return;
-                case "getGroupList": Send(c, Reply(req, true, 200, new JArray(VisibleGroups(c.User).Select(GroupModel)))); return;
+                case "getGroupList":
+                    // The user's own group is the top of its tree: the client builds the tree down from parent 0.
+                    Send(c, Reply(req, true, 200, new JArray(VisibleGroups(c.User).Select(g => GroupModel(g, (int)g["Id"] == ((int?)c.User?["groupId"] ?? 0))))));
+                    return;
                 case "getDeviceList": Send(c, Reply(req, true, 200, new JArray(VisibleDevices(c.User).Select(DevModel)))); return;
                 case "getDevOnlineList": Send(c, Reply(req, true, 200, new JObject { ["RetCode"] = 200, ["Content"] = OnlineList(VisibleDevices(c.User)) })); return;
                 case "queryGbDevStatus":
@@ -507,9 +510,9 @@ namespace PlatformStub
             return Devices.Where(x => ids.Contains((int)x["GroupId"])).ToList();
         }
 
-        static JObject GroupModel(JObject g) => new JObject
+        static JObject GroupModel(JObject g, bool isTop) => new JObject
         {
-            ["Id"] = g["Id"], ["GroupId"] = g["Id"], ["GroupName"] = g["GroupName"], ["GroupType"] = g["GroupType"] ?? 0, ["PGroupId"] = g["PGroupId"] ?? 0,
+            ["Id"] = g["Id"], ["GroupId"] = g["Id"], ["GroupName"] = g["GroupName"], ["GroupType"] = g["GroupType"] ?? 0, ["PGroupId"] = isTop ? 0 : g["PGroupId"] ?? 0,
             ["roomId"] = g["roomId"], ["EnterId"] = g["Id"], ["ServerCode"] = g["ServerCode"] ?? "", ["sort"] = g["sort"] ?? 0
         };
 
