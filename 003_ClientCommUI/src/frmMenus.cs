@@ -285,10 +285,10 @@ namespace Client.CommUI
                     picMsg.Left = nLeft;
                     if (isMsg) nLeft += nWidth;
 
+                    // Without the right the icon is hidden, not left as the last node showed it.
+                    picMore.Visible = isMore;
                     if (isMore)
                     {
-                        picMore.Visible = isMore;
-
                         picMore.Left = nLeft;
                         if (isMsg) nLeft += nWidth;
                     }
@@ -407,10 +407,9 @@ namespace Client.CommUI
 
 
                     bool isMore2 = Utils.GetUserRole("DEVPARMS");
+                    picMore.Visible = isMore2;
                     if (isMore2)
                     {
-                        picMore.Visible = isMore2;
-
                         picMore.Left = nLeft;
                         if (isMsg2)
                         {
