@@ -7,6 +7,7 @@ using Client.Comm.Model;
 using Client.CommUI;
 using Client.DataPool;
 using DevComponents.AdvTree;
+using Newtonsoft.Json.Linq;
 using Xunit;
 using DevStatus = Client.Devices.MCS8.Model.DevStatus;
 
@@ -97,6 +98,115 @@ namespace Client.Tests
             {
                 form.Close();
             }
+        }
+
+        /// <summary>The main screen's device tree (hover bar, action panel) in a window, filled from the platform.</summary>
+        static UC_DeviceTree ShowDeviceTree(PlatformFixture oPlatform, Form form)
+        {
+            TreeNodeDataPool.Clear();
+            oPlatform.oClient.GetDeviceList();
+            LocalConfig.RunConfig.oUiStyleModel = new UiStyleModel { BannerBackColor = "#1A284B", DevTreeExpandBackColor = "#1A284B", DefaultBackColor = "#000000", VideoBackColor = "#000000" };
+            UC_DeviceTree ucDeviceTree = new UC_DeviceTree { Dock = DockStyle.Fill };
+            form.Size = new System.Drawing.Size(420, 700);
+            form.Controls.Add(ucDeviceTree);
+            form.Show();
+            Application.DoEvents();
+            return ucDeviceTree;
+        }
+
+        /// <summary>
+        /// Hovering a node shows the bar of its node type with the icons the user's rights allow (the
+        /// operator has no video call, device parameters or group call); a click passes the action on
+        /// with the node.
+        /// </summary>
+        [Fact]
+        public void HoverBarShowsTheActionsOfTheNodeTypeAndRights()
+        {
+            using (PlatformFixture oPlatform = new PlatformFixture("operator", "operator"))
+            using (Form form = new Form())
+            {
+                UC_DeviceTree ucDeviceTree = ShowDeviceTree(oPlatform, form);
+                List<string> clicks = new List<string>();
+                ucDeviceTree.OnMenuNodeClick += (type, node) => clicks.Add(type + ":" + node.oDvsModel.szIDNO);
+                AdvTree tree = ucDeviceTree.treeViewDevList;
+                Form bar = VideoTests.Get<Form>(ucDeviceTree, "bfrmMenus");
+                Func<Node, string> hover = node =>
+                {
+                    tree.SelectedNode = node;
+                    tree.Refresh();
+                    VideoTests.Raise(tree, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, node.Bounds.X + 40, node.Bounds.Y + node.Bounds.Height / 2, 0));
+                    return bar.Visible ? string.Join(" ", ExamplesTests.All<PictureBox>(bar).Where(p => p.Visible).OrderBy(p => p.Left).Select(p => p.Name)) : "";
+                };
+
+                Node officer = ExamplesTests.Find(tree.Nodes, "BWC0001");
+                Assert.Equal("picOpenVideo picTalkback picAudioMonitor picGpsLocation picMsg", hover(officer));
+                Assert.Equal("picOpenVideo picAudioMonitor", hover(officer.Nodes[0]));
+                Assert.Equal("picSendMsg", hover(officer.Parent));
+                hover(officer);
+                VideoTests.Raise(VideoTests.Get<Control>(bar, "picGpsLocation"), "OnClick", EventArgs.Empty);
+                Assert.Equal(new[] { "Location:BWC0001" }, clicks);
+                bar.Hide();
+            }
+        }
+
+        /// <summary>
+        /// Ticked devices (a group ticks its devices) are listed in the action panel, where a row can
+        /// be removed; its Group message button opens the message window for the listed devices
+        /// (through the live video tab, as the main window hands it on), which refuses an empty text
+        /// and sends a text to all of them.
+        /// </summary>
+        [Fact]
+        public void TickedDevicesGoToTheActionPanelWhoseMessageButtonTextsThemAll()
+        {
+            VideoTests.WithPlatformLog((oPlatform, log) =>
+            {
+                using (Form form = new Form())
+                {
+                    // As the login and the main window set them.
+                    Utils.bfrmNewMain = form;
+                    Utils.oCureLoginModel = new ServerModel { IpAddress = "127.0.0.1", UserName = "admin" };
+                    UC_DeviceTree ucDeviceTree = ShowDeviceTree(oPlatform, form);
+                    Client.Video.UC_TalkRealVideo ucTalk = new Client.Video.UC_TalkRealVideo();
+                    IntPtr h = ucTalk.Handle;
+                    ucDeviceTree.OnSelectDevCallClick += ucTalk.UcDevTreeView_OnSelectDevCallClick;
+                    AdvTree tree = ucDeviceTree.treeViewDevList;
+                    Node car = ExamplesTests.Find(tree.Nodes, "CAR0001");
+                    Tick(tree, ExamplesTests.Find(tree.Nodes, "BWC0001").Parent);
+                    Tick(tree, car);
+                    Form panel = Application.OpenForms.OfType<Client.CommUI.SelectDevView.frmSelectDevCall>().Single();
+                    Func<string[]> rows = () => ExamplesTests.All<Client.CommUI.SelectDevView.UC_SelectItem>(panel).Select(r => ((NodeModeEx)r.Tag).oDvsModel.szIDNO).OrderBy(id => id).ToArray();
+                    Assert.Equal(new[] { "BWC0001", "BWC0002", "CAR0001" }, rows());
+
+                    VideoTests.Raise(VideoTests.Get<Control>(ExamplesTests.All<Client.CommUI.SelectDevView.UC_SelectItem>(panel).Single(r => ((NodeModeEx)r.Tag).oDvsModel.szIDNO == "CAR0001"), "btnDelete"), "OnClick", EventArgs.Empty);
+                    Assert.Equal(new[] { "BWC0001", "BWC0002" }, rows());
+                    Assert.False(car.Checked);
+
+                    VideoTests.Raise(VideoTests.Get<Control>(panel, "btnMIbroadcast"), "OnClick", EventArgs.Empty);
+                    Assert.False(panel.Visible);
+                    Client.Video.Meeting.frmGroupMeeting frm = Application.OpenForms.OfType<Client.Video.Meeting.frmGroupMeeting>().Single(f => f.Visible);
+                    UserControl uc = ExamplesTests.All<Client.Video.Meeting.UC_TextMessage>(frm).Single();
+                    Assert.Equal(new[] { "Officer 1[BWC0001]", "Officer 2[BWC0002]" }, VideoTests.Get<ListBox>(uc, "lstDevice").Items.Cast<string>().OrderBy(t => t));
+                    VideoTests.Raise(VideoTests.Get<Control>(uc, "btnSend"), "OnClick", EventArgs.Empty);
+                    Assert.True(frm.Visible);
+                    VideoTests.Get<TextBox>(uc, "txtContent").Text = "Meet at the gate";
+                    VideoTests.Raise(VideoTests.Get<Control>(uc, "btnSend"), "OnClick", EventArgs.Empty);
+                    Assert.True(VideoTests.Pump(() => VideoTests.Requests(log, "imMsg").Count > 0));
+                    Assert.True(frm.IsDisposed);
+                    JObject msg = VideoTests.Requests(log, "imMsg").Single();
+                    Assert.Equal(new[] { "BWC0001", "BWC0002" }, msg["to"].Select(t => (string)t).OrderBy(t => t));
+                    Assert.Equal("Meet at the gate", (string)msg["content"]);
+                }
+            });
+        }
+
+        /// <summary>Clicks node's check box as a user does, once the tree shows the node.</summary>
+        internal static void Tick(AdvTree tree, Node node)
+        {
+            tree.SelectedNode = node;
+            tree.Refresh();
+            int x = node.Bounds.X + 8, y = node.Bounds.Y + node.Bounds.Height / 2;
+            VideoTests.Raise(tree, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
+            VideoTests.Raise(tree, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
         }
 
         private static void Pump(Func<bool> done)

@@ -28,7 +28,7 @@ namespace Client.Tests
     public class ExamplesTests
     {
         /// <summary>Runs act on the modal T that open shows, then closes it; what act throws is thrown here.</summary>
-        static void WithDialog<T>(Action open, Action<T> act) where T : Form
+        internal static void WithDialog<T>(Action open, Action<T> act) where T : Form
         {
             ExceptionDispatchInfo error = null;
             DateTime end = DateTime.Now.AddSeconds(15);
@@ -48,9 +48,9 @@ namespace Client.Tests
             error?.Throw();
         }
 
-        static IEnumerable<T> All<T>(Control c) => c.Controls.Cast<Control>().SelectMany(x => (x is T t ? new[] { t } : new T[0]).Concat(All<T>(x)));
+        internal static IEnumerable<T> All<T>(Control c) => c.Controls.Cast<Control>().SelectMany(x => (x is T t ? new[] { t } : new T[0]).Concat(All<T>(x)));
 
-        static Node Find(NodeCollection nodes, string devId) => nodes.Cast<Node>()
+        internal static Node Find(NodeCollection nodes, string devId) => nodes.Cast<Node>()
             .Select(n => (n.Tag as NodeModeEx)?.oNodeType == VideoEnum.NodeType.Dvs && ((NodeModeEx)n.Tag).oDvsModel.szIDNO == devId ? n : Find(n.Nodes, devId))
             .FirstOrDefault(n => n != null);
 

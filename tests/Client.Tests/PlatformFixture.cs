@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using Client.Comm;
 using Client.Comm.Model;
@@ -22,6 +23,10 @@ namespace Client.Tests
         public readonly INetClient oClient;
         public readonly VideoEnum.ErrorInfo LoginResult;
         private readonly List<EventCallBackModel> Events = new List<EventCallBackModel>();
+        // The connector's event handlers before the login: the screens a test opens hook their own,
+        // which Dispose drops again so that they hear no later test's events.
+        private readonly FieldInfo Handler;
+        private readonly Delegate Handlers;
 
         public PlatformFixture(string userName = "admin", string password = "admin")
         {
@@ -29,6 +34,8 @@ namespace Client.Tests
             DataAccess.AssemblyPath = "Client.Devices.MCS8";
             oClient = DataAccess.INetClient;
             oClient.Init();
+            Handler = oClient.GetType().GetField("OnEventCBCallBack", BindingFlags.Instance | BindingFlags.NonPublic);
+            Handlers = (Delegate)Handler.GetValue(oClient);
             oClient.OnEventCBCallBack += OnEvent;
             LoginResult = oClient.Login(new ServerModel { IpAddress = "127.0.0.1", Port = Server.Port, UserName = userName, Password = password });
         }
@@ -58,7 +65,7 @@ namespace Client.Tests
 
         public void Dispose()
         {
-            oClient.OnEventCBCallBack -= OnEvent;
+            Handler.SetValue(oClient, Handlers);
             oClient.Logout();
             Server.Stop();
         }

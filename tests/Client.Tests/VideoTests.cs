@@ -7,11 +7,14 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Client.Comm;
+using Client.Comm.Language;
 using Client.Comm.Model;
 using Client.Devices.MCS8;
+using Client.DataPool;
 using Client.Devices.MCS8.Model;
 using Client.Video;
 using Client.Video.Meeting;
+using UCCell = Client.Video.UI.UCCell;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
@@ -161,6 +164,167 @@ namespace Client.Tests
                 oPlatform.WaitFor(VideoEnum.EventCallBackModelType.ClosePeer);
                 Assert.Empty(oRoom.PeerModelList);
                 p2p.UcClose();
+            });
+        }
+
+        /// <summary>The live video tab (not yet shown) over the platform's devices, as the main window builds it.</summary>
+        static UC_TalkRealVideo LiveVideoTab(PlatformFixture oPlatform)
+        {
+            TreeNodeDataPool.Clear();
+            oPlatform.oClient.GetDeviceList();
+            // As the login and the main window set them.
+            Utils.oCureLoginModel = new ServerModel { IpAddress = "127.0.0.1", UserName = "admin" };
+            LocalConfig.RunConfig.StreamType = VideoEnum.StreamType.SubStream;
+            UC_TalkRealVideo.ucDevTreeView = new Client.CommUI.UC_DeviceTree();
+            return new UC_TalkRealVideo { bUiType = UC_TalkRealVideo.UiType.UI_TYPE_MULTI_VIDEO, Dock = DockStyle.Fill };
+        }
+
+        /// <summary>Shows the tab in form as the main window's Live video tab; returns its video grid.</summary>
+        static UC_Video Show(Form form, UC_TalkRealVideo ucTalk)
+        {
+            form.Size = new System.Drawing.Size(1400, 900);
+            form.Controls.Add(ucTalk);
+            UISync.Init(form);
+            form.Show();
+            ucTalk.DisGisMap(UC_TalkRealVideo.UiType.UI_TYPE_MULTI_VIDEO);
+            UC_Video ucVideo = Get<UC_Video>(ucTalk, "ucVideo");
+            // The grid hides itself while it is resized and comes back laid out.
+            Assert.True(Pump(() => ucVideo.bUCWindow.Visible));
+            return ucVideo;
+        }
+
+        static NodeModeEx Device(string devId) => TreeNodeDataPool.GetDvsNodeModeEx(VideoEnum.NodeType.Dvs, devId);
+
+        static UCCell[] Cells(UC_Video ucVideo) => ucVideo.bUCWindow.UcCellArray;
+
+        /// <summary>
+        /// The hover bar's video action (on the live video tab): an offline device is refused; an
+        /// online one asks the platform for its stream into a free cell titled with the device; the
+        /// same stream again is refused with a notice.
+        /// </summary>
+        [Fact]
+        public void OpenLiveVideoAsksThePlatformAndRefusesBusyAndOfflineDevices()
+        {
+            WithPlatformLog((oPlatform, log) =>
+            {
+                using (Form form = new Form())
+                {
+                    UC_TalkRealVideo ucTalk = LiveVideoTab(oPlatform);
+                    // BWC0002 starts offline (the platform brings it online 3 s after the login; the tab is not listening yet).
+                    List<string> refused = MainTests.Answer(() => ucTalk.UcDevTreeView_OnMenuNodeClick(Client.CommUI.UC_DeviceTree.EventType.OpenSubStream, Device("BWC0002")), "OK");
+                    Assert.Equal(new[] { LanguageParse.GetContentByKey("96057") }, refused);
+
+                    UC_Video ucVideo = Show(form, ucTalk);
+                    ucTalk.UcDevTreeView_OnMenuNodeClick(Client.CommUI.UC_DeviceTree.EventType.OpenSubStream, Device("BWC0001"));
+                    Assert.True(Pump(() => Requests(log, "mediaMonitor").Count == 1));
+                    JObject ask = Requests(log, "mediaMonitor")[0];
+                    Assert.Equal("BWC0001|1|2|video", ask["devId"] + "|" + ask["channelId"] + "|" + ask["streamType"] + "|" + ask["kind"]);
+                    Assert.Equal(new[] { "Officer 1[BWC0001]" }, Cells(ucVideo).Select(c => Get<Label>(c, "lblTitle").Text).Where(t => t != "").ToArray());
+
+                    ucTalk.UcDevTreeView_OnMenuNodeClick(Client.CommUI.UC_DeviceTree.EventType.OpenSubStream, Device("BWC0001"));
+                    Assert.True(Pump(() => NotifyWindow.NotifyWindowList.Any(w => Get<Label>(w, "lblText").Text.Contains("Officer 1"))));
+                    Assert.Contains(LanguageParse.GetContentByKey("21000"), NotifyWindow.NotifyWindowList.Select(w => Get<Label>(w, "lblText").Text).Single(t => t.Contains("Officer 1")));
+                    Assert.Single(Requests(log, "mediaMonitor"));
+                    ucVideo.StopAllVideo();
+                    NotifyWindow.NotifyWindowList.ToList().ForEach(w => w.Close());
+                }
+            });
+        }
+
+        /// <summary>The grid's toolbar and the cell menu's Window items set the number of cells shown.</summary>
+        [Fact]
+        public void GridLayoutsShowTheChosenNumberOfCells()
+        {
+            WithPlatformLog((oPlatform, log) =>
+            {
+                using (Form form = new Form())
+                {
+                    UC_TalkRealVideo ucTalk = LiveVideoTab(oPlatform);
+                    UC_Video ucVideo = Show(form, ucTalk);
+                    List<int> shown = new List<int>();
+                    foreach (string button in new[] { "tsbtnWin1", "tsbtnWin4", "tsbtnWin6", "tsbtnWin16", "tsbtnWin25", "tsbtnWin9" })
+                    {
+                        Get<ToolStripItem>(ucTalk, button).PerformClick();
+                        shown.Add(Cells(ucVideo).Count(c => c.Visible));
+                    }
+                    foreach (string item in new[] { "tsmi7window", "tsmi13window" })
+                    {
+                        Get<ToolStripItem>(ucVideo, item).PerformClick();
+                        shown.Add(Cells(ucVideo).Count(c => c.Visible));
+                    }
+                    Assert.Equal(new[] { 1, 4, 6, 16, 25, 9, 7, 13 }, shown);
+                }
+            });
+        }
+
+        /// <summary>
+        /// A cell's menu switches its stream to main (the platform's stream is closed and asked for
+        /// again) and closes this cell, the other cells or all of them (each closed at the platform).
+        /// </summary>
+        [Fact]
+        public void CellMenuSwitchesTheStreamAndClosesOneOthersOrAll()
+        {
+            WithPlatformLog((oPlatform, log) =>
+            {
+                using (Form form = new Form())
+                {
+                    UC_TalkRealVideo ucTalk = LiveVideoTab(oPlatform);
+                    UC_Video ucVideo = Show(form, ucTalk);
+                    Func<string> titles = () => string.Join("|", Cells(ucVideo).Take(4).Select(c => Get<Label>(c, "lblTitle").Text));
+                    // The video streams asked for or closed (closing a cell also stops its listening: kind audio).
+                    Func<string, string> sent = method => string.Join(" ", Requests(log, method).Where(d => (string)d["kind"] == "video").Select(d => d["devId"] + ":" + d["channelId"] + ":" + d["streamType"]));
+                    Action<int, string> menu = (cell, item) =>
+                    {
+                        Raise(Get<Control>(Cells(ucVideo)[cell], "pnlback"), "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0));
+                        Get<ToolStripItem>(ucVideo, item).PerformClick();
+                    };
+                    foreach (string devId in new[] { "BWC0001", "CAR0001", "SIR0001" })
+                    {
+                        ucTalk.UcDevTreeView_OnMenuNodeClick(Client.CommUI.UC_DeviceTree.EventType.OpenSubStream, Device(devId));
+                    }
+                    Assert.Equal("Officer 1[BWC0001]|Patrol car[CAR0001]|Siren column[SIR0001]|", titles());
+
+                    menu(0, "MasterStreamMenuItem");
+                    Assert.True(Pump(() => sent("mediaMonitor").Split(' ').Length == 4));
+                    Assert.Equal("BWC0001:1:2 CAR0001:1:2 SIR0001:1:2 BWC0001:1:1", sent("mediaMonitor"));
+                    Assert.Equal("BWC0001:1:2", sent("closeMediaMonitor"));
+
+                    menu(1, "CloseMenuItem");
+                    Assert.Equal("Officer 1[BWC0001]||Siren column[SIR0001]|", titles());
+                    menu(2, "CloseMenuItemAllOhter");
+                    Assert.Equal("||Siren column[SIR0001]|", titles());
+                    menu(2, "CloseMenuItemAll");
+                    Assert.Equal("|||", titles());
+                    Assert.True(Pump(() => sent("closeMediaMonitor").Split(' ').Length == 4));
+                    Assert.Equal("BWC0001:1:2 CAR0001:1:2 BWC0001:1:1 SIR0001:1:2", sent("closeMediaMonitor"));
+                }
+            });
+        }
+
+        /// <summary>Closing a voice call's window asks first: No keeps the call, Yes leaves its room and ends the meeting at the platform.</summary>
+        [Fact]
+        public void ClosingACallAsksAndThenLeavesTheRoom()
+        {
+            WithPlatformLog((oPlatform, log) =>
+            {
+                frmGroupMeeting frm = new frmGroupMeeting();
+                frm.Show();
+                UISync.Init(frm);
+                frm.AddMeeting(VideoEnum.RightClickNemuType.AudioSingle, VideoEnum.TemGroupType.Single, new List<NodeModeEx> { new NodeModeEx { oDvsModel = new DvsModel { szIDNO = "BWC0001", szName = "Officer 1" }, oDeviceInfoModel = new DeviceInfoModel { DeviceId = "BWC0001", ChannelNum = "1" } } }, true, "");
+                UC_P2PMeeting call = ExamplesTests.All<UC_P2PMeeting>(frm).Single();
+                string room = call.GroupName;
+                Assert.True(Pump(() => MediaGroupDatapool.GetMediaGroupEx(room)?.CureStatus == MediaGroupEx.Status.Connected));
+
+                List<string> asked = MainTests.Answer(() => frm.Close(), "No");
+                Assert.True(frm.Visible);
+                Assert.Empty(Requests(log, "leaveRoom"));
+                asked.AddRange(MainTests.Answer(() => frm.Close(), "Yes"));
+                Assert.Equal(new[] { LanguageParse.GetContentByKey("69306") + "?", LanguageParse.GetContentByKey("69306") + "?" }, asked);
+                Assert.True(frm.IsDisposed);
+                Assert.True(Pump(() => Requests(log, "meetingOut").Count == 1 && Requests(log, "leaveRoom").Count > 0));
+                JObject meetingOut = Requests(log, "meetingOut")[0];
+                Assert.Equal(room, (string)meetingOut["roomId"]);
+                Assert.Equal(new[] { "BWC0001" }, meetingOut["devList"].Select(t => (string)t));
             });
         }
     }
