@@ -134,6 +134,12 @@ namespace Client.Video.UI
         List<DateTime> cureResizeTimeList = new List<DateTime>();
         private void UCWindow_Resize(object sender, EventArgs e)
         {
+            // Before the window exists (building its cells) there is nothing to hide, and the
+            // delayed re-layout below could not be posted to it: it would stay hidden for good.
+            if (!IsHandleCreated)
+            {
+                return;
+            }
             // The control is hidden while the user is still resizing so cells are not laid out
             // again for every intermediate size. It becomes visible again only after the delayed
             // re-layout below has run.
