@@ -98,7 +98,15 @@ namespace Client.Tests
                 LocalConfig.RunConfig.DevSourcePath = Path.Combine(Path.GetTempPath(), "ClientMainTests");
                 Directory.CreateDirectory(LocalConfig.RunConfig.DevSourcePath);
                 LocalConfig.RunConfig.ServerIpList = new List<ServerModel> { new ServerModel { IpAddress = "127.0.0.1", Port = server.Port, UserName = user, Password = user, isSavePassword = true, isAutoLogin = true, isDefault = true } };
+                return RunMain(args);
+            }
 
+            /// <summary>
+            /// Runs Program.Main and then Run on its main window. A method of its own: Utils' statics read
+            /// LocalConfig.xml, and Mono sets up the types a method uses before the method runs.
+            /// </summary>
+            string[] RunMain(string[] args)
+            {
                 // An exception on the program's thread is returned instead of shown in a dialog that would wait.
                 List<string> errors = new List<string>();
                 Application.ThreadException += (s, e) => errors.Add("exception: " + e.Exception);

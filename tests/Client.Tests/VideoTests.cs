@@ -42,7 +42,8 @@ namespace Client.Tests
         internal static List<JObject> Requests(StringBuilder log, string method)
         {
             string[] lines;
-            lock (log) lines = log.ToString().Split('\n');
+            // The platform writes the log through Console's synchronized writer, which locks itself.
+            lock (Console.Out) lines = log.ToString().Split('\n');
             return lines.Where(l => l.Contains("<- {") && l.Contains("\"method\":\"" + method + "\""))
                 .Select(l => (JObject)JObject.Parse(l.Substring(l.IndexOf('{')))["data"]).ToList();
         }
