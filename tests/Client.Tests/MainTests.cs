@@ -107,7 +107,7 @@ namespace Client.Tests
             /// </summary>
             string[] RunMain(string[] args)
             {
-                // An exception on the program's thread is returned instead of shown in a dialog that would wait.
+                // An exception on the program's thread is returned (unhandled, Mono would end the program's message loop).
                 List<string> errors = new List<string>();
                 Application.ThreadException += (s, e) => errors.Add("exception: " + e.Exception);
                 Thread main = new Thread(() =>
