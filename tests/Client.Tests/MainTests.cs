@@ -98,7 +98,15 @@ namespace Client.Tests
                 LocalConfig.RunConfig.DevSourcePath = Path.Combine(Path.GetTempPath(), "ClientMainTests");
                 Directory.CreateDirectory(LocalConfig.RunConfig.DevSourcePath);
                 LocalConfig.RunConfig.ServerIpList = new List<ServerModel> { new ServerModel { IpAddress = "127.0.0.1", Port = server.Port, UserName = user, Password = user, isSavePassword = true, isAutoLogin = true, isDefault = true } };
-                return RunMain(args);
+                try
+                {
+                    return RunMain(args);
+                }
+                finally
+                {
+                    // Frees its ports (it takes three) for the platforms started after it.
+                    server.Stop();
+                }
             }
 
             /// <summary>
