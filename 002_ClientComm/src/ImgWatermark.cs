@@ -42,7 +42,7 @@ namespace Client.Comm
                             foreach (favoriteImage item in fi)
                             {
                                 if (item == null || !File.Exists(item.imagePath)) continue;
-                                using (Image mark = Image.FromFile(item.imagePath))
+                                using (Image mark = Image.FromFile(item.imagePath.Replace('\\', Path.DirectorySeparatorChar)))
                                 {
                                     g.DrawImage(mark, item.x, item.y, mark.Width, mark.Height);
                                 }

@@ -168,133 +168,133 @@ namespace Client.CommUI
                 string pImagePath = m_ImageListPath + "\\" + m_ICO_Account;
                 if (File.Exists(pImagePath))
                 {
-                    oImage = Image.FromFile(pImagePath);
+                    oImage = Image.FromFile(pImagePath.Replace('\\', Path.DirectorySeparatorChar));
                     m_ImgList.Images.Add(oImage);
                 }
 
                 pImagePath = m_ImageListPath + "\\" + m_ICO_Station;
                 if (File.Exists(pImagePath))
                 {
-                    oImage = Image.FromFile(pImagePath);
+                    oImage = Image.FromFile(pImagePath.Replace('\\', Path.DirectorySeparatorChar));
                     m_ImgList.Images.Add(oImage);
                 }
 
                 pImagePath = m_ImageListPath + "\\" + m_ICO_DvsNormal;
                 if (File.Exists(pImagePath))
                 {
-                    oImage = Image.FromFile(pImagePath);
+                    oImage = Image.FromFile(pImagePath.Replace('\\', Path.DirectorySeparatorChar));
                     m_ImgList.Images.Add(oImage);
                 }
 
                 pImagePath = m_ImageListPath + "\\" + m_ICO_DvsOffline;
                 if (File.Exists(pImagePath))
                 {
-                    oImage = Image.FromFile(pImagePath);
+                    oImage = Image.FromFile(pImagePath.Replace('\\', Path.DirectorySeparatorChar));
                     m_ImgList.Images.Add(oImage);
                 }
 
                 pImagePath = m_ImageListPath + "\\" + m_ICO_DvsAlarm;
                 if (File.Exists(pImagePath))
                 {
-                    oImage = Image.FromFile(pImagePath);
+                    oImage = Image.FromFile(pImagePath.Replace('\\', Path.DirectorySeparatorChar));
                     m_ImgList.Images.Add(oImage);
                 }
 
                 pImagePath = m_ImageListPath + "\\" + m_ICO_CameraNormal_Ptz;
                 if (File.Exists(pImagePath))
                 {
-                    oImage = Image.FromFile(pImagePath);
+                    oImage = Image.FromFile(pImagePath.Replace('\\', Path.DirectorySeparatorChar));
                     m_ImgList.Images.Add(oImage);
                 }
 
                 pImagePath = m_ImageListPath + "\\" + m_ICO_CameraOffline_Ptz;
                 if (File.Exists(pImagePath))
                 {
-                    oImage = Image.FromFile(pImagePath);
+                    oImage = Image.FromFile(pImagePath.Replace('\\', Path.DirectorySeparatorChar));
                     m_ImgList.Images.Add(oImage);
                 }
 
                 pImagePath = m_ImageListPath + "\\" + m_ICO_CameraViwing;
                 if (File.Exists(pImagePath))
                 {
-                    oImage = Image.FromFile(pImagePath);
+                    oImage = Image.FromFile(pImagePath.Replace('\\', Path.DirectorySeparatorChar));
                     m_ImgList.Images.Add(oImage);
                 }
 
                 pImagePath = m_ImageListPath + "\\" + m_ICO_peopleNormal;
                 if (File.Exists(pImagePath))
                 {
-                    oImage = Image.FromFile(pImagePath);
+                    oImage = Image.FromFile(pImagePath.Replace('\\', Path.DirectorySeparatorChar));
                     m_ImgList.Images.Add(oImage);
                 }
 
                 pImagePath = m_ImageListPath + "\\" + m_ICO_peopleOffline;
                 if (File.Exists(pImagePath))
                 {
-                    oImage = Image.FromFile(pImagePath);
+                    oImage = Image.FromFile(pImagePath.Replace('\\', Path.DirectorySeparatorChar));
                     m_ImgList.Images.Add(oImage);
                 }
 
                 pImagePath = m_ImageListPath + "\\" + m_ICO_peopleAlarm;
                 if (File.Exists(pImagePath))
                 {
-                    oImage = Image.FromFile(pImagePath);
+                    oImage = Image.FromFile(pImagePath.Replace('\\', Path.DirectorySeparatorChar));
                     m_ImgList.Images.Add(oImage);
                 }
 
                 pImagePath = m_ImageListPath + "\\" + m_ICO_BwcPcNormal;
                 if (File.Exists(pImagePath))
                 {
-                    oImage = Image.FromFile(pImagePath);
+                    oImage = Image.FromFile(pImagePath.Replace('\\', Path.DirectorySeparatorChar));
                     m_ImgList.Images.Add(oImage);
                 }
 
                 pImagePath = m_ImageListPath + "\\" + m_ICO_BwcPcOffline;
                 if (File.Exists(pImagePath))
                 {
-                    oImage = Image.FromFile(pImagePath);
+                    oImage = Image.FromFile(pImagePath.Replace('\\', Path.DirectorySeparatorChar));
                     m_ImgList.Images.Add(oImage);
                 }
 
                 pImagePath = m_ImageListPath + "\\" + m_ICO_BwcPcAlarm;
                 if (File.Exists(pImagePath))
                 {
-                    oImage = Image.FromFile(pImagePath);
+                    oImage = Image.FromFile(pImagePath.Replace('\\', Path.DirectorySeparatorChar));
                     m_ImgList.Images.Add(oImage);
                 }
 
                 pImagePath = m_ImageListPath + "\\" + m_ICO_gbPlatformOnline;
                 if (File.Exists(pImagePath))
                 {
-                    oImage = Image.FromFile(pImagePath);
+                    oImage = Image.FromFile(pImagePath.Replace('\\', Path.DirectorySeparatorChar));
                     m_ImgList.Images.Add(oImage);
                 }
 
                 pImagePath = m_ImageListPath + "\\" + m_ICO_gbPlatformOffile;
                 if (File.Exists(pImagePath))
                 {
-                    oImage = Image.FromFile(pImagePath);
+                    oImage = Image.FromFile(pImagePath.Replace('\\', Path.DirectorySeparatorChar));
                     m_ImgList.Images.Add(oImage);
                 }
 
                 pImagePath = m_ImageListPath + "\\" + m_ICO_GPSNormal;
                 if (File.Exists(pImagePath))
                 {
-                    oImage = Image.FromFile(pImagePath);
+                    oImage = Image.FromFile(pImagePath.Replace('\\', Path.DirectorySeparatorChar));
                     m_ImgList.Images.Add(oImage);
                 }
 
                 pImagePath = m_ImageListPath + "\\" + m_ICO_GPSOffline;
                 if (File.Exists(pImagePath))
                 {
-                    oImage = Image.FromFile(pImagePath);
+                    oImage = Image.FromFile(pImagePath.Replace('\\', Path.DirectorySeparatorChar));
                     m_ImgList.Images.Add(oImage);
                 }
 
                 pImagePath = m_ImageListPath + "\\" + m_ICO_GPSAlarm;
                 if (File.Exists(pImagePath))
                 {
-                    oImage = Image.FromFile(pImagePath);
+                    oImage = Image.FromFile(pImagePath.Replace('\\', Path.DirectorySeparatorChar));
                     m_ImgList.Images.Add(oImage);
                 }
             }

@@ -58,7 +58,7 @@ namespace Client.CommUI
         /// </summary>
         private void initIco()
         {
-            string strPath = Application.StartupPath + "\\images\\devnemu\\";
+            string strPath = Application.StartupPath + "\\images\\devnemu\\".Replace('\\', Path.DirectorySeparatorChar);
 
             string strFile = strPath + openVideo;
             if (File.Exists(strFile))

@@ -342,12 +342,12 @@ namespace Client.TaltaNia
             string TitlePath = pathTitle + "ico\\Account.png";
             if (System.IO.File.Exists(TitlePath))
             {
-                PicTitleImg = Image.FromFile(TitlePath);
+                PicTitleImg = Image.FromFile(TitlePath.Replace('\\', Path.DirectorySeparatorChar));
             }
             string DSPath = pathTitle + "ico\\ds.png";
             if (System.IO.File.Exists(DSPath))
             {
-                PicDSImg = Image.FromFile(DSPath);
+                PicDSImg = Image.FromFile(DSPath.Replace('\\', Path.DirectorySeparatorChar));
             }
         }
 

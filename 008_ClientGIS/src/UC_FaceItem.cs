@@ -36,13 +36,13 @@ namespace Client.GIS
             string path = appBasePath + @"\edit.png";
             if (File.Exists(path))
             {
-                picEdit.Image = Image.FromFile(path);
+                picEdit.Image = Image.FromFile(path.Replace('\\', Path.DirectorySeparatorChar));
             }
 
             string path1 = appBasePath + @"\del.png";
             if (File.Exists(path1))
             {
-                picDel.Image = Image.FromFile(path1);
+                picDel.Image = Image.FromFile(path1.Replace('\\', Path.DirectorySeparatorChar));
             }
 
             this.Cursor = Cursors.Default;

@@ -1276,7 +1276,7 @@ namespace Client.Video
         {
             // Icons are optional files under the startup folder; a missing file keeps the designer
             // image. Each "_ck" file is stored under the matching _over key.
-            string imgRoot = System.Windows.Forms.Application.StartupPath + "\\images\\ico\\";
+            string imgRoot = System.Windows.Forms.Application.StartupPath + "\\images\\ico\\".Replace('\\', Path.DirectorySeparatorChar);
             string win1 = imgRoot + "win1.png";
             if (File.Exists(win1))
             {
@@ -1385,7 +1385,7 @@ namespace Client.Video
         /// </summary>
         void InitMapImages()
         {
-            string imgRoot = System.Windows.Forms.Application.StartupPath + "\\images\\ico\\";
+            string imgRoot = System.Windows.Forms.Application.StartupPath + "\\images\\ico\\".Replace('\\', Path.DirectorySeparatorChar);
             //地图标注
             string mapMaker = imgRoot + MapIcoKeys.mapPoit + ".png";
             if (File.Exists(mapMaker))
@@ -1477,11 +1477,11 @@ namespace Client.Video
             }
             if (File.Exists(System.Windows.Forms.Application.StartupPath + "\\images\\tree\\location.png"))
             {
-                btnShoeOnline.Image = Image.FromFile(System.Windows.Forms.Application.StartupPath + "\\images\\tree\\location.png");
+                btnShoeOnline.Image = Image.FromFile(System.Windows.Forms.Application.StartupPath + "\\images\\tree\\location.png".Replace('\\', Path.DirectorySeparatorChar));
             }
             if (File.Exists(System.Windows.Forms.Application.StartupPath + "\\images\\ico\\allgps.png"))
             {
-                btnShowDevAll.Image = Image.FromFile(System.Windows.Forms.Application.StartupPath + "\\images\\ico\\allgps.png");
+                btnShowDevAll.Image = Image.FromFile(System.Windows.Forms.Application.StartupPath + "\\images\\ico\\allgps.png".Replace('\\', Path.DirectorySeparatorChar));
             }
         }
 

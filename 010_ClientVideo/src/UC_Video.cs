@@ -189,7 +189,7 @@ namespace Client.Video
         /// </summary>
         private void InitImages()
         {
-            string imagePath = System.Windows.Forms.Application.StartupPath + "\\images\\ico\\";
+            string imagePath = System.Windows.Forms.Application.StartupPath + "\\images\\ico\\".Replace('\\', System.IO.Path.DirectorySeparatorChar);
             string ImageKey = imagePath + "dlg_pane_view_1.jpg";
             if (System.IO.File.Exists(ImageKey))
             {

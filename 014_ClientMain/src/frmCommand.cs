@@ -71,7 +71,7 @@ namespace Client.Main
             string pictureLogoPath = Application.StartupPath + @"\images\banner_logo.png";
             if (File.Exists(pictureLogoPath))
             {
-                picLogo.Image = Image.FromFile(pictureLogoPath);
+                picLogo.Image = Image.FromFile(pictureLogoPath.Replace('\\', Path.DirectorySeparatorChar));
                 // ReContentSize later in Load resets this to an 8 px gap. picLogo autosizes, so
                 // its Width here is the loaded image's width.
                 lblTitle.Left = picLogo.Left + picLogo.Width + 2;

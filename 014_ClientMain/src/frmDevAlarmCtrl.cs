@@ -126,7 +126,7 @@ namespace Client.Main
             {
                 // Image.FromFile keeps the file open for as long as the image lives, so these
                 // files cannot be replaced while the form is open.
-                picLogo.Image = System.Drawing.Image.FromFile(logo);
+                picLogo.Image = System.Drawing.Image.FromFile(logo.Replace('\\', Path.DirectorySeparatorChar));
                 // The title starts 2 pixels right of the logo. picLogo auto-sizes, so its width
                 // follows the loaded image.
                 lblTitle.Left = picLogo.Left + picLogo.Width + 2;
@@ -135,67 +135,67 @@ namespace Client.Main
             string foreImg = Application.StartupPath + "\\images\\alarmctrl\\froce.png";
             if (File.Exists(foreImg))
             {
-                btnFore.Image = System.Drawing.Image.FromFile(foreImg);
+                btnFore.Image = System.Drawing.Image.FromFile(foreImg.Replace('\\', Path.DirectorySeparatorChar));
             }
             string AirRaidImg = Application.StartupPath + "\\images\\alarmctrl\\AirRaid.png";
             if (File.Exists(AirRaidImg))
             {
-                btnAirRaid.Image = System.Drawing.Image.FromFile(AirRaidImg);
+                btnAirRaid.Image = System.Drawing.Image.FromFile(AirRaidImg.Replace('\\', Path.DirectorySeparatorChar));
             }
             string RelieveImg = Application.StartupPath + "\\images\\alarmctrl\\Relieve.png";
             if (File.Exists(RelieveImg))
             {
-                btnRelieve.Image = System.Drawing.Image.FromFile(RelieveImg);
+                btnRelieve.Image = System.Drawing.Image.FromFile(RelieveImg.Replace('\\', Path.DirectorySeparatorChar));
             }
             string DisasterWarningImg = Application.StartupPath + "\\images\\alarmctrl\\DisasterWarning.png";
             if (File.Exists(DisasterWarningImg))
             {
-                btnDisasterWarning.Image = System.Drawing.Image.FromFile(DisasterWarningImg);
+                btnDisasterWarning.Image = System.Drawing.Image.FromFile(DisasterWarningImg.Replace('\\', Path.DirectorySeparatorChar));
             }
             string RelieveDisasterWarning = Application.StartupPath + "\\images\\alarmctrl\\RelieveDisasterAlarm.png";
             if (File.Exists(RelieveDisasterWarning))
             {
-                btnRelieveDisasterAlarm.Image = System.Drawing.Image.FromFile(RelieveDisasterWarning);
+                btnRelieveDisasterAlarm.Image = System.Drawing.Image.FromFile(RelieveDisasterWarning.Replace('\\', Path.DirectorySeparatorChar));
             }
             string SpareImg = Application.StartupPath + "\\images\\alarmctrl\\spare.png";
             if (File.Exists(SpareImg))
             {
-                btnSpare.Image = System.Drawing.Image.FromFile(SpareImg);
+                btnSpare.Image = System.Drawing.Image.FromFile(SpareImg.Replace('\\', Path.DirectorySeparatorChar));
             }
             string OpenEnlargeImg = Application.StartupPath + "\\images\\alarmctrl\\OpenEnlarge.png";
             if (File.Exists(OpenEnlargeImg))
             {
-                btnOpenEnlarge.Image = System.Drawing.Image.FromFile(OpenEnlargeImg);
+                btnOpenEnlarge.Image = System.Drawing.Image.FromFile(OpenEnlargeImg.Replace('\\', Path.DirectorySeparatorChar));
             }
             string CloseEnlargeImg = Application.StartupPath + "\\images\\alarmctrl\\CloseEnlarge.png";
             if (File.Exists(CloseEnlargeImg))
             {
-                btnCloseEnlarge.Image = System.Drawing.Image.FromFile(CloseEnlargeImg);
+                btnCloseEnlarge.Image = System.Drawing.Image.FromFile(CloseEnlargeImg.Replace('\\', Path.DirectorySeparatorChar));
             }
             string checkImg = Application.StartupPath + "\\images\\alarmctrl\\check.png";
             if (File.Exists(checkImg))
             {
-                btnCheck.Image = System.Drawing.Image.FromFile(checkImg);
+                btnCheck.Image = System.Drawing.Image.FromFile(checkImg.Replace('\\', Path.DirectorySeparatorChar));
             }
             string stopImg = Application.StartupPath + "\\images\\alarmctrl\\stop.png";
             if (File.Exists(stopImg))
             {
-                btnStop.Image = System.Drawing.Image.FromFile(stopImg);
+                btnStop.Image = System.Drawing.Image.FromFile(stopImg.Replace('\\', Path.DirectorySeparatorChar));
             }
             string searchImg = Application.StartupPath + "\\images\\alarmctrl\\search.png";
             if (File.Exists(searchImg))
             {
-                btnSearch.Image = System.Drawing.Image.FromFile(searchImg);
+                btnSearch.Image = System.Drawing.Image.FromFile(searchImg.Replace('\\', Path.DirectorySeparatorChar));
             }
             string setImg = Application.StartupPath + "\\images\\alarmctrl\\set.png";
             if (File.Exists(setImg))
             {
-                btnSet.Image = System.Drawing.Image.FromFile(setImg);
+                btnSet.Image = System.Drawing.Image.FromFile(setImg.Replace('\\', Path.DirectorySeparatorChar));
             }
             string restartImg = Application.StartupPath + "\\images\\ico\\restart.png";
             if (File.Exists(restartImg))
             {
-                picRestart.Image = System.Drawing.Image.FromFile(restartImg);
+                picRestart.Image = System.Drawing.Image.FromFile(restartImg.Replace('\\', Path.DirectorySeparatorChar));
             }
         }
 

@@ -86,7 +86,7 @@ namespace Client.Main
 
                 if (System.IO.File.Exists(fileSystemPath + "\\Login\\LoginBack.png"))
                 {
-                    this.BackgroundImage = Image.FromFile(fileSystemPath + "\\Login\\LoginBack.png");
+                    this.BackgroundImage = Image.FromFile((fileSystemPath + "\\Login\\LoginBack.png").Replace('\\', System.IO.Path.DirectorySeparatorChar));
                 }
 
                 String iconPath = Application.StartupPath + "\\logo.ico";

@@ -152,14 +152,14 @@ namespace Client.Main
             string strFile = Application.StartupPath + "\\images\\banner_logo.png";
             if (File.Exists(strFile))
             {
-                this.picLogo.Image = Image.FromFile(strFile);
+                this.picLogo.Image = Image.FromFile(strFile.Replace('\\', Path.DirectorySeparatorChar));
                 lblTitle.Left = this.picLogo.Left + this.picLogo.Width+2;
             }
 
             string restartfile = Application.StartupPath + "\\images\\ico\\restart.png";
             if (File.Exists(restartfile))
             {
-                this.picRestart.Image = Image.FromFile(restartfile);
+                this.picRestart.Image = Image.FromFile(restartfile.Replace('\\', Path.DirectorySeparatorChar));
             }
 
 
@@ -508,7 +508,7 @@ namespace Client.Main
         /// </summary>
         private void InitNemuImages()
         {
-            string ConphotoFilePath = Application.StartupPath + "\\images\\nemu\\";
+            string ConphotoFilePath = Application.StartupPath + "\\images\\nemu\\".Replace('\\', Path.DirectorySeparatorChar);
 
             string com_map_tmp = ConphotoFilePath + com_map;
             if (File.Exists(com_map_tmp))

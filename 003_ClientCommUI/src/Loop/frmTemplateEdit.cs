@@ -273,14 +273,14 @@ namespace Client.CommUI.Loop
             ico = m_ImageListPath + "\\" + m_ICO_CameraNormal;
             if (File.Exists(ico))
             {
-                oImag = Image.FromFile(ico);
+                oImag = Image.FromFile(ico.Replace('\\', Path.DirectorySeparatorChar));
                 m_ImgList.Images.Add(oImag);
             }
 
             ico = m_ImageListPath + "\\" + m_ICO_CameraOffline;
             if (File.Exists(ico))
             {
-                oImag = Image.FromFile(ico);
+                oImag = Image.FromFile(ico.Replace('\\', Path.DirectorySeparatorChar));
                 m_ImgList.Images.Add(oImag);
             }
         }

@@ -96,99 +96,99 @@ namespace Client.CommUI.SelectDevView {
                 String szIcoPath = m_ImageListPath + "\\" + m_ICO_Account;
                 if (System.IO.File.Exists(szIcoPath)) {
                     // Image.FromFile keeps the file open while the image is alive.
-                    icoImg = Image.FromFile(szIcoPath);
+                    icoImg = Image.FromFile(szIcoPath.Replace('\\', System.IO.Path.DirectorySeparatorChar));
                     m_ImgList.Images.Add(icoImg);
                 }
                 szIcoPath = m_ImageListPath + "\\" + m_ICO_Station;
                 if (System.IO.File.Exists(szIcoPath)) {
-                    icoImg = Image.FromFile(szIcoPath);
+                    icoImg = Image.FromFile(szIcoPath.Replace('\\', System.IO.Path.DirectorySeparatorChar));
                     m_ImgList.Images.Add(icoImg);
                 }
                 szIcoPath = m_ImageListPath + "\\" + m_ICO_DvsNormal;
                 if (System.IO.File.Exists(szIcoPath)) {
-                    icoImg = Image.FromFile(szIcoPath);
+                    icoImg = Image.FromFile(szIcoPath.Replace('\\', System.IO.Path.DirectorySeparatorChar));
                     m_ImgList.Images.Add(icoImg);
                 }
                 szIcoPath = m_ImageListPath + "\\" + m_ICO_DvsOffline;
                 if (System.IO.File.Exists(szIcoPath)) {
-                    icoImg = Image.FromFile(szIcoPath);
+                    icoImg = Image.FromFile(szIcoPath.Replace('\\', System.IO.Path.DirectorySeparatorChar));
                     m_ImgList.Images.Add(icoImg);
                 }
                 szIcoPath = m_ImageListPath + "\\" + m_ICO_DvsAlarm;
                 if (System.IO.File.Exists(szIcoPath)) {
-                    icoImg = Image.FromFile(szIcoPath);
+                    icoImg = Image.FromFile(szIcoPath.Replace('\\', System.IO.Path.DirectorySeparatorChar));
                     m_ImgList.Images.Add(icoImg);
                 }
                 szIcoPath = m_ImageListPath + "\\" + m_ICO_CameraNormal_Ptz;
                 if (System.IO.File.Exists(szIcoPath)) {
-                    icoImg = Image.FromFile(szIcoPath);
+                    icoImg = Image.FromFile(szIcoPath.Replace('\\', System.IO.Path.DirectorySeparatorChar));
                     m_ImgList.Images.Add(icoImg);
                 }
                 szIcoPath = m_ImageListPath + "\\" + m_ICO_CameraOffline_Ptz;
                 if (System.IO.File.Exists(szIcoPath)) {
-                    icoImg = Image.FromFile(szIcoPath);
+                    icoImg = Image.FromFile(szIcoPath.Replace('\\', System.IO.Path.DirectorySeparatorChar));
                     m_ImgList.Images.Add(icoImg);
                 }
                 szIcoPath = m_ImageListPath + "\\" + m_ICO_CameraViwing;
                 if (System.IO.File.Exists(szIcoPath)) {
-                    icoImg = Image.FromFile(szIcoPath);
+                    icoImg = Image.FromFile(szIcoPath.Replace('\\', System.IO.Path.DirectorySeparatorChar));
                     m_ImgList.Images.Add(icoImg);
                 }
 
                 szIcoPath = m_ImageListPath + "\\" + m_ICO_peopleNormal;
                 if (System.IO.File.Exists(szIcoPath)) {
-                    icoImg = Image.FromFile(szIcoPath);
+                    icoImg = Image.FromFile(szIcoPath.Replace('\\', System.IO.Path.DirectorySeparatorChar));
                     m_ImgList.Images.Add(icoImg);
                 }
                 szIcoPath = m_ImageListPath + "\\" + m_ICO_peopleOffline;
                 if (System.IO.File.Exists(szIcoPath)) {
-                    icoImg = Image.FromFile(szIcoPath);
+                    icoImg = Image.FromFile(szIcoPath.Replace('\\', System.IO.Path.DirectorySeparatorChar));
                     m_ImgList.Images.Add(icoImg);
                 }
                 szIcoPath = m_ImageListPath + "\\" + m_ICO_peopleAlarm;
                 if (System.IO.File.Exists(szIcoPath)) {
-                    icoImg = Image.FromFile(szIcoPath);
+                    icoImg = Image.FromFile(szIcoPath.Replace('\\', System.IO.Path.DirectorySeparatorChar));
                     m_ImgList.Images.Add(icoImg);
                 }
                 szIcoPath = m_ImageListPath + "\\" + m_ICO_BwcPcNormal;
                 if (System.IO.File.Exists(szIcoPath)) {
-                    icoImg = Image.FromFile(szIcoPath);
+                    icoImg = Image.FromFile(szIcoPath.Replace('\\', System.IO.Path.DirectorySeparatorChar));
                     m_ImgList.Images.Add(icoImg);
                 }
                 szIcoPath = m_ImageListPath + "\\" + m_ICO_BwcPcOffline;
                 if (System.IO.File.Exists(szIcoPath)) {
-                    icoImg = Image.FromFile(szIcoPath);
+                    icoImg = Image.FromFile(szIcoPath.Replace('\\', System.IO.Path.DirectorySeparatorChar));
                     m_ImgList.Images.Add(icoImg);
                 }
                 szIcoPath = m_ImageListPath + "\\" + m_ICO_BwcPcAlarm;
                 if (System.IO.File.Exists(szIcoPath)) {
-                    icoImg = Image.FromFile(szIcoPath);
+                    icoImg = Image.FromFile(szIcoPath.Replace('\\', System.IO.Path.DirectorySeparatorChar));
                     m_ImgList.Images.Add(icoImg);
                 }
                 szIcoPath = m_ImageListPath + "\\" + m_ICO_gbPlatformOnline;
                 if (System.IO.File.Exists(szIcoPath)) {
-                    icoImg = Image.FromFile(szIcoPath);
+                    icoImg = Image.FromFile(szIcoPath.Replace('\\', System.IO.Path.DirectorySeparatorChar));
                     m_ImgList.Images.Add(icoImg);
                 }
                 szIcoPath = m_ImageListPath + "\\" + m_ICO_gbPlatformOffile;
                 if (System.IO.File.Exists(szIcoPath)) {
-                    icoImg = Image.FromFile(szIcoPath);
+                    icoImg = Image.FromFile(szIcoPath.Replace('\\', System.IO.Path.DirectorySeparatorChar));
                     m_ImgList.Images.Add(icoImg);
                 }
 
                 szIcoPath = m_ImageListPath + "\\" + m_ICO_GPSNormal;
                 if (System.IO.File.Exists(szIcoPath)) {
-                    icoImg = Image.FromFile(szIcoPath);
+                    icoImg = Image.FromFile(szIcoPath.Replace('\\', System.IO.Path.DirectorySeparatorChar));
                     m_ImgList.Images.Add(icoImg);
                 }
                 szIcoPath = m_ImageListPath + "\\" + m_ICO_GPSOffline;
                 if (System.IO.File.Exists(szIcoPath)) {
-                    icoImg = Image.FromFile(szIcoPath);
+                    icoImg = Image.FromFile(szIcoPath.Replace('\\', System.IO.Path.DirectorySeparatorChar));
                     m_ImgList.Images.Add(icoImg);
                 }
                 szIcoPath = m_ImageListPath + "\\" + m_ICO_GPSAlarm;
                 if (System.IO.File.Exists(szIcoPath)) {
-                    icoImg = Image.FromFile(szIcoPath);
+                    icoImg = Image.FromFile(szIcoPath.Replace('\\', System.IO.Path.DirectorySeparatorChar));
                     m_ImgList.Images.Add(icoImg);
                 }
 

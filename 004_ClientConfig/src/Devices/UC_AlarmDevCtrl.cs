@@ -27,7 +27,7 @@ namespace Client.Config.Devices
             // The designer image stays when check.png is absent from the startup folder.
             if (File.Exists(strcheckPath) )
             {
-                btnCheck.Image= Image.FromFile(strcheckPath);
+                btnCheck.Image= Image.FromFile(strcheckPath.Replace('\\', Path.DirectorySeparatorChar));
             }
 
            

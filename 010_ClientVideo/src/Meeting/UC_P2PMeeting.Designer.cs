@@ -129,6 +129,7 @@ namespace Client.Video.Meeting
             this.picSoud.TabIndex = 4;
             this.picSoud.TabStop = false;
             this.picSoud.Visible = false;
+            this.picSoud.WaitOnLoad = true;
             this.picSoud.Click += new System.EventHandler(this.picSoud_Click);
             // 
             // picFluent

@@ -103,8 +103,11 @@ namespace Client.Video.Meeting
         string strCaptruePath = Application.StartupPath + "\\images\\ico\\capture.png";
         string strRecordPath = Application.StartupPath + "\\images\\ico\\record.png";
         string strRecordingPath = Application.StartupPath + "\\images\\ico\\recording.png";
-        string strOpenSoudPath = Application.StartupPath + "\\images\\ico\\opensoud.png";
-        string strCloseSoudPath = Application.StartupPath + "\\images\\ico\\closesoud.png";
+        // The sound picture loads at once (WaitOnLoad), through Image.FromFile: opening a listen-in
+        // sets it twice in a row, and Mono's picture box throws when a second load starts while the
+        // first still runs.
+        string strOpenSoudPath = Application.StartupPath + "\\images\\ico\\opensoud.png".Replace('\\', Path.DirectorySeparatorChar);
+        string strCloseSoudPath = Application.StartupPath + "\\images\\ico\\closesoud.png".Replace('\\', Path.DirectorySeparatorChar);
         string strImgSizePath = Application.StartupPath + "\\images\\ico\\videoSize.png";
         string strVideoSharePath = Application.StartupPath + "\\images\\ico\\videoShare.png";
         string strOpenTalkPath = Application.StartupPath + "\\images\\ico\\opentalk.png";

@@ -1,9 +1,9 @@
 // Stand-in for MaterialSkin.Controls (MaterialSkin, a modified build, not on NuGet): MaterialForm (a
 // form), MaterialCheckBox, MaterialProgressBar and MaterialRaisedButton (the WinForms controls with
 // MaterialSkin's Depth/MouseState properties), MaterialTabControl (a tab control whose own tab row is
-// hidden) and MaterialTabSelector (draws the pages of its BaseTabControl as a row of tabs, with
-// MenuConImageList[i] as the picture of tab i and MenuOverImageList[i] while it is selected or under
-// the mouse, and selects the page that is clicked).
+// hidden) and MaterialTabSelector (draws the pages of its BaseTabControl as a row of tabs, each its
+// page's text over MenuConImageList[i], or MenuOverImageList[i] while it is selected or under the
+// mouse, and selects the page that is clicked).
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -106,9 +106,8 @@ namespace MaterialSkin.Controls
                     int w = (int)(img.Width * scale), h = (int)(img.Height * scale);
                     g.DrawImage(img, r.X + (r.Width - w) / 2, r.Y + (r.Height - h) / 2, w, h);
                 }
-                else
-                    TextRenderer.DrawText(g, baseTabControl.TabPages[i].Text, Font, r, on ? Color.White : Color.FromArgb(180, Color.White),
-                        TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+                TextRenderer.DrawText(g, baseTabControl.TabPages[i].Text, Font, r, on ? Color.White : Color.FromArgb(180, Color.White),
+                    TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
                 if (i == baseTabControl.SelectedIndex)
                     using (Brush b = new SolidBrush(Color.FromArgb(64, 158, 255))) g.FillRectangle(b, r.X, r.Bottom - 3, r.Width, 3);
             }
