@@ -1,8 +1,10 @@
 // Stand-in for DevComponents.AdvTree.AdvTree (DotNetBar AdvTree, commercial, not on NuGet): a tree
 // control that lays out and draws its Nodes (expand button, check box, image, text), scrolls, keeps
-// SelectedNode, and raises NodeClick, NodeMouseEnter and NodeMouseLeave. A click on the expand button
-// toggles Expanded, a click on a visible check box toggles Checked before NodeClick is raised, and a
-// double click expands or collapses.
+// SelectedNode, and raises NodeClick, NodeDoubleClick, NodeMouseEnter and NodeMouseLeave besides the
+// control's mouse events. It draws its own expand button and check box and the images set for them
+// over these (the program's are blank placeholders here). A press selects the node under it; a click
+// on the expand button toggles Expanded, a click on a visible check box toggles Checked before
+// NodeClick is raised, and a double click expands or collapses.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -45,6 +47,7 @@ namespace DevComponents.AdvTree
         }
 
         public event TreeNodeMouseEventHandler NodeClick;
+        public event TreeNodeMouseEventHandler NodeDoubleClick;
         public event TreeNodeMouseEventHandler NodeMouseEnter;
         public event TreeNodeMouseEventHandler NodeMouseLeave;
 
@@ -195,26 +198,23 @@ namespace DevComponents.AdvTree
                 if (n.Nodes.Count > 0)
                 {
                     Rectangle box = new Rectangle(x + ExpandLeft(n), r.Y, ExpandWidth, h);
+                    Rectangle sq = new Rectangle(box.X + (box.Width - 9) / 2, box.Y + (box.Height - 9) / 2, 8, 8);
+                    using (Pen p = new Pen(ExpandBorderColor.IsEmpty ? fore : ExpandBorderColor))
+                    using (Pen t = new Pen(fore))
+                    {
+                        g.DrawRectangle(p, sq);
+                        g.DrawLine(t, sq.X + 2, sq.Y + 4, sq.Right - 2, sq.Y + 4);
+                        if (!n.Expanded) g.DrawLine(t, sq.X + 4, sq.Y + 2, sq.X + 4, sq.Bottom - 2);
+                    }
                     Image img = n.Expanded ? ExpandImageCollapse : ExpandImage;
                     if (img != null) g.DrawImage(img, box.X + (box.Width - img.Width) / 2, box.Y + (box.Height - img.Height) / 2, img.Width, img.Height);
-                    else
-                    {
-                        Rectangle sq = new Rectangle(box.X + (box.Width - 9) / 2, box.Y + (box.Height - 9) / 2, 8, 8);
-                        using (Pen p = new Pen(ExpandBorderColor.IsEmpty ? fore : ExpandBorderColor))
-                        using (Pen t = new Pen(fore))
-                        {
-                            g.DrawRectangle(p, sq);
-                            g.DrawLine(t, sq.X + 2, sq.Y + 4, sq.Right - 2, sq.Y + 4);
-                            if (!n.Expanded) g.DrawLine(t, sq.X + 4, sq.Y + 2, sq.X + 4, sq.Bottom - 2);
-                        }
-                    }
                 }
                 if (n.CheckBoxVisible)
                 {
                     Rectangle cb = new Rectangle(x + CheckLeft(n), r.Y + (h - BoxSize) / 2, BoxSize, BoxSize);
+                    ControlPaint.DrawCheckBox(g, cb, n.Checked ? ButtonState.Checked | ButtonState.Flat : ButtonState.Flat);
                     Image img = n.Checked ? CheckBoxImageChecked : CheckBoxImageUnChecked;
                     if (img != null) g.DrawImage(img, cb);
-                    else ControlPaint.DrawCheckBox(g, cb, n.Checked ? ButtonState.Checked | ButtonState.Flat : ButtonState.Flat);
                 }
                 Image image = NodeImage(n);
                 if (image != null)
@@ -261,6 +261,7 @@ namespace DevComponents.AdvTree
             Focus();
             int i = HitRow(e.Location);
             downNode = i < 0 ? null : rows[i];
+            if (downNode != null && !(downNode.Nodes.Count > 0 && e.X - AutoScrollPosition.X >= ExpandLeft(downNode) && e.X - AutoScrollPosition.X < CheckLeft(downNode))) SelectedNode = downNode;
             base.OnMouseDown(e);
         }
 
@@ -296,6 +297,7 @@ namespace DevComponents.AdvTree
                 rows[i].Expanded = !rows[i].Expanded;
                 NodesChanged();
             }
+            if (i >= 0) NodeDoubleClick?.Invoke(this, new TreeNodeMouseEventArgs(rows[i], e.Button));
             base.OnMouseDoubleClick(e);
         }
     }
