@@ -613,14 +613,14 @@ namespace Client.CommUI
 
 
 
-        private void treeViewDevList_NodeMouseDoubleClick(object sender, TreeNodeMouseClickEventArgs e)
+        private void treeViewDevList_NodeMouseDoubleClick(object sender, TreeNodeMouseEventArgs e)
         {
 
         }
 
         /// <summary>
-        /// Records the selection and the wanted stream on ObjEx only when a double-click handler is
-        /// attached.
+        /// Records the selection and the wanted stream on ObjEx, and hands the node to the
+        /// double-click handler, which opens the video, only when one is attached.
         /// </summary>
         private void OpenVideo(Node oNode, StreamType bStreamType)
         {
@@ -630,6 +630,7 @@ namespace Client.CommUI
             {
                 oSelectNodeModeEx = oNodeModeEx;
                 oNodeModeEx.ObjEx = bStreamType;
+                OnNodeMouseDoubleClick(oNode, oNodeModeEx);
             }
         }
 
@@ -977,7 +978,7 @@ namespace Client.CommUI
             {
                 if (oSelectNodeModeEx != null)
                 {
-                    this.contextMenuStrip1.Visible = true;
+                    this.contextMenuStrip1.Show(this.treeViewDevList, e.Location);
 
                     switch (oSelectNodeModeEx.oNodeType)
                     {
@@ -1344,8 +1345,9 @@ namespace Client.CommUI
 
         private void treeViewDevList_MouseMove(object sender, MouseEventArgs e)
         {
-            // isSetData limits each press to one DoDragDrop. The payload is the channel's
-            // DeviceInfoModel as JSON, with Copy as the only effect.
+            // isSetData limits each press to one DoDragDrop; it is set before the drag, as a
+            // move that reaches the tree while the drag runs must not start another. The payload
+            // is the channel's DeviceInfoModel as JSON, with Copy as the only effect.
             if (isMouDown && !isSetData)
             {
                 NodeModeEx oNodeModeEx = GetSelectNode();
@@ -1353,9 +1355,8 @@ namespace Client.CommUI
                 {
                     var oJson = JsonHelper.ObjectToJson(oNodeModeEx.oDeviceInfoModel, false);
 
-                    this.treeViewDevList.DoDragDrop(oJson, DragDropEffects.Copy);
-
                     isSetData = true;
+                    this.treeViewDevList.DoDragDrop(oJson, DragDropEffects.Copy);
 
                 }
             }
@@ -1735,14 +1736,16 @@ namespace Client.CommUI
         }
 
         /// <summary>
-        /// Leaving a node clears the selection. The hover form stays only if it reports that the
-        /// cursor has moved onto it.
+        /// Leaving a node clears the selection, unless the right-click menu, whose items act on the
+        /// selected node, is open. The hover form stays only if it reports that the cursor has moved
+        /// onto it.
         /// </summary>
         private void TreeViewDevList_NodeMouseLeave(object sender, TreeNodeMouseEventArgs e)
         {
             if (bTreeType == TreeEx.TreeType.Device)
             {
-                this.treeViewDevList.SelectedNode = null;
+                if (!this.contextMenuStrip1.Visible)
+                    this.treeViewDevList.SelectedNode = null;
                 if (!bfrmMenus.FormMouseLeave())
                 {
                     FormMouseLeave();
@@ -2194,6 +2197,10 @@ namespace Client.CommUI
             this.treeViewDevList.TileGroupLineColor = System.Drawing.Color.White;
             this.treeViewDevList.NodeClick += new DevComponents.AdvTree.TreeNodeMouseEventHandler(this.treeViewDevList_NodeClick);
             this.treeViewDevList.Click += new System.EventHandler(this.treeViewDevList_Click);
+            this.treeViewDevList.NodeDoubleClick += new DevComponents.AdvTree.TreeNodeMouseEventHandler(this.treeViewDevList_NodeMouseDoubleClick);
+            this.treeViewDevList.MouseDown += new System.Windows.Forms.MouseEventHandler(this.treeViewDevList_MouseDown);
+            this.treeViewDevList.MouseMove += new System.Windows.Forms.MouseEventHandler(this.treeViewDevList_MouseMove);
+            this.treeViewDevList.MouseUp += new System.Windows.Forms.MouseEventHandler(this.treeViewDevList_MouseUp);
             // 
             // loadingView1
             // 

@@ -96,6 +96,7 @@ namespace Client.Main
                 UC_TalkRealVideo.ucDevTreeView = new UC_DeviceTree();
                 UC_TalkRealVideo.ucDevTreeView.OnSelectDevCallClick += new UC_DeviceTree.SelectDevCallClickDelegate(UcDevTreeView_OnSelectDevCallClick);
                 UC_TalkRealVideo.ucDevTreeView.OnMenuNodeClick += new UC_DeviceTree.MenuNodeClickDelegate(UcDevTreeView_OnMenuNodeClick);
+                UC_TalkRealVideo.ucDevTreeView.OnNodeMouseDoubleClick += new UC_DeviceTree.NodeMouseClickDelegate(UcDevTreeView_OnNodeMouseDoubleClick);
             }
 
             this.pnlAllContent.Controls.Add(ucVideoPlaybackMain);
@@ -140,6 +141,14 @@ namespace Client.Main
         private void UcDevTreeView_OnMenuNodeClick(UC_DeviceTree.EventType bRightClickNemuType, NodeModeEx oNodeModeEx)
         {
             bUcTalkRealVideo.UcDevTreeView_OnMenuNodeClick(bRightClickNemuType, oNodeModeEx);
+        }
+
+        /// <summary>
+        /// The tree menu's preview items: the node plays with the stream they stored on ObjEx.
+        /// </summary>
+        private void UcDevTreeView_OnNodeMouseDoubleClick(DevComponents.AdvTree.Node node, NodeModeEx oNodeModeEx)
+        {
+            bUcTalkRealVideo.OpenVideo(oNodeModeEx, (StreamType)oNodeModeEx.ObjEx, false, null);
         }
 
         private void UcDevTreeView_OnSelectDevCallClick(RightClickNemuType bRightClickNemuType, TemGroupType TemGroupType, List<NodeModeEx> oNodeModeExList, string GroupName)

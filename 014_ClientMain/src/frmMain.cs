@@ -176,6 +176,7 @@ namespace Client.Main
                 UC_TalkRealVideo.ucDevTreeView = new UC_DeviceTree();
                 UC_TalkRealVideo.ucDevTreeView.OnSelectDevCallClick += new UC_DeviceTree.SelectDevCallClickDelegate(UcDevTreeView_OnSelectDevCallClick);
                 UC_TalkRealVideo.ucDevTreeView.OnMenuNodeClick += new UC_DeviceTree.MenuNodeClickDelegate(UcDevTreeView_OnMenuNodeClick);
+                UC_TalkRealVideo.ucDevTreeView.OnNodeMouseDoubleClick += new UC_DeviceTree.NodeMouseClickDelegate(UcDevTreeView_OnNodeMouseDoubleClick);
                 UC_TalkRealVideo.ucDevTreeView.OnUpdateStatusCallBack += new UC_DeviceTree.UpdateStatusCallBackDelegate(UcDevTreeView_OnUpdateStatusCallBack);
             }
             // Each tab whose right is missing is removed, and the selector shrinks by 150 and
@@ -331,6 +332,16 @@ namespace Client.Main
             }
 
             bUcTalkMap.UcDevTreeView_OnMenuNodeClick(bRightClickNemuType, oNodeModeEx);
+        }
+
+        /// <summary>
+        /// The tree menu's preview items: the node plays on the tab shown, with the stream they
+        /// stored on ObjEx.
+        /// </summary>
+        private void UcDevTreeView_OnNodeMouseDoubleClick(DevComponents.AdvTree.Node node, NodeModeEx oNodeModeEx)
+        {
+            UC_TalkRealVideo bUcTalk = this.mtabcContent.SelectedTab.Name == "tpageRealVideo" ? bUcTalkRealVideo : bUcTalkMap;
+            bUcTalk.OpenVideo(oNodeModeEx, (VideoEnum.StreamType)oNodeModeEx.ObjEx, false, null);
         }
 
         private void UcDevTreeView_OnSelectDevCallClick(VideoEnum.RightClickNemuType bRightClickNemuType, VideoEnum.TemGroupType TemGroupType, List<NodeModeEx> oNodeModeExList, string GroupName)
