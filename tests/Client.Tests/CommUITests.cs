@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Client.Comm;
 using Client.Comm.Model;
@@ -97,6 +98,174 @@ namespace Client.Tests
             {
                 form.Close();
             }
+        }
+
+        private static List<Node> All(NodeCollection nodes)
+        {
+            return nodes.Cast<Node>().SelectMany(n => new[] { n }.Concat(All(n.Nodes))).ToList();
+        }
+
+        /// <summary>Presses and releases a mouse button on the node's row (on its text, or at x), as a user does.</summary>
+        internal static void ClickNode(AdvTree tree, Node node, MouseButtons button, int x = -1)
+        {
+            tree.SelectedNode = node;
+            tree.Refresh();
+            MouseEventArgs e = new MouseEventArgs(button, 1, x < 0 ? node.Bounds.X + 40 : x, node.Bounds.Y + node.Bounds.Height / 2, 0);
+            VideoTests.Raise(tree, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, e.X, e.Y, 0));
+            VideoTests.Raise(tree, "OnMouseDown", e);
+            VideoTests.Raise(tree, "OnMouseUp", e);
+        }
+
+        /// <summary>
+        /// Job 37: a right-click on an online device in the tree shows its menu (on a group, none);
+        /// restart, factory reset and clear alarm each ask for the login password and then reach the
+        /// platform as a device control.
+        /// </summary>
+        [Fact]
+        public void TreeMenuSendsRestartResetAndClearAlarmToADevice()
+        {
+            VideoTests.WithPlatformLog((oPlatform, log) =>
+            {
+                Utils.oCureLoginModel = new ServerModel { UserName = "admin", Password = "admin" };
+                Form form = new Form { Height = 600 };
+                UC_DeviceTree uc = new UC_DeviceTree { Dock = DockStyle.Fill };
+                form.Controls.Add(uc);
+                form.Show();
+                // Answers each password dialog the items open.
+                Timer answer = new Timer { Interval = 50 };
+                answer.Tick += (s, e) =>
+                {
+                    foreach (Client.Config.frmPassword f in Application.OpenForms.OfType<Client.Config.frmPassword>().ToList())
+                    {
+                        VideoTests.Get<Control>(f, "txtPassword").Text = "admin";
+                        VideoTests.Raise(VideoTests.Get<Control>(f, "btnOK"), "OnClick", EventArgs.Empty);
+                    }
+                };
+                answer.Start();
+                try
+                {
+                    AdvTree tree = uc.treeViewDevList;
+                    ContextMenuStrip menu = VideoTests.Get<ContextMenuStrip>(uc, "contextMenuStrip1");
+                    ClickNode(tree, All(tree.Nodes).First(n => n.Text.StartsWith("Patrol(")), MouseButtons.Right);
+                    Assert.False(menu.Visible);
+                    Node officer = All(tree.Nodes).First(n => n.Text == "Officer 1");
+                    foreach (string item in new[] { "tsmiRestart", "tsmiReConfig", "tsmiClearAlarm" })
+                    {
+                        ClickNode(tree, officer, MouseButtons.Right);
+                        Assert.True(menu.Visible);
+                        // The pointer leaves the tree for the menu.
+                        VideoTests.Raise(tree, "OnMouseLeave", EventArgs.Empty);
+                        VideoTests.Get<ToolStripMenuItem>(uc, item).PerformClick();
+                    }
+                    Assert.True(VideoTests.Pump(() => VideoTests.Requests(log, "devControl").Count == 3));
+                    Assert.Equal(new[] { VideoEnum.CtrlType.Reboot_5, VideoEnum.CtrlType.RevertFactoryConfig_6, VideoEnum.CtrlType.ClearAlarm_18 },
+                        VideoTests.Requests(log, "devControl").Select(d => (VideoEnum.CtrlType)(int)d["bCtrlType"]).ToArray());
+                    Assert.All(VideoTests.Requests(log, "devControl"), d => Assert.Equal("BWC0001", (string)d["szDevIDNO"]));
+                }
+                finally
+                {
+                    answer.Stop();
+                    form.Close();
+                }
+            });
+        }
+
+        /// <summary>
+        /// Job 51: editing a fence, "Select device" opens the device picker; its rows show check boxes
+        /// and expand boxes (light pixels where the program's check and expand pictures are blank), a
+        /// ticked device goes back to the fence and is saved with it on the platform.
+        /// </summary>
+        [Fact]
+        public void FencePickerShowsCheckBoxesAndSavesTheTickedDevice()
+        {
+            VideoTests.WithPlatformLog((oPlatform, log) =>
+            {
+                Client.GIS.frmEditFace frm = new Client.GIS.frmEditFace { isEdit = true, oFaceModel = new FaceModel { FaceId = "1", name = "Station square", devList = new List<string>() } };
+                frm.Show();
+                bool boxesShown = false;
+                Timer pick = new Timer { Interval = 100 };
+                pick.Tick += (s, e) =>
+                {
+                    frmSelectDevice picker = Application.OpenForms.OfType<frmSelectDevice>().FirstOrDefault();
+                    AdvTree tree = picker == null ? null : VideoTests.Get<UC_DeviceTree>(picker, "bUcDeviceTree").treeViewDevList;
+                    Node officer = tree == null ? null : All(tree.Nodes).FirstOrDefault(n => n.Text == "Officer 1");
+                    if (officer == null) return;
+                    pick.Stop();
+                    tree.SelectedNode = officer;
+                    tree.Refresh();
+                    using (System.Drawing.Bitmap shot = new System.Drawing.Bitmap(tree.Width, tree.Height))
+                    {
+                        tree.DrawToBitmap(shot, new System.Drawing.Rectangle(0, 0, tree.Width, tree.Height));
+                        Func<int, int, bool> light = (x, y) => shot.GetPixel(x, y).GetBrightness() > 0.8;
+                        int middle = officer.Bounds.Y + officer.Bounds.Height / 2;
+                        Node patrol = officer.Parent;
+                        boxesShown = light(officer.Bounds.X + 8, middle)
+                            && Enumerable.Range(patrol.Bounds.X - 30, 30).Any(x => light(x, patrol.Bounds.Y + patrol.Bounds.Height / 2));
+                    }
+                    ClickNode(tree, officer, MouseButtons.Left, officer.Bounds.X + 8);
+                    VideoTests.Raise(VideoTests.Get<Control>(picker, "btnOK"), "OnClick", EventArgs.Empty);
+                };
+                pick.Start();
+                try
+                {
+                    VideoTests.Raise(VideoTests.Get<Control>(frm, "btnSelectDevice"), "OnClick", EventArgs.Empty);
+                    Assert.True(boxesShown);
+                    Assert.Equal("BWC0001", VideoTests.Get<TextBox>(frm, "txtDevList").Text);
+                    VideoTests.Raise(VideoTests.Get<Control>(frm, "btnOK"), "OnClick", EventArgs.Empty);
+                    Assert.True(frm.isOK);
+                    Assert.Equal(new[] { "BWC0001" }, frm.oFaceModel.devList);
+                }
+                finally
+                {
+                    pick.Stop();
+                    frm.Close();
+                }
+            });
+        }
+
+        /// <summary>
+        /// Job 60: a channel pressed and moved in the tree starts a drag of the channel (ended here by
+        /// Escape: the test has no pointer to carry it), and a live-video cell that the channel is
+        /// dropped on plays it.
+        /// </summary>
+        [Fact]
+        public void ChannelDraggedFromTheTreeOntoACellPlaysThere()
+        {
+            VideoTests.WithPlatformLog((oPlatform, log) =>
+            {
+                Form form = new Form { Width = 1000, Height = 600 };
+                UC_DeviceTree uc = new UC_DeviceTree { Bounds = new System.Drawing.Rectangle(0, 0, 350, 560) };
+                Client.Video.UC_Video video = new Client.Video.UC_Video { Bounds = new System.Drawing.Rectangle(350, 0, 640, 560) };
+                form.Controls.Add(video);
+                form.Controls.Add(uc);
+                form.Show();
+                try
+                {
+                    AdvTree tree = uc.treeViewDevList;
+                    Node channel = All(tree.Nodes).First(n => n.Text == "CH1" && n.Parent.Text == "Officer 1");
+                    tree.SelectedNode = channel;
+                    tree.Refresh();
+                    MouseEventArgs press = new MouseEventArgs(MouseButtons.Left, 1, channel.Bounds.X + 40, channel.Bounds.Y + 5, 0);
+                    VideoTests.Raise(tree, "OnMouseDown", press);
+                    // An Escape key press, queued for the drag loop of Mono's window system.
+                    MethodInfo post = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethods(BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public)
+                        .First(m => m.Name == "PostMessage" && m.GetParameters().Length == 4 && m.GetParameters()[0].ParameterType == typeof(IntPtr));
+                    post.Invoke(null, new object[] { tree.Handle, Enum.ToObject(post.GetParameters()[1].ParameterType, 0x0100), (IntPtr)0x1B, IntPtr.Zero });
+                    VideoTests.Raise(tree, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, press.X + 2, press.Y, 0));
+                    Assert.True(VideoTests.Get<bool>(uc, "isSetData"));
+
+                    // The drag carries the channel's DeviceInfoModel as JSON text.
+                    Control cell = VideoTests.Get<Control>(video.bUCWindow.UcCellArray[0], "pnlback");
+                    DataObject data = new DataObject(DataFormats.Text, JsonHelper.ObjectToJson(((NodeModeEx)channel.Tag).oDeviceInfoModel, false));
+                    VideoTests.Raise(cell, "OnDragDrop", new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+                    Assert.True(VideoTests.Pump(() => VideoTests.Requests(log, "mediaMonitor").Any(d => (string)d["kind"] == "video" && (string)d["devId"] == "BWC0001" && (string)d["channelId"] == "1")));
+                    Assert.Contains("Officer 1", VideoTests.Get<Label>(video.bUCWindow.UcCellArray[0], "lblTitle").Text);
+                }
+                finally
+                {
+                    form.Close();
+                }
+            });
         }
 
         private static void Pump(Func<bool> done)

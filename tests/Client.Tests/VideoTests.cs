@@ -20,11 +20,11 @@ namespace Client.Tests
     [Collection("TreeNodeDataPool")]
     public class VideoTests
     {
-        static T Get<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+        internal static T Get<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
 
-        static void Raise(Control c, string on, EventArgs e) => typeof(Control).GetMethod(on, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { e });
+        internal static void Raise(Control c, string on, EventArgs e) => typeof(Control).GetMethod(on, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { e });
 
-        static bool Pump(Func<bool> until)
+        internal static bool Pump(Func<bool> until)
         {
             DateTime end = DateTime.Now.AddSeconds(15);
             while (!until() && DateTime.Now < end)
@@ -36,16 +36,17 @@ namespace Client.Tests
         }
 
         /// <summary>The platform stand-in logs each frame it receives ("&lt;- {json}"); these are its requests of one method.</summary>
-        static List<JObject> Requests(StringBuilder log, string method)
+        internal static List<JObject> Requests(StringBuilder log, string method)
         {
             string[] lines;
-            lock (log) lines = log.ToString().Split('\n');
+            // The log is written through the synchronized Console.Out, which locks itself.
+            lock (Console.Out) lines = log.ToString().Split('\n');
             return lines.Where(l => l.Contains("<- {") && l.Contains("\"method\":\"" + method + "\""))
                 .Select(l => (JObject)JObject.Parse(l.Substring(l.IndexOf('{')))["data"]).ToList();
         }
 
         /// <summary>Runs body with the platform stand-in up, the connector logged in and the frames the platform receives logged.</summary>
-        static void WithPlatformLog(Action<PlatformFixture, StringBuilder> body)
+        internal static void WithPlatformLog(Action<PlatformFixture, StringBuilder> body)
         {
             StringBuilder log = new StringBuilder();
             TextWriter console = Console.Out;
@@ -65,6 +66,57 @@ namespace Client.Tests
                 PlatformStub.PlatformServer.Verbose = false;
                 Console.SetOut(console);
             }
+        }
+
+        /// <summary>
+        /// The program reads its icon folder beside the running exe (here the test host): the named
+        /// shipped images, which come with Client.Main into the test folder, are put there.
+        /// </summary>
+        internal static void ShipImages(params string[] names)
+        {
+            foreach (string name in names)
+            {
+                string to = Path.Combine(Application.StartupPath, "images", name);
+                Directory.CreateDirectory(Path.GetDirectoryName(to));
+                if (!File.Exists(to)) File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "images", name), to);
+            }
+        }
+
+        /// <summary>
+        /// Job 24: listen-in opens the call window for the device (RightClickNemuType.tsbtnManyTalk, as
+        /// UC_TalkRealVideo opens it for the listen icon); its sound picture starts as the shipped
+        /// "sound off" icon, so the window's own first click on it starts listening.
+        /// </summary>
+        [Fact]
+        public void ListenInStartsOnTheFirstClick()
+        {
+            ShipImages("ico/closesoud.png", "ico/opensoud.png");
+            WithPlatformLog((oPlatform, log) =>
+            {
+                // A device no other test listens to (a listened one is resumed instead).
+                NodeModeEx node = new NodeModeEx
+                {
+                    oDvsModel = new DvsModel { szIDNO = "BWC0002", szName = "Officer 2" },
+                    oDeviceInfoModel = new DeviceInfoModel { DeviceId = "BWC0002", ChannelNum = "1" }
+                };
+                // As UC_TalkRealVideo does: the window is filled, then shown.
+                frmGroupMeeting frm = new frmGroupMeeting();
+                frm.AddMeeting(VideoEnum.RightClickNemuType.tsbtnManyTalk, VideoEnum.TemGroupType.Single, new List<NodeModeEx> { node }, true, LocalConfig.RunConfig.AdminGroupName);
+                frm.Show();
+                UC_P2PMeeting p2p = Get<Panel>(frm, "pnlContent").Controls.OfType<UC_P2PMeeting>().Single();
+                try
+                {
+                    Assert.True(Pump(() => Requests(log, "mediaMonitor").Any(d => (string)d["kind"] == "audio" && (string)d["devId"] == "BWC0002")));
+                    // The sound picture now shows the "sound on" icon.
+                    PictureBox picSoud = Get<PictureBox>(p2p, "picSoud");
+                    Assert.EndsWith("opensoud.png", picSoud.ImageLocation);
+                    Assert.NotNull(picSoud.Image);
+                }
+                finally
+                {
+                    p2p.UcClose();
+                }
+            });
         }
 
         [Fact]
