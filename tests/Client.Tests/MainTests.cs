@@ -78,13 +78,14 @@ namespace Client.Tests
 
             public string[] Start(string user, string[] args)
             {
-                // The program reads Language and LocalConfig.xml beside the running exe (here the test
-                // host); the shipped language files come with Client.Main into the test folder.
+                // The program reads Language, images and LocalConfig.xml beside the running exe (here the
+                // test host); the shipped language files and icons come with Client.Main into the test folder.
                 string dir = Application.StartupPath, testDir = AppDomain.CurrentDomain.BaseDirectory;
-                Directory.CreateDirectory(Path.Combine(dir, "Language"));
-                foreach (string file in Directory.GetFiles(Path.Combine(testDir, "Language")))
+                foreach (string file in Directory.GetFiles(Path.Combine(testDir, "Language")).Concat(Directory.GetFiles(Path.Combine(testDir, "images"), "*", SearchOption.AllDirectories)))
                 {
-                    File.Copy(file, Path.Combine(dir, "Language", Path.GetFileName(file)), true);
+                    string to = Path.Combine(dir, file.Substring(testDir.Length).TrimStart('/'));
+                    Directory.CreateDirectory(Path.GetDirectoryName(to));
+                    File.Copy(file, to, true);
                 }
                 JObject data = JObject.Parse(File.ReadAllText(Path.Combine(testDir, "platform-data.json")));
                 Data(data);
@@ -203,6 +204,36 @@ namespace Client.Tests
         }
 
         /// <summary>
+        /// Job 39: on the live-video tab, the tree menu's "main stream" and "sub stream" items of a
+        /// device open its live video with that stream.
+        /// </summary>
+        [Fact]
+        public void TreeMenuPreviewOpensLiveVideoWithTheChosenStream()
+        {
+            Assert.Equal(new[] { "BWC0001 stream 1", "BWC0002 stream 2" }, RunProgram<PreviewRun>("admin"));
+        }
+
+        public class PreviewRun : ProgramRun
+        {
+            protected override string[] Run(Form main)
+            {
+                MaterialSkin.Controls.MaterialTabControl tabs = Get<MaterialSkin.Controls.MaterialTabControl>(main, "mtabcContent");
+                tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().Single(t => t.Name == "tpageRealVideo");
+                UC_DeviceTree ucTree = UC_TalkRealVideo.ucDevTreeView;
+                TreeTexts(ucTree.treeViewDevList);
+                foreach (var item in new[] { ("BWC0001", "tsmiMainStream"), ("BWC0002", "tsmiSubStream") })
+                {
+                    Node node = Find(ucTree.treeViewDevList.Nodes, item.Item1);
+                    CommUITests.ClickNode(ucTree.treeViewDevList, node, MouseButtons.Right);
+                    Get<ToolStripMenuItem>(ucTree, item.Item2).PerformClick();
+                }
+                Func<List<string>> sent = () => Requests(Log, "mediaMonitor").Select(d => (string)d["devId"] + " stream " + (int)d["streamType"]).ToList();
+                Pump(() => sent().Count >= 2);
+                return sent().ToArray();
+            }
+        }
+
+        /// <summary>
         /// Gear, Alarm linkage: the real-time alarm list shows the alarms the platform pushed; Delete
         /// removes the selected one, Refresh lists what is left, Clear removes all and hides the alarm icon (shown for a video-lost alarm).
         /// </summary>
@@ -211,7 +242,7 @@ namespace Client.Tests
         {
             string[] result = RunProgram<AlarmListRun>("admin");
 
-            Assert.Equal(new[] { "Officer 1|Patrol car", "Patrol car", "pool 1", "Patrol car", "", "pool 0", "icon False" }, result);
+            Assert.Equal(new[] { "icon picture loaded", "Officer 1|Patrol car", "Patrol car", "pool 1", "Patrol car", "", "pool 0", "icon False" }, result);
         }
 
         public class AlarmListRun : ProgramRun
@@ -224,12 +255,15 @@ namespace Client.Tests
             protected override string[] Run(Form main)
             {
                 // The video-lost alarm shows the alarm icon.
-                Pump(() => AlarmDataPool.AlarmCount == 2 && Get<PictureBox>(main, "picAlarm").Visible);
+                PictureBox picAlarm = Get<PictureBox>(main, "picAlarm");
+                Pump(() => AlarmDataPool.AlarmCount == 2 && picAlarm.Visible);
+                // The shipped images\alarm.gif, not Mono's error picture.
+                string icon = "icon picture " + (picAlarm.Image == null ? "none" : picAlarm.Image == picAlarm.ErrorImage ? "error" : "loaded");
                 Get<ToolStripMenuItem>(main, "tsbtnAlarmEvent").PerformClick();
                 frmRealAlarmList frm = Application.OpenForms.OfType<frmRealAlarmList>().Single();
                 DataGridView grid = Get<DataGridView>(frm, "dgvAlarmList");
                 Func<string> names = () => string.Join("|", grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["colAlarmDevName"].Value));
-                List<string> seen = new List<string> { names() };
+                List<string> seen = new List<string> { icon, names() };
                 grid.CurrentCell = grid.Rows[0].Cells[0];
                 Get<ToolStripMenuItem>(frm, "tsmiDelete").PerformClick();
                 seen.AddRange(new[] { names(), "pool " + AlarmDataPool.AlarmCount });

@@ -125,6 +125,57 @@ namespace Client.Tests
 
         internal static IEnumerable<Control> Descendants(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Descendants(x)));
 
+        /// <summary>
+        /// The program reads its icon folder beside the running exe (here the test host): the named
+        /// shipped images, which come with Client.Main into the test folder, are put there.
+        /// </summary>
+        internal static void ShipImages(params string[] names)
+        {
+            foreach (string name in names)
+            {
+                string to = Path.Combine(Application.StartupPath, "images", name);
+                Directory.CreateDirectory(Path.GetDirectoryName(to));
+                if (!File.Exists(to)) File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "images", name), to);
+            }
+        }
+
+        /// <summary>
+        /// Job 24: listen-in opens the call window for the device (RightClickNemuType.tsbtnManyTalk, as
+        /// UC_TalkRealVideo opens it for the listen icon); its sound picture starts as the shipped
+        /// "sound off" icon, so the window's own first click on it starts listening.
+        /// </summary>
+        [Fact]
+        public void ListenInStartsOnTheFirstClick()
+        {
+            ShipImages("ico/closesoud.png", "ico/opensoud.png");
+            WithPlatformLog((oPlatform, log) =>
+            {
+                // A device no other test listens to (a listened one is resumed instead).
+                NodeModeEx node = new NodeModeEx
+                {
+                    oDvsModel = new DvsModel { szIDNO = "BWC0002", szName = "Officer 2" },
+                    oDeviceInfoModel = new DeviceInfoModel { DeviceId = "BWC0002", ChannelNum = "1" }
+                };
+                // As UC_TalkRealVideo does: the window is filled, then shown.
+                frmGroupMeeting frm = new frmGroupMeeting();
+                frm.AddMeeting(VideoEnum.RightClickNemuType.tsbtnManyTalk, VideoEnum.TemGroupType.Single, new List<NodeModeEx> { node }, true, LocalConfig.RunConfig.AdminGroupName);
+                frm.Show();
+                UC_P2PMeeting p2p = Get<Panel>(frm, "pnlContent").Controls.OfType<UC_P2PMeeting>().Single();
+                try
+                {
+                    Assert.True(Pump(() => Requests(log, "mediaMonitor").Any(d => (string)d["kind"] == "audio" && (string)d["devId"] == "BWC0002")));
+                    // The sound picture now shows the "sound on" icon.
+                    PictureBox picSoud = Get<PictureBox>(p2p, "picSoud");
+                    Assert.EndsWith("opensoud.png", picSoud.ImageLocation);
+                    Assert.NotNull(picSoud.Image);
+                }
+                finally
+                {
+                    p2p.UcClose();
+                }
+            });
+        }
+
         [Fact]
         public void PtzPanelPressesSendPtzCtrlToThePlatform()
         {
