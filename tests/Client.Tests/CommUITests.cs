@@ -176,9 +176,10 @@ namespace Client.Tests
                     Tick(tree, car);
                     Form panel = Application.OpenForms.OfType<Client.CommUI.SelectDevView.frmSelectDevCall>().Single();
                     Func<string[]> rows = () => ExamplesTests.All<Client.CommUI.SelectDevView.UC_SelectItem>(panel).Select(r => ((NodeModeEx)r.Tag).oDvsModel.szIDNO).OrderBy(id => id).ToArray();
-                    Assert.Equal(new[] { "BWC0001", "BWC0002", "CAR0001" }, rows());
+                    Assert.Equal(new[] { "BWC0001", "BWC0002", "CAR0001", "PC0002" }, rows());
 
-                    VideoTests.Raise(VideoTests.Get<Control>(ExamplesTests.All<Client.CommUI.SelectDevView.UC_SelectItem>(panel).Single(r => ((NodeModeEx)r.Tag).oDvsModel.szIDNO == "CAR0001"), "btnDelete"), "OnClick", EventArgs.Empty);
+                    foreach (string id in new[] { "CAR0001", "PC0002" })
+                        VideoTests.Raise(VideoTests.Get<Control>(ExamplesTests.All<Client.CommUI.SelectDevView.UC_SelectItem>(panel).Single(r => ((NodeModeEx)r.Tag).oDvsModel.szIDNO == id), "btnDelete"), "OnClick", EventArgs.Empty);
                     Assert.Equal(new[] { "BWC0001", "BWC0002" }, rows());
                     Assert.False(car.Checked);
 
