@@ -70,12 +70,16 @@ namespace PlatformStub
 
         public PlatformServer Start()
         {
-            listener = new TcpListener(IPAddress.Loopback, port);
-            listener.Start();
             running = true;
+            // Port 0 takes a free port whose companions (web API, files, downloads) are free as well.
+            for (int tries = 0; ; tries++)
+            {
+                listener = new TcpListener(IPAddress.Loopback, port);
+                listener.Start();
+                try { StartWeb(); StartDownloads(); break; }
+                catch (SocketException) when (port == 0 && tries < 20) { StopWeb(); StopDownloads(); listener.Stop(); }
+            }
             new Thread(AcceptLoop) { IsBackground = true, Name = "PlatformStub.Accept" }.Start();
-            StartWeb();
-            StartDownloads();
             return this;
         }
 

@@ -374,6 +374,10 @@ namespace Client.Tests
                 }
                 finally
                 {
+                    // The cell's pictures finish loading (Mono's picture box loads one at a time).
+                    DateTime end = DateTime.Now.AddSeconds(0.5);
+                    VideoTests.Pump(() => DateTime.Now > end);
+                    video.StopAllVideo();
                     form.Close();
                 }
             });

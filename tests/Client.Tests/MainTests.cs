@@ -78,14 +78,14 @@ namespace Client.Tests
 
             public string[] Start(string user, string[] args)
             {
-                // The program reads Language, images and LocalConfig.xml beside the running exe (here the
-                // test host); the shipped language files and icons come with Client.Main into the test folder.
+                // The program reads Language, images (PlatformFixture puts them there) and LocalConfig.xml beside
+                // the running exe (here the test host); the shipped language files come with Client.Main into the test folder.
                 string dir = Application.StartupPath, testDir = AppDomain.CurrentDomain.BaseDirectory;
-                foreach (string file in Directory.GetFiles(Path.Combine(testDir, "Language")).Concat(Directory.GetFiles(Path.Combine(testDir, "images"), "*", SearchOption.AllDirectories)))
+                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(PlatformFixture).TypeHandle);
+                Directory.CreateDirectory(Path.Combine(dir, "Language"));
+                foreach (string file in Directory.GetFiles(Path.Combine(testDir, "Language")))
                 {
-                    string to = Path.Combine(dir, file.Substring(testDir.Length).TrimStart('/'));
-                    Directory.CreateDirectory(Path.GetDirectoryName(to));
-                    File.Copy(file, to, true);
+                    File.Copy(file, Path.Combine(dir, "Language", Path.GetFileName(file)), true);
                 }
                 JObject data = JObject.Parse(File.ReadAllText(Path.Combine(testDir, "platform-data.json")));
                 Data(data);

@@ -28,6 +28,23 @@ namespace Client.Tests
         private readonly FieldInfo Handler;
         private readonly Delegate Handlers;
 
+        // An exception in a window's handler, kept for Dispose to fail the test with: unhandled, it closes
+        // every open window (Application.Exit), and a meeting window's "Leave?" question then waits for ever.
+        private static readonly List<Exception> WindowErrors = new List<Exception>();
+
+        static PlatformFixture()
+        {
+            System.Windows.Forms.Application.ThreadException += (s, e) => { lock (WindowErrors) WindowErrors.Add(e.Exception); };
+            // The program loads its icons from images beside the running exe (here the test host), as the build ships them.
+            string dir = System.Windows.Forms.Application.StartupPath, testDir = AppDomain.CurrentDomain.BaseDirectory;
+            foreach (string file in Directory.GetFiles(Path.Combine(testDir, "images"), "*", SearchOption.AllDirectories))
+            {
+                string to = Path.Combine(dir, file.Substring(testDir.Length).TrimStart('/'));
+                Directory.CreateDirectory(Path.GetDirectoryName(to));
+                File.Copy(file, to, true);
+            }
+        }
+
         public PlatformFixture(string userName = "admin", string password = "admin")
         {
             Server = new PlatformStub.PlatformServer(0, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "platform-data.json")).Start();
@@ -70,6 +87,12 @@ namespace Client.Tests
             Handler.SetValue(oClient, Handlers);
             oClient.Logout();
             Server.Stop();
+            lock (WindowErrors)
+            {
+                Exception[] errors = WindowErrors.ToArray();
+                WindowErrors.Clear();
+                if (errors.Length > 0) throw new AggregateException(errors);
+            }
         }
     }
 }

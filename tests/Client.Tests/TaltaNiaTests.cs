@@ -70,6 +70,7 @@ namespace Client.Tests
             File.WriteAllText(Path.Combine(root, "AllDevices", "BWC0001_root_01.jpg"), "x");
             string oldPath = LocalConfig.RunConfig.DevSourcePath;
             LocalConfig.RunConfig.DevSourcePath = root + "\\AllDevices";
+            LocalConfig.RunConfig.oUiStyleModel = LocalConfig.RunConfig.oUiStyleModel ?? new UiStyleModel();
             Form frm = new Form();
             try
             {

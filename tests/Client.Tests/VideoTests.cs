@@ -301,9 +301,9 @@ namespace Client.Tests
             WithPlatformLog((oPlatform, log) =>
             {
                 UC_P2PMeeting p2p = new UC_P2PMeeting { TalkGroupType = VideoEnum.TalkGroupType.VideoMonitoring };
+                p2p.NodeModeEx = Client.DataPool.TreeNodeDataPool.GetDvsNodeModeEx(VideoEnum.NodeType.Device, "BWC0001");
                 IntPtr h = p2p.Handle;
                 UISync.Init(p2p);
-                p2p.NodeModeEx = Client.DataPool.TreeNodeDataPool.GetDvsNodeModeEx(VideoEnum.NodeType.Device, "BWC0001");
                 p2p.CreateGroup();
                 Control picTalking = Get<Control>(p2p, "picTalking");
                 Raise(picTalking, "OnClick", EventArgs.Empty);

@@ -203,10 +203,9 @@ namespace Client.CommUI.SelectDevView {
                 // Example: name "Gate" with ID "1001" shows as "Gate(1001)".
                 this.lblTitle.Text = nodeEx.oDvsModel.szName + "(" + nodeEx.oDvsModel.szIDNO + ")";
                 int nIconIndex = (int)Utils.GetNodeStatus(nodeEx.oDvsModel.nDevType, nodeEx.oDvsModel.nOnline);
-                // The icon folder is not shipped: a status past the last icon that loaded shows
-                // the row without an icon.
-                if (nIconIndex < m_ImgList.Images.Count)
-                    this.picIco.Image = m_ImgList.Images[nIconIndex];
+                // Throws ArgumentOutOfRangeException if the index is past the last icon that
+                // loaded.
+                this.picIco.Image = m_ImgList.Images[nIconIndex];
             }
         }
 

@@ -92,6 +92,7 @@ namespace Client.Video.Meeting
             this.picTalking.TabIndex = 4;
             this.picTalking.TabStop = false;
             this.picTalking.Visible = false;
+            this.picTalking.WaitOnLoad = true;
             this.picTalking.Click += new System.EventHandler(this.picTalking_Click);
             // 
             // btnRecording

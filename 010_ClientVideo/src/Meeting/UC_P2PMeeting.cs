@@ -103,15 +103,15 @@ namespace Client.Video.Meeting
         string strCaptruePath = Application.StartupPath + "\\images\\ico\\capture.png";
         string strRecordPath = Application.StartupPath + "\\images\\ico\\record.png";
         string strRecordingPath = Application.StartupPath + "\\images\\ico\\recording.png";
-        // The sound picture loads at once (WaitOnLoad), through Image.FromFile: opening a listen-in
-        // sets it twice in a row, and Mono's picture box throws when a second load starts while the
-        // first still runs.
+        // The sound and talk pictures load at once (WaitOnLoad), through Image.FromFile: opening a listen-in
+        // or a video call sets them twice in a row, and Mono's picture box throws when a second load starts
+        // while the first still runs.
         string strOpenSoudPath = Application.StartupPath + "\\images\\ico\\opensoud.png".Replace('\\', Path.DirectorySeparatorChar);
         string strCloseSoudPath = Application.StartupPath + "\\images\\ico\\closesoud.png".Replace('\\', Path.DirectorySeparatorChar);
         string strImgSizePath = Application.StartupPath + "\\images\\ico\\videoSize.png";
         string strVideoSharePath = Application.StartupPath + "\\images\\ico\\videoShare.png";
-        string strOpenTalkPath = Application.StartupPath + "\\images\\ico\\opentalk.png";
-        string strCloseTalkPath = Application.StartupPath + "\\images\\ico\\closetalk.png";
+        string strOpenTalkPath = Application.StartupPath + "\\images\\ico\\opentalk.png".Replace('\\', Path.DirectorySeparatorChar);
+        string strCloseTalkPath = Application.StartupPath + "\\images\\ico\\closetalk.png".Replace('\\', Path.DirectorySeparatorChar);
         string strFluentPath = Application.StartupPath + "\\images\\ico\\fluent.png";
         string strRealtimePath = Application.StartupPath + "\\images\\ico\\realtime.png";
         string strSetVideoPath = Application.StartupPath + "\\images\\ico\\set.png";

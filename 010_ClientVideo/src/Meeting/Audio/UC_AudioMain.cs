@@ -430,7 +430,7 @@ namespace Client.Video.Meeting.Audio
             modelPeer.displayName = oNodeModeEx.oDvsModel.szName;
             oEventCallBackModel.ModelEx = modelPeer;
             UC_AudioPeer.PeerStatus ucAudioPeerStatus = UC_AudioPeer.PeerStatus.Offline;
-            if (Utils.oCureNodeModeEx != null && oNodeModeEx.oDvsModel.szIDNO == Utils.oCureNodeModeEx.oDvsModel.szIDNO)
+            if (oNodeModeEx.oDvsModel.szIDNO == Utils.oCureNodeModeEx.oDvsModel.szIDNO)
             {
                 ucAudioPeerStatus = UC_AudioPeer.PeerStatus.Online;
             }
