@@ -250,14 +250,18 @@ namespace PlatformStub
                     Send(c, Reply(req, true, 200, new JObject()));
                     return;
                 case "JoinRoomAndProduct":
-                    // The invited devices that are online enter the room: its members are told of each (newPeer).
+                    // The invited devices that are online answer after a moment and enter the room: its members are told of each (newPeer).
                     Send(c, Reply(req, true, 200, new JObject()));
-                    foreach (string id in (d["DevList"] as JArray ?? new JArray()).Select(x => (string)x))
-                        if (FindDevice(id) is JObject peer && Status(id) > 0)
-                        {
-                            lock (m_lock) RoomDevices((string)d["roomId"]).Add(id);
-                            PushToRoom((string)d["roomId"], NewPeer(peer, (string)d["roomId"]));
-                        }
+                    ThreadPool.QueueUserWorkItem(_ =>
+                    {
+                        Thread.Sleep(InviteAnswerMs);
+                        foreach (string id in (d["DevList"] as JArray ?? new JArray()).Select(x => (string)x))
+                            if (FindDevice(id) is JObject peer && Status(id) > 0)
+                            {
+                                lock (m_lock) RoomDevices((string)d["roomId"]).Add(id);
+                                PushToRoom((string)d["roomId"], NewPeer(peer, (string)d["roomId"]));
+                            }
+                    });
                     return;
                 case "meetingOut":
                 case "noAgreeIntoGroup":
@@ -692,6 +696,9 @@ namespace PlatformStub
             if (!roomDevices.TryGetValue(roomId, out HashSet<string> set)) roomDevices[roomId] = set = new HashSet<string>();
             return set;
         }
+
+        /// <summary>How long an invited device takes to answer the invitation.</summary>
+        const int InviteAnswerMs = 500;
 
         static JObject NewPeer(JObject dev, string roomId) =>
             Push("newPeer", new JObject { ["id"] = dev["szIDNO"], ["DeviceId"] = dev["szIDNO"], ["displayName"] = dev["DeviceName"], ["roomId"] = roomId });

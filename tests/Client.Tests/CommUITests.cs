@@ -350,6 +350,7 @@ namespace Client.Tests
                 form.Controls.Add(video);
                 form.Controls.Add(uc);
                 form.Show();
+                VideoTests.PicturesLoaded(video);
                 try
                 {
                     AdvTree tree = uc.treeViewDevList;
@@ -374,9 +375,7 @@ namespace Client.Tests
                 }
                 finally
                 {
-                    // The cell's pictures finish loading (Mono's picture box loads one at a time).
-                    DateTime end = DateTime.Now.AddSeconds(0.5);
-                    VideoTests.Pump(() => DateTime.Now > end);
+                    VideoTests.PicturesLoaded(video);
                     video.StopAllVideo();
                     form.Close();
                 }

@@ -41,7 +41,7 @@ namespace Client.Tests
             {
                 string to = Path.Combine(dir, file.Substring(testDir.Length).TrimStart('/'));
                 Directory.CreateDirectory(Path.GetDirectoryName(to));
-                File.Copy(file, to, true);
+                if (!File.Exists(to)) File.Copy(file, to);
             }
         }
 

@@ -123,6 +123,9 @@ namespace Client.Tests
             public void Dispose() { end(); }
         }
 
+        /// <summary>Pumps until the pictures under c have loaded: Mono's picture box starts no second load while one runs.</summary>
+        internal static bool PicturesLoaded(Control c) => Pump(() => ExamplesTests.All<PictureBox>(c).All(p => !(((System.Net.WebClient)typeof(PictureBox).GetField("image_download", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(p))?.IsBusy ?? false)));
+
         internal static IEnumerable<Control> Descendants(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Descendants(x)));
 
         /// <summary>
@@ -367,12 +370,15 @@ namespace Client.Tests
         /// <summary>Shows the tab in form as the main window's Live video tab; returns its video grid.</summary>
         static UC_Video Show(Form form, UC_TalkRealVideo ucTalk)
         {
+            UC_Video ucVideo = Get<UC_Video>(ucTalk, "ucVideo");
+            // The grids post their delayed layout through one shared UISync, the last grid built; here the one shown
+            // (an earlier test's grid may have lost its window).
+            Client.Video.UI.UCWindow.UISync.Init(ucVideo.bUCWindow);
             form.Size = new System.Drawing.Size(1400, 900);
             form.Controls.Add(ucTalk);
             UISync.Init(form);
             form.Show();
             ucTalk.DisGisMap(UC_TalkRealVideo.UiType.UI_TYPE_MULTI_VIDEO);
-            UC_Video ucVideo = Get<UC_Video>(ucTalk, "ucVideo");
             // The grid hides itself while it is resized and comes back laid out.
             Assert.True(Pump(() => ucVideo.bUCWindow.Visible));
             return ucVideo;

@@ -98,6 +98,7 @@ namespace Client.Video.Meeting.VideoMeeting
             this.picTalking.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             this.picTalking.TabIndex = 13;
             this.picTalking.TabStop = false;
+            this.picTalking.WaitOnLoad = true;
             this.picTalking.Visible = false;
             this.picTalking.Click += new System.EventHandler(this.picTalking_Click);
             // 
@@ -122,6 +123,7 @@ namespace Client.Video.Meeting.VideoMeeting
             this.picSoud.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             this.picSoud.TabIndex = 15;
             this.picSoud.TabStop = false;
+            this.picSoud.WaitOnLoad = true;
             this.picSoud.Click += new System.EventHandler(this.picSoud_Click);
             // 
             // btnKeyFrame

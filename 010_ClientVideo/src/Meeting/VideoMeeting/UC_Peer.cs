@@ -429,10 +429,12 @@ namespace Client.Video.Meeting.VideoMeeting
 
         private string strcloseOverPath = Application.StartupPath + "\\images\\ico\\fromCloseOn.png";
         private string strClosePath = Application.StartupPath + "\\images\\ico\\fromClose.png";
-        private string strOpenSoudPath = Application.StartupPath + "\\images\\ico\\opensoud.png";
-        private string strCloseSoudPath = Application.StartupPath + "\\images\\ico\\closesoud.png";
-        private string strOpenTalkPath = Application.StartupPath + "\\images\\ico\\opentalk.png";
-        private string strCloseTalkPath = Application.StartupPath + "\\images\\ico\\closetalk.png";
+        // The sound and talk pictures load at once (WaitOnLoad), through Image.FromFile: the tile's Load sets
+        // them twice in a row, and Mono's picture box throws when a second load starts while the first still runs.
+        private string strOpenSoudPath = Application.StartupPath + "\\images\\ico\\opensoud.png".Replace('\\', Path.DirectorySeparatorChar);
+        private string strCloseSoudPath = Application.StartupPath + "\\images\\ico\\closesoud.png".Replace('\\', Path.DirectorySeparatorChar);
+        private string strOpenTalkPath = Application.StartupPath + "\\images\\ico\\opentalk.png".Replace('\\', Path.DirectorySeparatorChar);
+        private string strCloseTalkPath = Application.StartupPath + "\\images\\ico\\closetalk.png".Replace('\\', Path.DirectorySeparatorChar);
         private string strOpenVideoPath = Application.StartupPath + "\\images\\ico\\CameraNomal.png";
         private string strPauseVideoPath = Application.StartupPath + "\\images\\ico\\pause.png";
         private string strPlayVideoPath = Application.StartupPath + "\\images\\ico\\play.png";
