@@ -2233,7 +2233,8 @@ namespace Client.Comm
             SendWorkNo,//发送工号
             GroupTalking,//组呼
             // Names the other folders use for these values. frmSelectDevCall and UC_GroupList send
-            // the upper-case names, UC_TalkRealVideo passes the English ones on, and
+            // the upper-case names (UC_GroupList's group talk joins the group's room as
+            // tsbtnManyTalk), UC_TalkRealVideo passes the English ones on, and
             // frmGroupMeeting.AddMeeting switches on the Chinese ones; the language keys of the
             // buttons and window titles tie each to the action above.
             多音频 = ManyTalk,
@@ -2247,7 +2248,7 @@ namespace Client.Comm
             音频同话 = OpenTalk,
             视频同话 = OpenListen,
             音频双向广播 = 30,
-            VideoSingle = LiveVideo,
+            VideoSingle = VideoChat,
             AudioSingle = OpenTalk,
             SingleDevBuild = AudioBroadcast,
             DevRecord = SendWorkNo,
@@ -2255,7 +2256,7 @@ namespace Client.Comm
             TemGroupPhone = AudioMeeting,
             MIbroadcastMany = ManyTalk,
             tsbtnManyTalk = OpenListen,
-            DISPATCHTEMPAUDIO = tsbtnManyTalk,
+            DISPATCHTEMPAUDIO = MIbroadcastMany,
             MULTIAUDIO = AudioMeeting,
             MULTIVIDEO = VideoMeeting,
             AUDIOBROADCAST = AudioBroadcast,

@@ -316,6 +316,7 @@ namespace Client.Video
                     break;
                 case RightClickNemuType.TemGroupCamera:
                 case RightClickNemuType.TemGroupPhone:
+                case RightClickNemuType.MIbroadcastMany:
                     {
                         // Temporary groups always get their own window; the local variable shadows
                         // the shared field.
@@ -325,9 +326,6 @@ namespace Client.Video
                         bfrmGroupMeeting.ReContentSize();
                         break;
                     }
-                // Multi-target broadcast does nothing from this menu.
-                case RightClickNemuType.MIbroadcastMany:
-                    break;
                 case RightClickNemuType.tsbtnManyTalk:
                     {
                         if (bfrmGroupMeeting != null && bfrmGroupMeeting.Visible && bfrmGroupMeeting.isOpen)
@@ -707,7 +705,7 @@ namespace Client.Video
                                     bfrmGroupMeeting = new frmGroupMeeting();
                                 }
                                 bfrmGroupMeeting.Show(this);
-                                bfrmGroupMeeting.AddDefaultGroup(oNodeModeEx.oGroupModel, RightClickNemuType.VideoSingle);
+                                bfrmGroupMeeting.AddDefaultGroup(oNodeModeEx.oGroupModel, RightClickNemuType.MIbroadcastMany);
                                 bfrmGroupMeeting.BringToFront();
                             }
                             catch (Exception)
@@ -746,6 +744,12 @@ namespace Client.Video
                         break;
                     }
 
+                case UC_DeviceTree.EventType.GroupMsg:
+                case UC_DeviceTree.EventType.AudioMeeting:
+                    // A group's message and audio meeting go to its devices as the action panel's do.
+                    UcDevTreeView_OnSelectDevCallClick(bRightClickNemuType == UC_DeviceTree.EventType.GroupMsg ? RightClickNemuType.MIbroadcast : RightClickNemuType.TemGroupPhone,
+                        TemGroupType.common, TreeNodeDataPool.GetSubDeviceListByGroupId(oNodeModeEx.oGroupModel.GroupId), "");
+                    break;
                 case UC_DeviceTree.EventType.ConfigDevice:
                     {
                         // Configuration is modal and topmost, so the tree is blocked until the

@@ -201,6 +201,91 @@ namespace Client.Tests
             });
         }
 
+        /// <summary>The meeting window opened last and its panel of type T.</summary>
+        static T Opened<T>(out Client.Video.Meeting.frmGroupMeeting frm) where T : Control
+        {
+            frm = Application.OpenForms.OfType<Client.Video.Meeting.frmGroupMeeting>().Last();
+            return ExamplesTests.All<T>(frm).Single();
+        }
+
+        /// <summary>
+        /// Job 28: a group node's hover bar: group talk joins the group's room in the group talk
+        /// panel (left when closed); group message and audio meeting open their windows for the
+        /// group's devices.
+        /// </summary>
+        [Fact]
+        public void GroupNodeIconsOpenGroupTalkMessageAndAudioMeeting()
+        {
+            VideoTests.WithPlatformLog((oPlatform, log) =>
+            {
+                using (Form form = new Form())
+                {
+                    Utils.oCureLoginModel = new ServerModel { IpAddress = "127.0.0.1", UserName = "admin" };
+                    UC_DeviceTree ucDeviceTree = ShowDeviceTree(oPlatform, form);
+                    Client.Video.UC_TalkRealVideo ucTalk = new Client.Video.UC_TalkRealVideo();
+                    IntPtr h = ucTalk.Handle;
+                    ucDeviceTree.OnMenuNodeClick += ucTalk.UcDevTreeView_OnMenuNodeClick;
+                    AdvTree tree = ucDeviceTree.treeViewDevList;
+                    Form bar = VideoTests.Get<Form>(ucDeviceTree, "bfrmMenus");
+                    Node patrol = ExamplesTests.Find(tree.Nodes, "BWC0001").Parent;
+                    Action<string> click = icon =>
+                    {
+                        tree.SelectedNode = patrol;
+                        tree.Refresh();
+                        VideoTests.Raise(tree, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, patrol.Bounds.X + 40, patrol.Bounds.Y + patrol.Bounds.Height / 2, 0));
+                        VideoTests.Raise(VideoTests.Get<Control>(bar, icon), "OnClick", EventArgs.Empty);
+                    };
+                    Client.Video.Meeting.frmGroupMeeting frm;
+
+                    click("picGroupTalk");
+                    Client.Video.Meeting.Audio.UC_AudioMain talk = Opened<Client.Video.Meeting.Audio.UC_AudioMain>(out frm);
+                    Assert.Equal("patrol_room", talk.GroupName);
+                    Assert.True(VideoTests.Get<Control>(talk, "btnAppTalk").Visible);
+                    Assert.True(VideoTests.Pump(() => VideoTests.Requests(log, "joinRoom").Any(d => (string)d["roomId"] == "patrol_room")));
+                    frm.frmClose();
+                    Assert.True(VideoTests.Pump(() => VideoTests.Requests(log, "leaveRoom").Any()));
+
+                    click("picSendMsg");
+                    UserControl msg = Opened<Client.Video.Meeting.UC_TextMessage>(out frm);
+                    Assert.Contains("Officer 1[BWC0001]", VideoTests.Get<ListBox>(msg, "lstDevice").Items.Cast<string>());
+                    frm.frmClose();
+
+                    click("picGroupTelCall");
+                    Client.Video.Meeting.Audio.UC_AudioMain meeting = Opened<Client.Video.Meeting.Audio.UC_AudioMain>(out frm);
+                    Assert.Equal(VideoEnum.TalkGroupType.三方急救联动音频, meeting.TalkGroupType);
+                    Assert.True(VideoTests.Pump(() => VideoTests.Requests(log, "JoinRoomAndProduct").Any(d => (string)d["roomId"] == meeting.GroupName && d["DevList"].Any(t => (string)t == "BWC0001"))));
+                    frm.frmClose();
+                }
+            });
+        }
+
+        /// <summary>Job 36: "Call" on a dispatch group of the Groups tab joins the group's room in the group talk panel.</summary>
+        [Fact]
+        public void DispatchGroupCallJoinsTheGroupsRoom()
+        {
+            VideoTests.WithPlatformLog((oPlatform, log) =>
+            {
+                using (Form form = new Form())
+                {
+                    Utils.oCureLoginModel = new ServerModel { IpAddress = "127.0.0.1", UserName = "admin" };
+                    UC_DeviceTree ucDeviceTree = ShowDeviceTree(oPlatform, form);
+                    Client.Video.UC_TalkRealVideo ucTalk = new Client.Video.UC_TalkRealVideo();
+                    IntPtr h = ucTalk.Handle;
+                    ucDeviceTree.OnSelectDevCallClick += ucTalk.UcDevTreeView_OnSelectDevCallClick;
+                    ucDeviceTree.tabGroupTree.SelectedTab = VideoTests.Get<TabPage>(ucDeviceTree, "tpageGroup");
+                    Control list = VideoTests.Get<Control>(ucDeviceTree, "uC_GroupList1");
+                    ListView groups = VideoTests.Get<ListView>(list, "lvwGroup");
+                    Assert.True(VideoTests.Pump(() => groups.Items.Count > 0));
+                    groups.Items.Cast<ListViewItem>().Single(i => i.Text == "Patrol cluster call").Selected = true;
+                    VideoTests.Get<ToolStripItem>(list, "tsbCall").PerformClick();
+                    Client.Video.Meeting.Audio.UC_AudioMain talk = Opened<Client.Video.Meeting.Audio.UC_AudioMain>(out Client.Video.Meeting.frmGroupMeeting frm);
+                    Assert.Equal("yardman_101", talk.GroupName);
+                    Assert.True(VideoTests.Pump(() => VideoTests.Requests(log, "joinRoom").Any(d => (string)d["roomId"] == "yardman_101")));
+                    frm.frmClose();
+                }
+            });
+        }
+
         private static List<Node> All(NodeCollection nodes)
         {
             return nodes.Cast<Node>().SelectMany(n => new[] { n }.Concat(All(n.Nodes))).ToList();

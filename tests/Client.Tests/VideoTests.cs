@@ -492,6 +492,51 @@ namespace Client.Tests
             });
         }
 
+        /// <summary>
+        /// Jobs 22, 71, 72: the hover bar's video chat opens the two-way video call: its room calls
+        /// the device, and the local camera starts once the device is in.
+        /// </summary>
+        [Fact]
+        public void HoverVideoChatCallsTheDeviceAndStartsTheCamera()
+        {
+            ShipImages("ico/closesoud.png", "ico/opensoud.png");
+            WithPlatformLog((oPlatform, log) =>
+            {
+                UC_TalkRealVideo ucTalk = LiveVideoTab(oPlatform);
+                ucTalk.UcDevTreeView_OnMenuNodeClick(Client.CommUI.UC_DeviceTree.EventType.VideoChat, Device("BWC0001"));
+                frmGroupMeeting frm = Application.OpenForms.OfType<frmGroupMeeting>().Last();
+                UC_P2PMeeting call = ExamplesTests.All<UC_P2PMeeting>(frm).Single();
+                Assert.Equal(VideoEnum.TalkGroupType.Video, call.TalkGroupType);
+                Assert.StartsWith(LanguageParse.GetContentByKey("96042"), frm.Text);
+                Assert.True(Pump(() => Requests(log, "resumeProducer").Any(d => (string)d["kind"] == "video")));
+                Assert.Equal(call.GroupName, (string)Requests(log, "JoinRoomAndProduct").Single(d => (string)d["DevList"][0] == "BWC0001")["roomId"]);
+                frm.frmClose();
+                Assert.True(Pump(() => Requests(log, "meetingOut").Any(d => (string)d["roomId"] == call.GroupName)));
+            });
+        }
+
+        /// <summary>Job 30: the action panel's group talk creates a room and calls the picked devices into it.</summary>
+        [Fact]
+        public void PanelGroupTalkCallsThePickedDevices()
+        {
+            WithPlatformLog((oPlatform, log) =>
+            {
+                UC_TalkRealVideo ucTalk = LiveVideoTab(oPlatform);
+                IntPtr h = ucTalk.Handle;
+                ucTalk.UcDevTreeView_OnSelectDevCallClick(VideoEnum.RightClickNemuType.DISPATCHTEMPAUDIO, VideoEnum.TemGroupType.common, new List<NodeModeEx> { Device("BWC0001"), Device("CAR0001") }, "");
+                frmGroupMeeting frm = Application.OpenForms.OfType<frmGroupMeeting>().Last();
+                Client.Video.Meeting.Audio.UC_AudioMain talk = ExamplesTests.All<Client.Video.Meeting.Audio.UC_AudioMain>(frm).Single();
+                Assert.NotEqual("", talk.GroupName);
+                Assert.Equal(LanguageParse.GetContentByKey("96049") + "(" + talk.GroupName + ")", frm.Text);
+                Assert.True(Get<Control>(talk, "btnAppTalk").Visible);
+                Assert.True(Pump(() => Requests(log, "JoinRoomAndProduct").Any()));
+                JObject invite = Requests(log, "JoinRoomAndProduct").Single();
+                Assert.Equal(talk.GroupName, (string)invite["roomId"]);
+                Assert.Equal(new[] { "BWC0001", "CAR0001" }, invite["DevList"].Select(t => (string)t).OrderBy(t => t));
+                frm.frmClose();
+            });
+        }
+
         /// <summary>Closing a voice call's window asks first: No keeps the call, Yes leaves its room and ends the meeting at the platform.</summary>
         [Fact]
         public void ClosingACallAsksAndThenLeavesTheRoom()

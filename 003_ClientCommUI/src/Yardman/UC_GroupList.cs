@@ -149,8 +149,8 @@ namespace Client.CommUI.Yardman
         }
 
         /// <summary>
-        /// Group talk, multi-party audio or multi-party video, as the group's type says, with the
-        /// room named after the group.
+        /// Group talk in the group's room, or multi-party audio or multi-party video, as the
+        /// group's type says.
         /// </summary>
         private void tsbCall_Click(object sender, EventArgs e)
         {
@@ -169,13 +169,13 @@ namespace Client.CommUI.Yardman
                     bRightClickNemuType = RightClickNemuType.MULTIVIDEO;
                     break;
                 default:
-                    bRightClickNemuType = RightClickNemuType.DISPATCHTEMPAUDIO;
+                    bRightClickNemuType = RightClickNemuType.tsbtnManyTalk;
                     break;
             }
             List<NodeModeEx> oNodeModeExList = GetDeviceList(oYardmanGroup);
             if (oNodeModeExList.Count > 0)
             {
-                OnMenuNodeClick(oNodeModeExList, bRightClickNemuType, oYardmanGroup.oGroupInfo.GroupName);
+                OnMenuNodeClick(oNodeModeExList, bRightClickNemuType, oYardmanGroup.oGroupInfo.roomId);
             }
         }
     }

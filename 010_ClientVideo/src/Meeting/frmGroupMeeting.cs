@@ -390,10 +390,10 @@ namespace Client.Video.Meeting
                     Client.Video.Meeting.UC_P2PMeeting oVideoTalks = new UC_P2PMeeting();
                     oVideoTalks.OnUcClose += new UcCloseDelegate(UcP2PMeeting_OnUcClose);
                     oVideoTalks.NodeModeEx = NodeModeExList[0];
-                    // Uses the 多视频 talk type on purpose. JoinInRoom turns a 多视频 invite with at
-                    // most two devices back into 多设备视频同话, so this single-view layout is chosen on
-                    // the receiving side too.
-                    oVideoTalks.TalkGroupType = Comm.VideoEnum.TalkGroupType.多视频;
+                    // The two-way video call of UC_P2PMeeting (it calls the device, then starts the
+                    // local camera); JoinInRoom turns a 多视频 invite with at most two devices into
+                    // this layout too.
+                    oVideoTalks.TalkGroupType = Comm.VideoEnum.TalkGroupType.Video;
                     this.pnlContent.Controls.Add(oVideoTalks);
 
                     if (isCreateGroup)
