@@ -541,6 +541,7 @@ namespace Client.Tests
         [Fact]
         public void ClosingACallAsksAndThenLeavesTheRoom()
         {
+            ShipImages("ico/closesoud.png", "ico/opensoud.png");
             WithPlatformLog((oPlatform, log) =>
             {
                 frmGroupMeeting frm = new frmGroupMeeting();
