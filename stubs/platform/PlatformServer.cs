@@ -674,7 +674,7 @@ namespace PlatformStub
             }
         };
 
-        /// <summary>Members of a media room: the online devices of the group owning the room, and those the platform put into it.</summary>
+        /// <summary>Members of a media room: the online devices of the group (or dispatch group) owning the room, and those the platform put into it.</summary>
         JObject RoomPeers(string roomId)
         {
             JObject group = Groups.FirstOrDefault(g => (string)g["roomId"] == roomId);
@@ -688,6 +688,9 @@ namespace PlatformStub
         {
             HashSet<string> added;
             lock (m_lock) added = new HashSet<string>(RoomDevices(roomId));
+            // A dispatch group's room (web API yardmanGroups) holds the group's devices.
+            foreach (JObject y in webLists["yardmanGroups"].ToList().Where(y => (string)y["oGroupInfo"]?["roomId"] == roomId))
+                added.UnionWith((y["DeviceInfoGroupInfoList"] as JArray ?? new JArray()).Where(m => (bool?)m["IsDeleted"] != true).Select(m => (string)m["DeviceId"]));
             return Devices.Where(x => (group != null && (int)x["GroupId"] == (int)group["Id"] || added.Contains((string)x["szIDNO"])) && Status((string)x["szIDNO"]) > 0).ToList();
         }
 

@@ -259,7 +259,7 @@ namespace Client.Tests
             });
         }
 
-        /// <summary>Job 36: "Call" on a dispatch group of the Groups tab joins the group's room in the group talk panel.</summary>
+        /// <summary>Job 36: "Call" on a dispatch group of the Groups tab joins the group's room, with its devices, in the group talk panel.</summary>
         [Fact]
         public void DispatchGroupCallJoinsTheGroupsRoom()
         {
@@ -281,6 +281,8 @@ namespace Client.Tests
                     Client.Video.Meeting.Audio.UC_AudioMain talk = Opened<Client.Video.Meeting.Audio.UC_AudioMain>(out Client.Video.Meeting.frmGroupMeeting frm);
                     Assert.Equal("yardman_101", talk.GroupName);
                     Assert.True(VideoTests.Pump(() => VideoTests.Requests(log, "joinRoom").Any(d => (string)d["roomId"] == "yardman_101")));
+                    // The group's online device is in the room.
+                    Assert.Contains(oPlatform.WaitFor(VideoEnum.EventCallBackModelType.NewPeer, e => e.GroupName == "yardman_101"), e => e.bEventCallBackModelType == VideoEnum.EventCallBackModelType.NewPeer && e.GroupName == "yardman_101");
                     frm.frmClose();
                 }
             });
