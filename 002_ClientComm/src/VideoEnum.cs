@@ -2234,7 +2234,8 @@ namespace Client.Comm
             GroupTalking,//组呼
             // Names the other folders use for these values. frmSelectDevCall and UC_GroupList send
             // the upper-case names (UC_GroupList's group talk joins the group's room as
-            // tsbtnManyTalk), UC_TalkRealVideo passes the English ones on, and
+            // tsbtnManyTalk), UC_TalkRealVideo passes the English ones on (the hover bar's video
+            // chat passes VideoChat itself; VideoSingle is the live-video window), and
             // frmGroupMeeting.AddMeeting switches on the Chinese ones; the language keys of the
             // buttons and window titles tie each to the action above.
             多音频 = ManyTalk,
@@ -2248,7 +2249,7 @@ namespace Client.Comm
             音频同话 = OpenTalk,
             视频同话 = OpenListen,
             音频双向广播 = 30,
-            VideoSingle = VideoChat,
+            VideoSingle = LiveVideo,
             AudioSingle = OpenTalk,
             SingleDevBuild = AudioBroadcast,
             DevRecord = SendWorkNo,

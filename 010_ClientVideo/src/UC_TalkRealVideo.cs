@@ -599,7 +599,7 @@ namespace Client.Video
                         }
 
                         var oVideoMeeting = new frmGroupMeeting() { TopMost = true };
-                        oVideoMeeting.AddMeeting(RightClickNemuType.VideoSingle, TemGroupType.Single,
+                        oVideoMeeting.AddMeeting(RightClickNemuType.VideoChat, TemGroupType.Single,
                             new List<NodeModeEx> { oNodeModeEx }, true, "");
                         oVideoMeeting.Show();
                         break;
