@@ -499,7 +499,6 @@ namespace Client.Tests
         [Fact]
         public void HoverVideoChatCallsTheDeviceAndStartsTheCamera()
         {
-            ShipImages("ico/closesoud.png", "ico/opensoud.png");
             WithPlatformLog((oPlatform, log) =>
             {
                 UC_TalkRealVideo ucTalk = LiveVideoTab(oPlatform);
@@ -541,7 +540,6 @@ namespace Client.Tests
         [Fact]
         public void ClosingACallAsksAndThenLeavesTheRoom()
         {
-            ShipImages("ico/closesoud.png", "ico/opensoud.png");
             WithPlatformLog((oPlatform, log) =>
             {
                 frmGroupMeeting frm = new frmGroupMeeting();
