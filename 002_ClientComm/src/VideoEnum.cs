@@ -2233,7 +2233,9 @@ namespace Client.Comm
             SendWorkNo,//发送工号
             GroupTalking,//组呼
             // Names the other folders use for these values. frmSelectDevCall and UC_GroupList send
-            // the upper-case names, UC_TalkRealVideo passes the English ones on, and
+            // the upper-case names (UC_GroupList's group talk joins the group's room as
+            // tsbtnManyTalk), UC_TalkRealVideo passes the English ones on (the hover bar's video
+            // chat passes VideoChat itself; VideoSingle is the live-video window), and
             // frmGroupMeeting.AddMeeting switches on the Chinese ones; the language keys of the
             // buttons and window titles tie each to the action above.
             多音频 = ManyTalk,
@@ -2255,7 +2257,7 @@ namespace Client.Comm
             TemGroupPhone = AudioMeeting,
             MIbroadcastMany = ManyTalk,
             tsbtnManyTalk = OpenListen,
-            DISPATCHTEMPAUDIO = tsbtnManyTalk,
+            DISPATCHTEMPAUDIO = MIbroadcastMany,
             MULTIAUDIO = AudioMeeting,
             MULTIVIDEO = VideoMeeting,
             AUDIOBROADCAST = AudioBroadcast,
