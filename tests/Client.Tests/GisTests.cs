@@ -47,6 +47,8 @@ namespace Client.Tests
         {
             WithPlatformLog((oPlatform, log) =>
             {
+                // As the login sets it: the map page's address names its server.
+                Utils.oCureLoginModel = new ServerModel { IpAddress = "127.0.0.1", UserName = "admin" };
                 using (Form form = new Form { Width = 1000, Height = 700 })
                 {
                     UISync.Init(form);
@@ -105,6 +107,7 @@ namespace Client.Tests
         {
             WithPlatformLog((oPlatform, log) =>
             {
+                Utils.oCureLoginModel = new ServerModel { IpAddress = "127.0.0.1", UserName = "admin" };
                 UC_GpsBackPlay uc = new UC_GpsBackPlay { Dock = DockStyle.Fill };
                 using (Form form = new Form { Width = 1000, Height = 700 })
                 {
