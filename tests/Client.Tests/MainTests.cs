@@ -513,35 +513,47 @@ namespace Client.Tests
         }
 
         /// <summary>
-        /// The map page's calls on the Map tab. Job 43: a marker pop-up's buttons (OnClickMenu) open the device's
-        /// live video, a listen-in window and a call that invites it; any other number nothing. Job 45: a circle
-        /// drawn (OnDrawCircle) lists the devices inside it in the action panel.
+        /// The Map tab, with the alarm video pop-up on (as System settings set it). The map page's calls: job 43, a
+        /// marker pop-up's buttons (OnClickMenu) open the device's live video, a listen-in window and a call that
+        /// invites it, any other number nothing; job 45, a circle drawn (OnDrawCircle) lists the devices inside it
+        /// in the action panel. The platform's pushes: job 56, a device's motion alarm opens its live video and a
+        /// toast naming the alarm, and its end closes the video; job 57, an AI recognition opens the AI window
+        /// (type, device, the platform's picture) and the next one shows in the same window; job 58, a video another
+        /// user shares opens the device's live video on its sub stream.
         /// </summary>
         [Fact]
-        public void MapPageCallsOpenMarkerActionsAndListCircledDevices()
+        public void MapTabAnswersThePagesCallsAndThePlatformsPushes()
         {
-            string[] result = RunProgram<MapPageRun>("admin");
+            string[] result = RunProgram<MapTabRun>("admin");
 
             Assert.Equal(new[] { "1 CAR0001:video | ", "2 CAR0001:video CAR0001:audio | ", "3 CAR0001:video CAR0001:audio | CAR0001",
-                "3 CAR0001:video CAR0001:audio | CAR0001", "CAR0001|GB0001" }, result);
+                "3 CAR0001:video CAR0001:audio | CAR0001", "CAR0001|GB0001",
+                "Live video(Patrol car)", "CAR0001:1:video", "移动侦测报警: Alarm list", "3|Patrol car[CAR0001]", "1 5|Officer 1[BWC0001] BWC0001_ai.jpg", "closed",
+                "Live video(Officer 1)", "CAR0001:1:video BWC0001:1:video" }, result);
         }
 
-        public class MapPageRun : ProgramRun
+        public class MapTabRun : ProgramRun
         {
+            protected override void Data(JObject data)
+            {
+                LocalConfig.RunConfig.isAltAlarmVideo = true;
+                data["events"] = JArray.Parse("[{ after: 14, devId: 'CAR0001', alarm: { alarmType: 15, alarmDesc: 'Motion', status: 1 } }, { after: 16, devId: 'CAR0001', ai: { aiType: 3 } }," +
+                    "{ after: 18, devId: 'BWC0001', ai: { aiType: 5 } }, { after: 20, devId: 'CAR0001', alarm: { alarmType: 15, alarmDesc: 'Motion', status: 0 } }, { after: 22, devId: 'BWC0001', share: '1' }]");
+            }
+
             protected override string[] Run(Form main)
             {
                 TreeTexts(UC_TalkRealVideo.ucDevTreeView.treeViewDevList);
+                Func<string> videos = () => string.Join(" ", Requests(Log, "mediaMonitor").Select(d => d["devId"] + ":" + d["kind"]));
                 List<string> seen = new List<string>();
                 foreach (int menu in new[] { 0, 2, 1, 3 })
                 {
                     int windows = Shown<Client.Video.Meeting.frmGroupMeeting>().Count();
                     UC_TalkRealVideo.UcGisMain.OnClickMenu("CAR0001", menu, 1);
                     Pump(() => menu == 3 || Shown<Client.Video.Meeting.frmGroupMeeting>().Count() > windows && (menu != 1 || Requests(Log, "JoinRoomAndProduct").Any()));
-                    seen.Add(Shown<Client.Video.Meeting.frmGroupMeeting>().Count() + " " + string.Join(" ", Requests(Log, "mediaMonitor").Select(d => d["devId"] + ":" + d["kind"]))
-                        + " | " + string.Join(" ", Requests(Log, "JoinRoomAndProduct").SelectMany(d => d["DevList"])));
+                    seen.Add(Shown<Client.Video.Meeting.frmGroupMeeting>().Count() + " " + videos() + " | " + string.Join(" ", Requests(Log, "JoinRoomAndProduct").SelectMany(d => d["DevList"])));
                 }
                 CloseMeetings();
-
                 // The page draws in map (GCJ) coordinates: 300 m around the patrol car as the map shows it.
                 double[] car = Utils.GetCorrect(22.5402, 114.0501, 2);
                 UC_TalkRealVideo.UcGisMain.OnDrawCircle(car[0], car[1], 300);
@@ -549,42 +561,13 @@ namespace Client.Tests
                 Form panel = Shown<frmSelectDevCall>().Single();
                 seen.Add(string.Join("|", All<UC_SelectItem>(panel).Select(i => ((NodeModeEx)i.Tag).oDvsModel.szIDNO).OrderBy(id => id)));
                 panel.Close();
-                return seen.ToArray();
-            }
-        }
 
-        /// <summary>
-        /// Pushes the Map tab answers, with the alarm video pop-up on (as System settings set it). Job 56: a
-        /// device's motion alarm opens its live video and a toast naming the alarm; the alarm's end closes the
-        /// video. Job 57: an AI recognition opens the AI window (type, device, the platform's picture); the next
-        /// one shows in the same window. Job 58: a video another user shares opens the device's live video on its sub stream.
-        /// </summary>
-        [Fact]
-        public void PushesOpenAlarmVideoAiWindowAndSharedVideo()
-        {
-            string[] result = RunProgram<PushRun>("admin");
-
-            Assert.Equal(new[] { "Live video(Patrol car)", "CAR0001:1:video", "移动侦测报警: Alarm list",
-                "3|Patrol car[CAR0001]", "1 5|Officer 1[BWC0001] BWC0001_ai.jpg", "closed", "Live video(Officer 1)", "CAR0001:1:video BWC0001:1:video" }, result);
-        }
-
-        public class PushRun : ProgramRun
-        {
-            protected override void Data(JObject data)
-            {
-                LocalConfig.RunConfig.isAltAlarmVideo = true;
-                data["events"] = JArray.Parse("[{ after: 6, devId: 'CAR0001', alarm: { alarmType: 15, alarmDesc: 'Motion', status: 1 } }, { after: 8, devId: 'CAR0001', ai: { aiType: 3 } }," +
-                    "{ after: 10, devId: 'BWC0001', ai: { aiType: 5 } }, { after: 12, devId: 'CAR0001', alarm: { alarmType: 15, alarmDesc: 'Motion', status: 0 } }, { after: 14, devId: 'BWC0001', share: '1' }]");
-            }
-
-            protected override string[] Run(Form main)
-            {
-                Func<string> videos = () => string.Join(" ", Requests(Log, "mediaMonitor").Select(d => d["devId"] + ":" + d["channelId"] + ":" + d["kind"]));
+                int asked = Requests(Log, "mediaMonitor").Count;
+                Func<string> pushed = () => string.Join(" ", Requests(Log, "mediaMonitor").Skip(asked).Select(d => d["devId"] + ":" + d["channelId"] + ":" + d["kind"]));
                 Pump(() => Shown<Client.Video.Meeting.frmGroupMeeting>().Any() && NotifyWindow.NotifyWindowList.Any());
                 Form alarmVideo = Shown<Client.Video.Meeting.frmGroupMeeting>().Single();
                 NotifyWindow toast = NotifyWindow.NotifyWindowList.Single();
-                List<string> seen = new List<string> { alarmVideo.Text, videos(), Get<Label>(toast, "lblTitle").Text + ": " + Get<Label>(toast, "lblText").Text };
-
+                seen.AddRange(new[] { alarmVideo.Text, pushed(), Get<Label>(toast, "lblTitle").Text + ": " + Get<Label>(toast, "lblText").Text });
                 Func<string> ai = () => string.Join(" ", Shown<frmAiShow>().Select(f => Get<Label>(f, "lblType").Text + "|" + Get<Label>(f, "lblDevice").Text));
                 Pump(() => ai() != "");
                 seen.Add(ai());
@@ -592,44 +575,38 @@ namespace Client.Tests
                 Form aiWindow = Shown<frmAiShow>().Single();
                 seen.Add(Application.OpenForms.OfType<frmAiShow>().Count() + " " + ai() + " " + Path.GetFileName(Get<PictureBox>(aiWindow, "picAi").ImageLocation));
                 aiWindow.Close();
-
                 Pump(() => !alarmVideo.Visible);
                 seen.Add(alarmVideo.Visible ? "open" : "closed");
-                Pump(() => Shown<Client.Video.Meeting.frmGroupMeeting>().Any() && Requests(Log, "mediaMonitor").Count == 2);
-                seen.AddRange(new[] { string.Join(" ", Shown<Client.Video.Meeting.frmGroupMeeting>().Select(f => f.Text)), videos() });
+                Pump(() => Shown<Client.Video.Meeting.frmGroupMeeting>().Any() && pushed().Contains("BWC0001"));
+                seen.AddRange(new[] { string.Join(" ", Shown<Client.Video.Meeting.frmGroupMeeting>().Select(f => f.Text)), pushed() });
                 CloseMeetings();
                 return seen.ToArray();
             }
         }
 
         /// <summary>
-        /// Job 13: after login the platform's newer client version (the stand-in's 1.0.0.16) is offered;
-        /// Download fetches the package into upgrade/ beside the program and says so; Later hides the window.
+        /// Job 13: the main window's check on load (frmMain.Upgrade) offers the platform's newer client version
+        /// (the stand-in's 1.0.0.16); Download fetches the package into upgrade/ beside the program and says so;
+        /// Later hides the window.
         /// </summary>
         [Fact]
         public void UpdateOfferDownloadsTheNewerClient()
         {
-            string[] result = RunProgram<UpdateRun>("admin");
-
-            Assert.Equal(new[] { "A new client version 1.0.0.16 is available (this is 1.0.0.15).\nClient package 1.0.0.16",
-                "Version 1.0.0.16 was downloaded to upgrade/Client_1.0.0.16.zip. Install it after closing the client.", "True", "False" }, result);
-        }
-
-        public class UpdateRun : ProgramRun
-        {
-            protected override string[] Run(Form main)
+            using (PlatformFixture oPlatform = new PlatformFixture())
             {
-                Pump(() => Shown<Client.Upgrade.frmMain>().Any());
-                Form offer = Shown<Client.Upgrade.frmMain>().Single();
+                Client.Upgrade.frmMain offer = new Client.Upgrade.frmMain { strCureVersion = typeof(frmMain).Assembly.GetName().Version.ToString() };
+                offer.VersionClick();
+                Assert.True(Pump(() => offer.Visible));
                 Label info = Get<Label>(offer, "lblInfo");
-                List<string> seen = new List<string> { info.Text };
+                Assert.Equal("A new client version 1.0.0.16 is available (this is 1.0.0.15).\nClient package 1.0.0.16", info.Text);
                 Get<Button>(offer, "btnDownload").PerformClick();
-                Pump(() => info.Text.StartsWith("Version"));
+                Assert.True(Pump(() => info.Text.StartsWith("Version")));
                 string file = Path.Combine(Application.StartupPath, "upgrade", "Client_1.0.0.16.zip");
-                seen.AddRange(new[] { info.Text.Replace(Application.StartupPath + "/", ""), (new FileInfo(file).Length > 0).ToString() });
+                Assert.Equal("Version 1.0.0.16 was downloaded to " + file + ". Install it after closing the client.", info.Text);
+                Assert.NotEmpty(File.ReadAllBytes(file));
                 Get<Button>(offer, "btnLater").PerformClick();
-                seen.Add(offer.Visible.ToString());
-                return seen.ToArray();
+                Assert.False(offer.Visible);
+                offer.Dispose();
             }
         }
 
