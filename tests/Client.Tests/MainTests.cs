@@ -626,6 +626,7 @@ namespace Client.Tests
         {
             protected override void Data(JObject data)
             {
+                // No other pushes: the toasts shown are the status ones.
                 data["events"] = new JArray();
                 ((JArray)data["groups"]).Single(g => (int?)g["GroupType"] == 101)["status"] = 0;
             }
