@@ -381,6 +381,8 @@ namespace Client.Tests
         /// <summary>Shows the login window with these saved accounts and runs act on it; then closes it as a login would.</summary>
         static void WithLoginWindow(ServerModel[] saved, Action<frmLogin> act)
         {
+            // The settings the program's start-up makes before the login window opens.
+            typeof(frmMain).Assembly.GetType("Client.Main.Program").GetMethod("initConfig", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
             LocalConfig.RunConfig.ServerIpList = saved.ToList();
             frmLogin frm = new frmLogin();
             try
