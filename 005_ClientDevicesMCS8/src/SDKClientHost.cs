@@ -349,7 +349,7 @@ namespace Client.Devices.MCS8
             return VideoEnum.ErrorInfo.Success;
         }
 
-        public static void FillDeviceTree(List<GroupModel> GroupModelList, List<DevModel> DevModelList)
+        private static void FillDeviceTree(List<GroupModel> GroupModelList, List<DevModel> DevModelList)
         {
             string serverType = oCureDvsModel == null ? null : oCureDvsModel.ServerType;
             if (GroupModelList != null)
@@ -832,7 +832,7 @@ namespace Client.Devices.MCS8
             }
         }
 
-        public static DevAlarmModel ToDevAlarmModel(AlarmModel oAlarmModel)
+        private static DevAlarmModel ToDevAlarmModel(AlarmModel oAlarmModel)
         {
             DevAlarmModel oDevAlarmModel = new DevAlarmModel();
             oDevAlarmModel.guid = Guid.NewGuid().ToString("N");

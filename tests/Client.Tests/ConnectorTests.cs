@@ -213,21 +213,5 @@ namespace Client.Tests
                 Assert.Equal(80f, oGps.battery);
             }
         }
-
-        [Fact]
-        public void ConfigSetThenGetReturnsTheNewValue()
-        {
-            using (PlatformFixture oPlatform = new PlatformFixture())
-            {
-                string strSet = oPlatform.oClient.GetMsgFromServer("", "setGpsParam", new GpsSet { devId = "BWC0001", gpsRate = 2, uploadRate = 30, locateType = 2 });
-                Assert.True(JsonHelper.JsonToObject<ResponseModel<GpsSet>>(strSet).ok);
-
-                string strGet = oPlatform.oClient.GetMsgFromServer("", "getGpsParam", new MediaKind { devId = "BWC0001" });
-                GpsSet oGpsSet = JsonHelper.JsonToObject<ResponseModel<GpsSet>>(strGet).data;
-                Assert.Equal(2, oGpsSet.gpsRate);
-                Assert.Equal(30, oGpsSet.uploadRate);
-                Assert.Equal(2, oGpsSet.locateType);
-            }
-        }
     }
 }

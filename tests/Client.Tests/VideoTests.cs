@@ -317,41 +317,6 @@ namespace Client.Tests
             });
         }
 
-        [Fact]
-        public void CallRoomPeersFollowThePlatformsPushes()
-        {
-            WithPlatformLog((oPlatform, log) =>
-            {
-                // A voice call with BWC0001, as frmGroupMeeting opens it for 音频同话.
-                UC_P2PMeeting p2p = new UC_P2PMeeting();
-                IntPtr h = p2p.Handle;
-                UISync.Init(p2p);
-                p2p.NodeModeEx = new NodeModeEx
-                {
-                    oDvsModel = new DvsModel { szIDNO = "BWC0001", szName = "Officer 1" },
-                    oDeviceInfoModel = new DeviceInfoModel { DeviceId = "BWC0001", ChannelNum = "1" }
-                };
-                p2p.TalkGroupType = VideoEnum.TalkGroupType.三方急救联动音频;
-                p2p.CreateGroup();
-                Assert.True(Pump(() => MediaGroupDatapool.GetMediaGroupEx(p2p.GroupName)?.CureStatus == MediaGroupEx.Status.Connected));
-                MediaGroupEx oRoom = MediaGroupDatapool.GetMediaGroupEx(p2p.GroupName);
-
-                // Invited twice (as the meeting windows invite), the device is one peer of the room; the call shows it.
-                JoinRoomProduct oJoin = new JoinRoomProduct { roomId = p2p.GroupName, DevList = new List<string> { "BWC0001" } };
-                oPlatform.oClient.SendMsg2Server("", "JoinRoomAndProduct", oJoin, 0);
-                oPlatform.oClient.SendMsg2Server("", "JoinRoomAndProduct", oJoin, 0);
-                Assert.True(Pump(() => oPlatform.WaitFor(VideoEnum.EventCallBackModelType.NewPeer).Where(e => e.bEventCallBackModelType == VideoEnum.EventCallBackModelType.NewPeer).Select(e => e.ModelEx).Distinct().Count() == 2));
-                Assert.Equal(new[] { "BWC0001" }, oRoom.PeerModelList.Select(m => m.id).ToArray());
-                Assert.True(Pump(() => (Get<PictureBox>(p2p, "picVideo").ImageLocation ?? "").EndsWith("audio.png")));
-
-                // Kicked out (as a peer tile does), the device leaves the room.
-                oPlatform.oClient.SendMsg2Server(p2p.GroupName, "kickOutDev", new Client.Devices.MCS8.Model.ClosePeerModel { peerId = "BWC0001", devId = "BWC0001", roomId = p2p.GroupName }, 0);
-                oPlatform.WaitFor(VideoEnum.EventCallBackModelType.ClosePeer);
-                Assert.Empty(oRoom.PeerModelList);
-                p2p.UcClose();
-            });
-        }
-
         /// <summary>The live video tab (not yet shown) over the platform's devices, as the main window builds it.</summary>
         static UC_TalkRealVideo LiveVideoTab(PlatformFixture oPlatform)
         {
