@@ -12,9 +12,8 @@ enum { OK = 0, UNINIT = 0x6001, INVALID = 0x6002, UNSUPPORT = 0x6FFE };
 
 typedef void (*decoded_cb)(void *pData, int eType, int lWidth, int lHeight, intptr_t u1, intptr_t u2);
 typedef struct { int ulFrameType, ulFrameLenth; int64_t llFrameStamp; } __attribute__((packed)) FrameHeader;
-typedef struct { char szText[256]; int nPosition, dwColor, bDisplay; } TextOSD;
 
-typedef struct { int used, playing, sound, volume, decoder, buffer, angle; intptr_t wnd; long long frames, bytes;
+typedef struct { int used, playing, sound, decoder, buffer; intptr_t wnd; long long frames, bytes;
                  decoded_cb cb; intptr_t u1, u2; } Player;
 static Player g_p[MAXP];
 static pthread_mutex_t g_lk = PTHREAD_MUTEX_INITIALIZER;
@@ -22,13 +21,12 @@ static pthread_mutex_t g_lk = PTHREAD_MUTEX_INITIALIZER;
 static Player *get(intptr_t h) { return (h > 0 && h < MAXP && g_p[h].used) ? &g_p[h] : 0; }
 
 API int StreamPlayF_API_Initialize(intptr_t *pReserved) { (void)pReserved; return OK; }
-API int StreamPlayF_API_Uninitialize(void) { return OK; }
 
 API intptr_t StreamPlayF_API_CreateInterfaceEx(void)
 {
     pthread_mutex_lock(&g_lk);
     for (int i = 1; i < MAXP; i++)
-        if (!g_p[i].used) { g_p[i] = (Player){ .used = 1, .volume = 100 }; pthread_mutex_unlock(&g_lk); return i; }
+        if (!g_p[i].used) { g_p[i] = (Player){ .used = 1 }; pthread_mutex_unlock(&g_lk); return i; }
     pthread_mutex_unlock(&g_lk);
     return 0;
 }
@@ -39,30 +37,19 @@ API void StreamPlayF_API_SetMediaBuffer(intptr_t h, int len) { Player *p = get(h
 API void StreamPlayF_API_SetDecoderID(intptr_t h, int id) { Player *p = get(h); if (p) p->decoder = id; }
 API int StreamPlayF_API_Play(intptr_t h) { Player *p = get(h); if (!p) return INVALID; p->playing = 1; return OK; }
 API void StreamPlayF_API_Stop(intptr_t h) { Player *p = get(h); if (p) p->playing = 0; }
-API void StreamPlayF_API_ResetBuffer(int h) { (void)h; }
 
 /* nothing is decoded, so there is no picture to save */
 API int StreamPlayF_API_Capture(intptr_t h, const uint16_t *fileName) { (void)fileName; return get(h) ? UNSUPPORT : INVALID; }
 
-API int StreamPlayF_API_PushOneFrame(intptr_t h, const void *buf, int64_t len)
-{ (void)buf; Player *p = get(h); if (!p) return 0; p->frames++; p->bytes += len; return 1; }
 API int StreamPlayF_API_PushOneFrame2(intptr_t h, const FrameHeader *hdr, const unsigned char *buf, int len)
 { (void)hdr; (void)buf; Player *p = get(h); if (!p) return 0; p->frames++; p->bytes += len; return 1; }
 
 API int StreamPlayF_API_OpenSound(int h) { Player *p = get(h); if (!p) return INVALID; p->sound = 1; return OK; }
-API int StreamPlayF_API_IsSoundOpen(int h) { Player *p = get(h); return p && p->sound; }
 API int StreamPlayF_API_CloseSound(int h) { Player *p = get(h); if (!p) return INVALID; p->sound = 0; return OK; }
-API int StreamPlayF_API_SetVolumn(int h, int v) { Player *p = get(h); if (!p) return INVALID; p->volume = v; return OK; }
-API int StreamPlayF_API_GetVolumn(int h) { Player *p = get(h); return p ? p->volume : 0; }
 
 API int StreamPlayF_API_GetWidth(intptr_t h) { (void)h; return 0; }
 API int StreamPlayF_API_GetHeight(intptr_t h) { (void)h; return 0; }
 
 API void StreamPlayF_API_SetControlProject(intptr_t h, const void *ctl) { (void)h; (void)ctl; }
-API void StreamPlayF_API_SetPlayedLengthCallback(int h, decoded_cb f, int64_t u1, int64_t u2) { (void)h; (void)f; (void)u1; (void)u2; }
-API int StreamPlayF_API_SetTextOSD(intptr_t h, const TextOSD *osd, int n) { (void)osd; (void)n; return get(h) ? OK : INVALID; }
-API int StreamPlayF_API_SetTextOSDFont(int h, int w, int ht, const char *face) { (void)w; (void)ht; (void)face; return get(h) ? OK : INVALID; }
 API int StreamPlayF_API_SetDecodedDataCallback(intptr_t h, decoded_cb f, intptr_t u1, intptr_t u2)
 { Player *p = get(h); if (!p) return INVALID; p->cb = f; p->u1 = u1; p->u2 = u2; return OK; }
-API int StreamPlayF_API_SetEnableCallbackRGB(int h, int type) { (void)type; return get(h) ? OK : INVALID; }
-API void StreamPlayF_API_SetRotateVideoAngle(intptr_t h, int angle) { Player *p = get(h); if (p) p->angle = angle; }

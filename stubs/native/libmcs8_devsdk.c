@@ -11,8 +11,8 @@
  * server (replies to the caller's requests, pushes) goes to the message callback as COMMAND_MSG.
  * Callbacks run on the instance's reader thread (or the FTP worker thread).
  *
- * FTP: there is no FTP server here; uploads copy the real file into $MCS8_FTP_ROOT/<path>/<name>
- * (default /tmp/mcs8_ftp), downloads copy out of it, with progress and completion through the callback.
+ * FTP: there is no FTP server here; an upload copies the real file into $MCS8_FTP_ROOT/<path>/<name>
+ * (default /tmp/mcs8_ftp), with progress and completion through the callback.
  *
  * Media (InputVideo/InputAudio, SetStreamCB) carries no data: there is no media engine.
  */
@@ -31,7 +31,6 @@
 #include <netinet/in.h>
 #include <netinet/tcp.h>
 #include <netdb.h>
-#include <dirent.h>
 #include <fcntl.h>
 #include <poll.h>
 #include <dlfcn.h>
@@ -72,7 +71,6 @@ typedef struct {
     stream_cb scb; intptr_t sl1, sl2;
     pthread_t th;
     pthread_mutex_t wlk;
-    char ftp_ip[64], ftp_usr[64], ftp_pwd[64]; int ftp_port;
     VideoInfo vi; AudioInfo ai;
     long long audio_bytes, video_bytes;
 } Inst;
@@ -385,21 +383,6 @@ static void release_inst(intptr_t h)
 API int MCS8_LIBDEVSDK_API_Init(void) { return 0; }
 API void MCS8_LIBDEVSDK_API_Uninit(void) { for (int i = 1; i < MAXH; i++) release_inst(i); }
 
-API intptr_t MCS8_LIBDEVSDK_API_CreateInstance(int type) { return alloc_inst(type == 1); }
-
-API int MCS8_LIBDEVSDK_API_Start(intptr_t h, const char *url, msg_cb cb, intptr_t l1, intptr_t l2)
-{ return start_inst(h, url, cb, l1, l2); }
-
-API int MCS8_LIBDEVSDK_API_StartEx(intptr_t h, int hGateway, const char *url, msg_cb cb, int l1, int l2)
-{ (void)hGateway; return start_inst(h, url, cb, l1, l2); }
-
-API intptr_t MCS8_LIBDEVSDK_API_CreateMediaInstance(const char *url)
-{
-    int h = alloc_inst(1);
-    if (h && start_inst(h, url, NULL, 0, 0)) { release_inst(h); h = 0; }
-    return h;
-}
-
 API intptr_t MCS8_LIBDEVSDK_API_CreateMediaInstanceWithCB(intptr_t *ph, const char *url, msg_cb cb, int l1, int l2)
 {
     int h = alloc_inst(1);
@@ -410,44 +393,9 @@ API intptr_t MCS8_LIBDEVSDK_API_CreateMediaInstanceWithCB(intptr_t *ph, const ch
 
 API int MCS8_LIBDEVSDK_API_JoinRoom(intptr_t h, const char *roomName);
 
-/* a media instance on the gateway's server and callback, joined to roomId */
-API int MCS8_LIBDEVSDK_API_CreateMediaInstanceEx(intptr_t hGateway, const char *roomId)
-{
-    Inst *g = get(hGateway);
-    if (!g) return 0;
-    int h = alloc_inst(1);
-    if (!h) return 0;
-    Inst *p = &g_inst[h];
-    strcpy(p->host, g->host); strcpy(p->port, g->port);
-    if (start_inst(h, NULL, g->cb, g->l1, g->l2)) { release_inst(h); return 0; }
-    if (roomId && *roomId) MCS8_LIBDEVSDK_API_JoinRoom(h, roomId);
-    return h;
-}
-
 API void MCS8_LIBDEVSDK_API_ReleaseMediaInstance(intptr_t h) { release_inst(h); }
 
-API int MCS8_LIBDEVSDK_API_CreateGatewayInstance(const char *url)
-{
-    int h = alloc_inst(0);
-    if (h && start_inst(h, url, NULL, 0, 0)) { release_inst(h); h = 0; }
-    return h;
-}
-
 API int MCS8_LIBDEVSDK_API_Login(intptr_t h, const char *user, const char *pwd);
-
-API int MCS8_LIBDEVSDK_API_CreateGatewayInstanceEx(const char *ip, int port, const char *id, const char *pwd, int type)
-{
-    int h = alloc_inst(0);
-    if (!h) return 0;
-    char url[320];
-    snprintf(url, sizeof url, "%s:%d", ip ? ip : "", port);
-    if (start_inst(h, url, NULL, 0, 0)) { release_inst(h); return 0; }
-    char u[256], pw[256], data[640];
-    json_esc(u, sizeof u, id); json_esc(pw, sizeof pw, pwd);
-    snprintf(data, sizeof data, "{\"userName\":\"%s\",\"password\":\"%s\",\"type\":%d}", u, pw, type);
-    sdk_request(&g_inst[h], "login", data, LOGIN_SUCCESS, LOGIN_FAILED, 0, 1);
-    return h;
-}
 
 API int MCS8_LIBDEVSDK_API_CreateGatewayInstanceWithCB(int *ph, const char *url, msg_cb cb, int l1, int l2)
 {
@@ -458,14 +406,6 @@ API int MCS8_LIBDEVSDK_API_CreateGatewayInstanceWithCB(int *ph, const char *url,
 }
 
 API void MCS8_LIBDEVSDK_API_ReleaseGatewayInstance(intptr_t h) { release_inst(h); }
-
-API void MCS8_LIBDEVSDK_API_SetMessageCB(intptr_t h, msg_cb cb, int l1, int l2)
-{
-    Inst *p = get(h);
-    if (p) { p->cb = cb; p->l1 = l1; p->l2 = l2; }
-}
-
-API void MCS8_LIBDEVSDK_API_SetSubProtocol(intptr_t h, const char *protocol) { (void)h; (void)protocol; }
 
 API int MCS8_LIBDEVSDK_API_GetConnectState(intptr_t h)
 {
@@ -494,9 +434,6 @@ API int MCS8_LIBDEVSDK_API_Login(intptr_t h, const char *user, const char *pwd)
 
 API int MCS8_LIBDEVSDK_API_Logout(intptr_t h) { return sdk_request(get(h), "logout", "null", 0, 0, 0, 0); }
 
-API int MCS8_LIBDEVSDK_API_SetConfig(int h, unsigned char **msg, int msgLen, int type)
-{ (void)h; (void)msg; (void)msgLen; (void)type; return 0; }
-
 API int MCS8_LIBDEVSDK_API_ApplyTalk(intptr_t h)
 { return sdk_request(get(h), "applyTalk", "null", SPEAKER_ALLOW, SPEAKER_FORBIDDEN, 0, 0); }
 
@@ -509,23 +446,11 @@ static int room_req(intptr_t h, const char *method, const char *room, int okt, i
     return sdk_request(get(h), method, data, okt, failt, whole, whole);
 }
 
-API int MCS8_LIBDEVSDK_API_CreateRoom(intptr_t h, const char *roomName) { return room_req(h, "createRoom", roomName, ROOM_INFO, ROOM_INFO, 1); }
 API int MCS8_LIBDEVSDK_API_QueryRoom(intptr_t h, const char *roomName) { return room_req(h, "queryRoom", roomName, ROOM_INFO, ROOM_INFO, 1); }
 API int MCS8_LIBDEVSDK_API_JoinRoom(intptr_t h, const char *roomName) { return room_req(h, "joinRoom", roomName, JOIN_ROOM_SUC, JOIN_ROOM_FAILED, 0); }
 API void MCS8_LIBDEVSDK_API_LeaveRoom(intptr_t h) { sdk_request(get(h), "leaveRoom", "{}", LEAVE_ROOM_SUC, LEAVE_ROOM_FAILED, 0, 0); }
 API int MCS8_LIBDEVSDK_API_CreateCustomer(intptr_t h, const char *roomName) { return room_req(h, "createConsumer", roomName, CREATE_CUSTOMER_SUC, CREATE_CUSTOMER_FAILED, 0); }
 API int MCS8_LIBDEVSDK_API_CreateProducer(intptr_t h, const char *roomName) { return room_req(h, "createProducer", roomName, START_VIDEO, CREATE_VIDEO_ERR, 0); }
-API int MCS8_LIBDEVSDK_API_CreateProducerEx(intptr_t h, const char *roomName) { return room_req(h, "createProducer", roomName, START_VIDEO, CREATE_VIDEO_ERR, 0); }
-
-API int MCS8_LIBDEVSDK_API_CreateProducerInf(intptr_t h, const char *channelId, const char *sessionId, int streamType)
-{
-    char c[256], s[256], data[600];
-    json_esc(c, sizeof c, channelId); json_esc(s, sizeof s, sessionId);
-    snprintf(data, sizeof data, "{\"channelId\":\"%s\",\"sessionId\":\"%s\",\"streamType\":%d}", c, s, streamType);
-    return sdk_request(get(h), "createProducer", data, START_VIDEO, CREATE_VIDEO_ERR, 0, 0);
-}
-API int MCS8_LIBDEVSDK_API_CreateProducerChEx(intptr_t h, const char *channelId)
-{ return MCS8_LIBDEVSDK_API_CreateProducerInf(h, channelId, "", 0); }
 
 API int MCS8_LIBDEVSDK_API_CloseProducer(intptr_t h) { return sdk_request(get(h), "closeProducer", "{}", 0, 0, 0, 0); }
 API int MCS8_LIBDEVSDK_API_CloseProducerEx(intptr_t h, int hProducer) { (void)hProducer; return MCS8_LIBDEVSDK_API_CloseProducer(h); }
@@ -538,8 +463,6 @@ API void MCS8_LIBDEVSDK_API_PauseProducer(intptr_t h, int bPause, int pauseAudio
     snprintf(data, sizeof data, "{\"kind\":\"%s\"}", kinds[pauseAudioOrVideo >= 0 && pauseAudioOrVideo < 3 ? pauseAudioOrVideo : 2]);
     sdk_request(get(h), bPause ? "pauseProducer" : "resumeProducer", data, 0, 0, 0, 0);
 }
-API void MCS8_LIBDEVSDK_API_PauseProducerEx(intptr_t h, int hProducer, int bPause, int pauseAudioOrVideo)
-{ (void)hProducer; MCS8_LIBDEVSDK_API_PauseProducer(h, bPause, pauseAudioOrVideo); }
 
 API void MCS8_LIBDEVSDK_API_PauseCustomer(intptr_t h, const char *customerId, int bPause)
 {
@@ -567,13 +490,10 @@ API void MCS8_LIBDEVSDK_API_SetStreamCB(intptr_t h, stream_cb cb, intptr_t l1, i
 
 /* ================= FTP (local folder) ================= */
 typedef struct {
-    int id, upload, ask_resume, dl_sizes;
     char src[1024], dst[1024], ftpname[512];
     msg_cb cb; intptr_t l1, l2;
 } Xfer;
 
-#define MAXX 64
-static volatile int g_xstop[MAXX];
 static int g_xnext = 0;
 
 static const char *ftp_root(void) { const char *r = getenv("MCS8_FTP_ROOT"); return r && *r ? r : "/tmp/mcs8_ftp"; }
@@ -609,9 +529,10 @@ static const char *base_name(const char *p)
 
 static void slashes(char *s) { for (; *s; s++) if (*s == '\\') *s = '/'; }
 
-static void xcb(Xfer *x, int type, const void *msg, int len, intptr_t l1, intptr_t l2)
-{ if (x->cb) x->cb(type, msg, len, l1, l2); }
+static void xcb(Xfer *x, int type, const void *msg, int len)
+{ if (x->cb) x->cb(type, msg, len, x->l1, x->l2); }
 
+/* copies the file into the FTP folder, resuming a shorter copy there if the caller says so */
 static void *xfer_run(void *arg)
 {
     Xfer *x = arg;
@@ -619,12 +540,11 @@ static void *xfer_run(void *arg)
     struct stat st;
     long long size = (in && fstat(fileno(in), &st) == 0) ? (long long)st.st_size : -1, off = 0;
     const char *err = NULL;
-    int fail = x->upload ? UPLOAD_FILE_FAILED : DOWNLOAD_FILE_FAILED;
     if (!in) err = "open source file failed";
     else {
         mkdirs(x->dst);
         struct stat ds;
-        if (x->ask_resume && stat(x->dst, &ds) == 0 && ds.st_size > 0 && ds.st_size < size
+        if (stat(x->dst, &ds) == 0 && ds.st_size > 0 && ds.st_size < size
             && x->cb && x->cb(FTP_FILE_CONTINUE_TRANSMIT, x->ftpname, (int)strlen(x->ftpname), x->l1, x->l2) == 1) {
             off = ds.st_size;
             out = fopen(x->dst, "ab");
@@ -634,13 +554,12 @@ static void *xfer_run(void *arg)
     }
     TransportFileInfo ti;
     memset(&ti, 0, sizeof ti);
-    snprintf(ti.fileFullName, sizeof ti.fileFullName, "%.127s", x->upload ? x->src : x->dst);
+    snprintf(ti.fileFullName, sizeof ti.fileFullName, "%.127s", x->src);
     snprintf(ti.ftpFullName, sizeof ti.ftpFullName, "%.127s", x->ftpname);
     ti.fileSize = (uint32_t)size;
     char buf[65536];
     int lastpct = -1;
     while (!err) {
-        if (g_xstop[x->id % MAXX]) { err = "stopped"; break; }
         size_t n = fread(buf, 1, sizeof buf, in);
         if (n && fwrite(buf, 1, n, out) != n) { err = "write failed"; break; }
         off += (long long)n;
@@ -648,132 +567,37 @@ static void *xfer_run(void *arg)
         if (pct != lastpct) {
             lastpct = pct;
             ti.offset = (uint32_t)off;
-            if (x->upload) xcb(x, UPLOAD_FILE_PROGRESS, &ti, (int)sizeof ti, x->l1, x->l2);
-            else xcb(x, DOWNLOAD_FILE_PROGRESS, &ti, (int)sizeof ti, x->dl_sizes ? (intptr_t)off : x->l1, x->dl_sizes ? (intptr_t)size : x->l2);
+            xcb(x, UPLOAD_FILE_PROGRESS, &ti, (int)sizeof ti);
         }
         if (n == 0) { if (ferror(in)) err = "read failed"; break; }
     }
     if (in) fclose(in);
     if (out && fclose(out) && !err) err = "write failed";
-    if (err) xcb(x, fail, err, (int)strlen(err), x->l1, x->l2);
-    else if (x->upload) xcb(x, UPLOAD_FILE_COMPLETED, x->ftpname, (int)strlen(x->ftpname), x->l1, x->l2);
-    else xcb(x, DOWNLOAD_FILE_COMPLETED, x->dst, (int)strlen(x->dst), x->l1, x->l2);
+    if (err) xcb(x, UPLOAD_FILE_FAILED, err, (int)strlen(err));
+    else xcb(x, UPLOAD_FILE_COMPLETED, x->ftpname, (int)strlen(x->ftpname));
     free(x);
     return NULL;
 }
 
-static unsigned start_xfer(int upload, const char *local, const char *dir, const char *name, const char *remote,
-                           msg_cb cb, intptr_t l1, intptr_t l2, int ask_resume)
-{
-    if (!local) return 0;
-    Xfer *x = calloc(1, sizeof *x);
-    pthread_mutex_lock(&g_lk);
-    x->id = ++g_xnext;
-    if (g_xnext >= 0x7fffffff) g_xnext = 0;
-    g_xstop[x->id % MAXX] = 0;
-    pthread_mutex_unlock(&g_lk);
-    x->upload = upload; x->cb = cb; x->l1 = l1; x->l2 = l2; x->ask_resume = ask_resume;
-    if (upload) ftp_path(x->ftpname, sizeof x->ftpname, dir, name && *name ? name : base_name(local));
-    else ftp_path(x->ftpname, sizeof x->ftpname, "", remote);
-    char full[1024];
-    snprintf(full, sizeof full, "%s%s", ftp_root(), x->ftpname);
-    snprintf(x->src, sizeof x->src, "%s", upload ? local : full);
-    snprintf(x->dst, sizeof x->dst, "%s", upload ? full : local);
-    slashes(upload ? x->src : x->dst);
-    x->dl_sizes = !upload;
-    int id = x->id;
-    pthread_t t;
-    if (pthread_create(&t, NULL, xfer_run, x)) { free(x); return 0; }
-    pthread_detach(t);
-    return (unsigned)id;
-}
-
-API int MCS8_LIBDEVSDK_API_SetFTPServer(intptr_t h, const char *ip, int port, const char *usr, const char *pwd)
-{
-    Inst *p = get(h);
-    if (!p) return -1;
-    snprintf(p->ftp_ip, sizeof p->ftp_ip, "%s", ip ? ip : "");
-    snprintf(p->ftp_usr, sizeof p->ftp_usr, "%s", usr ? usr : "");
-    snprintf(p->ftp_pwd, sizeof p->ftp_pwd, "%s", pwd ? pwd : "");
-    p->ftp_port = port;
-    return 0;
-}
-
-API int MCS8_LIBDEVSDK_API_UploadFile(intptr_t h, const char *file, const char *pathOrDevid)
-{ Inst *p = get(h); return p ? (int)start_xfer(1, file, pathOrDevid, NULL, NULL, p->cb, p->l1, p->l2, 0) : 0; }
-
-API int MCS8_LIBDEVSDK_API_DownloadFile(intptr_t h, const char *file, const char *ftpFile)
-{ Inst *p = get(h); return p ? (int)start_xfer(0, file, NULL, NULL, ftpFile, p->cb, p->l1, p->l2, 0) : 0; }
-
-API int MCS8_LIBDEVSDK_API_UploadFileS(const char *file, const char *pathOrDevid, const char *ip, int port,
-                                       const char *usr, const char *pwd, msg_cb cb, intptr_t l1, intptr_t l2)
-{ (void)ip; (void)port; (void)usr; (void)pwd; return (int)start_xfer(1, file, pathOrDevid, NULL, NULL, cb, l1, l2, 0); }
-
-API int MCS8_LIBDEVSDK_API_UploadFileSEx(const char *file, const char *pathOrDevid, const char *ftpName, const char *ip,
-                                         int port, const char *usr, const char *pwd, msg_cb cb, intptr_t l1, intptr_t l2)
-{ (void)ip; (void)port; (void)usr; (void)pwd; return (int)start_xfer(1, file, pathOrDevid, ftpName, NULL, cb, l1, l2, 0); }
-
-API unsigned MCS8_LIBDEVSDK_API_UploadFileDLS(int type, const char *file, const char *pathOrDevid, const char *ftpName,
-                                              const char *ip, int port, const char *usr, const char *pwd,
-                                              msg_cb cb, intptr_t l1, intptr_t l2)
-{ (void)type; (void)ip; (void)port; (void)usr; (void)pwd; return start_xfer(1, file, pathOrDevid, ftpName, NULL, cb, l1, l2, 0); }
-
 API unsigned MCS8_LIBDEVSDK_API_UploadFileContinueTransmit(int type, const char *file, const char *pathOrDevid, const char *ftpName,
                                                            const char *ip, int port, const char *usr, const char *pwd,
                                                            msg_cb cb, intptr_t l1, intptr_t l2)
-{ (void)type; (void)ip; (void)port; (void)usr; (void)pwd; return start_xfer(1, file, pathOrDevid, ftpName, NULL, cb, l1, l2, 1); }
-
-API int MCS8_LIBDEVSDK_API_DownloadFileS(const char *file, const char *ftpFile, const char *ip, int port,
-                                         const char *usr, const char *pwd, msg_cb cb, intptr_t l1, intptr_t l2)
-{ (void)ip; (void)port; (void)usr; (void)pwd; return (int)start_xfer(0, file, NULL, NULL, ftpFile, cb, l1, l2, 0); }
-
-API unsigned MCS8_LIBDEVSDK_API_DownloadFileTLS(int type, const char *file, const char *ftpFile, const char *ip, int port,
-                                                const char *usr, const char *pwd, msg_cb cb, intptr_t l1, intptr_t l2)
-{ (void)type; (void)ip; (void)port; (void)usr; (void)pwd; return start_xfer(0, file, NULL, NULL, ftpFile, cb, l1, l2, 0); }
-
-API int MCS8_LIBDEVSDK_API_DeleFtpFile(int type, const char *fullFileName, const char *ip, int port, const char *usr, const char *pwd)
 {
     (void)type; (void)ip; (void)port; (void)usr; (void)pwd;
-    char rel[512], full[1024];
-    ftp_path(rel, sizeof rel, "", fullFileName);
-    snprintf(full, sizeof full, "%s%s", ftp_root(), rel);
-    return unlink(full) == 0 ? 0 : -1;
-}
-
-typedef struct { char dir[1024]; msg_cb cb; intptr_t l1, l2; } ListReq;
-static void *list_run(void *arg)
-{
-    ListReq *r = arg;
-    size_t cap = 4096, n = 0;
-    char *out = malloc(cap);
-    out[0] = 0;
-    DIR *d = opendir(r->dir);
-    for (struct dirent *e; d && (e = readdir(d));) {
-        if (e->d_name[0] == '.') continue;
-        size_t l = strlen(e->d_name);
-        if (n + l + 2 > cap) out = realloc(out, cap = (n + l + 2) * 2);
-        n += (size_t)sprintf(out + n, "%s%s", n ? "\n" : "", e->d_name);
-    }
-    if (d) closedir(d);
-    if (r->cb) r->cb(FTP_FILE_LIST, out, (int)n, r->l1, r->l2);
-    free(out); free(r);
-    return NULL;
-}
-
-/* the file names in a folder, one a line, as FTP_FILE_LIST */
-API int MCS8_LIBDEVSDK_API_FtpFileList(int type, const char *path, const char *ip, int port, const char *usr, const char *pwd,
-                                       msg_cb cb, intptr_t l1, intptr_t l2)
-{
-    (void)type; (void)ip; (void)port; (void)usr; (void)pwd;
-    ListReq *r = calloc(1, sizeof *r);
-    char rel[512];
-    ftp_path(rel, sizeof rel, path, "");
-    snprintf(r->dir, sizeof r->dir, "%s%s", ftp_root(), rel);
-    r->cb = cb; r->l1 = l1; r->l2 = l2;
+    if (!file) return 0;
+    Xfer *x = calloc(1, sizeof *x);
+    x->cb = cb; x->l1 = l1; x->l2 = l2;
+    ftp_path(x->ftpname, sizeof x->ftpname, pathOrDevid, ftpName && *ftpName ? ftpName : base_name(file));
+    snprintf(x->src, sizeof x->src, "%s", file);
+    snprintf(x->dst, sizeof x->dst, "%s%s", ftp_root(), x->ftpname);
+    slashes(x->src);
+    pthread_mutex_lock(&g_lk);
+    unsigned id = (unsigned)++g_xnext;
+    if (g_xnext >= 0x7fffffff) g_xnext = 0;
+    pthread_mutex_unlock(&g_lk);
     pthread_t t;
-    if (pthread_create(&t, NULL, list_run, r)) { free(r); return -1; }
+    if (pthread_create(&t, NULL, xfer_run, x)) { free(x); return 0; }
     pthread_detach(t);
-    return 0;
+    return id;
 }
 
-API void MCS8_LIBDEVSDK_API_StopFtpS(int hFtp) { if (hFtp > 0) g_xstop[hFtp % MAXX] = 1; }

@@ -1,7 +1,7 @@
 /*
  * Stand-in for the vendor's audio processing library "Streamplay\mcs8_audio_process.dll"
  * (MCS8_AUDIO_PROCESS_API_*: AGC/NS/AEC/VAD), as declared in 005 SDK/mcs8_audio_process.cs.
- * Plain: instances are handed out and audio passes through unchanged; every frame counts as voice.
+ * Plain: instances are handed out and audio passes through unchanged.
  */
 #include <stdint.h>
 #include <string.h>
@@ -29,8 +29,6 @@ static void pass(const unsigned char *in, int len, unsigned char *out, int cap, 
     if (outLen) *outLen = n;
 }
 
-API int MCS8_AUDIO_PROCESS_API_Init(void) { return 1; }
-API void MCS8_AUDIO_PROCESS_API_Uninit(void) {}
 API intptr_t MCS8_AUDIO_PROCESS_API_CreateInstance(int type, int sample, int channel, int deepBit, int mode)
 { (void)type; (void)sample; (void)channel; (void)deepBit; (void)mode; return alloc_h(); }
 API intptr_t MCS8_AUDIO_PROCESS_API_CreateInstanceAec(int type, int sample, int refSample, int channel, int deepBit, int mode)
@@ -41,4 +39,3 @@ API void MCS8_AUDIO_PROCESS_API_InputData(intptr_t h, const unsigned char *in, i
 API void MCS8_AUDIO_PROCESS_API_InputDataAec(intptr_t h, const unsigned char *in, int len, const unsigned char *ref, int refLen,
                                              unsigned char *out, int cap, int *outLen)
 { (void)ref; (void)refLen; if (valid(h)) pass(in, len, out, cap, outLen); else if (outLen) *outLen = 0; }
-API int MCS8_AUDIO_PROCESS_API_VadProcess(intptr_t h, const unsigned char *in, int len) { (void)in; (void)len; return valid(h) ? 1 : 0; }
