@@ -24,18 +24,15 @@ namespace Manina.Windows.Forms
 
     public class ItemClickEventArgs : EventArgs
     {
-        public ItemClickEventArgs(ImageListViewItem item, Point location, MouseButtons buttons) { Item = item; Location = location; Buttons = buttons; }
+        public ItemClickEventArgs(ImageListViewItem item) { Item = item; }
         public ImageListViewItem Item { get; }
-        public Point Location { get; }
-        public MouseButtons Buttons { get; }
     }
 
     public class ItemHoverEventArgs : EventArgs
     {
-        public ItemHoverEventArgs(ImageListViewItem item, ImageListViewItem previousItem) { Item = item; PreviousItem = previousItem; }
+        public ItemHoverEventArgs(ImageListViewItem item) { Item = item; }
         /// <summary>The item under the mouse, or null when the mouse left the items.</summary>
         public ImageListViewItem Item { get; }
-        public ImageListViewItem PreviousItem { get; }
     }
 
     public class ImageListViewItem
@@ -188,14 +185,14 @@ namespace Manina.Windows.Forms
         {
             base.OnMouseClick(e);
             ImageListViewItem item = ItemAt(e.Location);
-            if (item != null) ItemClick?.Invoke(this, new ItemClickEventArgs(item, e.Location, e.Button));
+            if (item != null) ItemClick?.Invoke(this, new ItemClickEventArgs(item));
         }
 
         protected override void OnMouseDoubleClick(MouseEventArgs e)
         {
             base.OnMouseDoubleClick(e);
             ImageListViewItem item = ItemAt(e.Location);
-            if (item != null) ItemDoubleClick?.Invoke(this, new ItemClickEventArgs(item, e.Location, e.Button));
+            if (item != null) ItemDoubleClick?.Invoke(this, new ItemClickEventArgs(item));
         }
 
         protected override void OnMouseMove(MouseEventArgs e)
@@ -213,9 +210,8 @@ namespace Manina.Windows.Forms
         private void SetHover(ImageListViewItem item)
         {
             if (item == hoverItem) return;
-            ImageListViewItem previous = hoverItem;
             hoverItem = item;
-            ItemHover?.Invoke(this, new ItemHoverEventArgs(item, previous));
+            ItemHover?.Invoke(this, new ItemHoverEventArgs(item));
         }
 
         /// <summary>

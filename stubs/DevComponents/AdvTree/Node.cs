@@ -53,7 +53,6 @@ namespace DevComponents.AdvTree
         }
 
         public void Expand() { Expanded = true; OwnerCollection?.OnChanged(); }
-        public void Collapse() { Expanded = false; OwnerCollection?.OnChanged(); }
 
         public void Remove()
         {
