@@ -348,6 +348,8 @@ namespace PlatformStub
             else if (user == null) errorCode = 404;
             // The client sends the plain password, or MD5(userName + password) when "safe login" is set.
             else if (password != (string)user["password"] && password != Md5(userName + (string)user["password"])) errorCode = 401;
+            // The platform refuses this client's licence (for every user) with 403.
+            else if ((bool?)oData["servers"]["clientLicenceRefused"] == true) errorCode = 403;
             if (errorCode != 200)
             {
                 Send(c, Reply(req, false, errorCode, new JObject { ["error"] = errorCode, ["message"] = errorCode == 401 ? "wrong password" : "login refused" }));

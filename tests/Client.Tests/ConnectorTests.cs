@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using Client.Comm;
@@ -8,6 +9,7 @@ using Client.Comm.Model.DevConf;
 using Client.DataPool;
 using Client.Devices.MCS8;
 using Client.Devices.MCS8.Model;
+using Newtonsoft.Json.Linq;
 using Xunit;
 using ResponseModel = Client.Devices.MCS8.Model.ResponseModel;
 using GPSModel = Client.Comm.Model.GPSModel;
@@ -42,16 +44,23 @@ namespace Client.Tests
             }
         }
 
+        /// <summary>A wrong password, and the platform refusing this client's licence (frmLogin tells each and goes no further).</summary>
         [Fact]
-        public void WrongPasswordRaisesTheLoginFailure()
+        public void RefusedLoginRaisesItsLoginFailure()
         {
-            using (PlatformFixture oPlatform = new PlatformFixture("admin", "wrong"))
-            {
-                Assert.Equal(VideoEnum.ErrorInfo.LoginErrorPwd, oPlatform.LoginResult);
-                List<EventCallBackModel> events = oPlatform.WaitFor(EventType.SVR_EV_LOGIN);
-                Assert.Equal(VideoEnum.ErrorInfo.LoginErrorPwd, events.Single(e => e.bEventCallBackModelType == EventType.SVR_EV_LOGIN).ErrorInfo);
-                Assert.DoesNotContain(events, e => e.bEventCallBackModelType == EventType.SDK_CMD_LOGIN_MEDIA);
-            }
+            string refused = Path.GetTempFileName();
+            JObject data = JObject.Parse(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "platform-data.json")));
+            data["servers"]["clientLicenceRefused"] = true;
+            File.WriteAllText(refused, data.ToString());
+            foreach (var refusal in new[] { Tuple.Create("wrong", "platform-data.json", VideoEnum.ErrorInfo.LoginErrorPwd), Tuple.Create("admin", refused, VideoEnum.ErrorInfo.LicenseSysClient2LoginForbid) })
+                using (PlatformFixture oPlatform = new PlatformFixture("admin", refusal.Item1, refusal.Item2))
+                {
+                    Assert.Equal(refusal.Item3, oPlatform.LoginResult);
+                    List<EventCallBackModel> events = oPlatform.WaitFor(EventType.SVR_EV_LOGIN);
+                    Assert.Equal(refusal.Item3, events.Single(e => e.bEventCallBackModelType == EventType.SVR_EV_LOGIN).ErrorInfo);
+                    Assert.DoesNotContain(events, e => e.bEventCallBackModelType == EventType.SDK_CMD_LOGIN_MEDIA);
+                }
+            File.Delete(refused);
         }
 
         [Fact]
@@ -165,7 +174,7 @@ namespace Client.Tests
         {
             using (PlatformFixture oPlatform = new PlatformFixture())
             {
-                oPlatform.Server.Inject(Newtonsoft.Json.Linq.JObject.Parse("{\"devId\":\"BWC0001\",\"invite\":\"video\"}"));
+                oPlatform.Server.Inject(JObject.Parse("{\"devId\":\"BWC0001\",\"invite\":\"video\"}"));
                 MediaGroupEx oInvite = (MediaGroupEx)oPlatform.WaitFor(EventType.NewGroupConnectCallBack).Single(e => e.bEventCallBackModelType == EventType.NewGroupConnectCallBack).ModelEx;
                 JoinRoomProduct oJoin = (JoinRoomProduct)oInvite.Ex;
                 Assert.Equal(VideoEnum.TalkGroupType.多视频, oInvite.TalkGroupType);
@@ -173,20 +182,20 @@ namespace Client.Tests
                 Assert.Equal("BWC0001", oJoin.creatorId);
                 Assert.Equal(new[] { "BWC0001", "PC0001" }, oJoin.devList.Select(d => d.szIDNO));
 
-                oPlatform.Server.Inject(Newtonsoft.Json.Linq.JObject.Parse("{\"devId\":\"CAR0001\",\"ai\":{\"aiType\":3}}"));
+                oPlatform.Server.Inject(JObject.Parse("{\"devId\":\"CAR0001\",\"ai\":{\"aiType\":3}}"));
                 AiCallBackModel oAi = (AiCallBackModel)oPlatform.WaitFor(EventType.GetAiCallBack).Single(e => e.bEventCallBackModelType == EventType.GetAiCallBack).ModelEx;
                 Assert.Equal("CAR0001", oAi.devId);
                 Assert.Equal(3, oAi.AiType);
                 using (System.Net.WebClient web = new System.Net.WebClient())
                     Assert.NotEmpty(web.DownloadData(oAi.resUrl));
 
-                oPlatform.Server.Inject(Newtonsoft.Json.Linq.JObject.Parse("{\"devId\":\"CAR0001\",\"share\":\"2\"}"));
+                oPlatform.Server.Inject(JObject.Parse("{\"devId\":\"CAR0001\",\"share\":\"2\"}"));
                 oPlatform.oClient.SendMsg2Server("", "shareVideo", new shareVideo { srcdevId = "BWC0001", channelId = "1", destDevList = new List<string> { "PC0001" } }, 0);
                 Func<EventCallBackModel, bool> shared = e => e.bEventCallBackModelType == EventType.OpenShareVideo;
                 List<EventCallBackModel> events = oPlatform.WaitFor(EventType.OpenShareVideo, e => ((shareVideo)e.ModelEx).srcdevId == "BWC0001");
                 Assert.Equal(new[] { "CAR0001:2", "BWC0001:1" }, events.Where(shared).Select(e => ((shareVideo)e.ModelEx).srcdevId + ":" + ((shareVideo)e.ModelEx).channelId));
 
-                oPlatform.Server.Inject(Newtonsoft.Json.Linq.JObject.Parse("{\"logout\":true}"));
+                oPlatform.Server.Inject(JObject.Parse("{\"logout\":true}"));
                 Assert.Contains(oPlatform.WaitFor(EventType.EVENTCALLBACK_LOGOUT), e => e.bEventCallBackModelType == EventType.EVENTCALLBACK_LOGOUT);
             }
         }

@@ -28,9 +28,9 @@ namespace Client.Tests
         private readonly FieldInfo Handler;
         private readonly Delegate Handlers;
 
-        public PlatformFixture(string userName = "admin", string password = "admin")
+        public PlatformFixture(string userName = "admin", string password = "admin", string dataFile = "platform-data.json")
         {
-            Server = new PlatformStub.PlatformServer(0, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "platform-data.json")).Start();
+            Server = new PlatformStub.PlatformServer(0, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, dataFile)).Start();
             // The program logs in once a run; the web API token it keeps (Utils.GetWebAipToken) is an earlier platform's here.
             typeof(Utils).GetField("WebAipToken", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, "");
             DataAccess.AssemblyPath = "Client.Devices.MCS8";
