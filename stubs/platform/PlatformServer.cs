@@ -194,7 +194,8 @@ namespace PlatformStub
             if (data != null && data.Type == JTokenType.String && ((string)data).TrimStart().StartsWith("{"))
                 data = JsonConvert.DeserializeObject<JObject>((string)data, ReadSettings);
             JObject d = data as JObject ?? new JObject();
-            string devId = (string)d["devId"];
+            // The device a request is for (shareVideo names its source, devControl its szDevIDNO).
+            string devId = (string)(d["devId"] ?? d["srcdevId"] ?? d["szDevIDNO"]);
             JObject dev = devId == null ? null : FindDevice(devId);
 
             switch (method)
@@ -217,7 +218,6 @@ namespace PlatformStub
                     Send(c, Reply(req, true, 200, new JObject { ["RetCode"] = 200, ["Content"] = gbStatus }));
                     return;
                 case "joinRoom":
-                case "createRoom":
                 case "queryRoom":
                     if (method == "joinRoom") c.Rooms.Add((string)d["roomId"]);
                     Send(c, Reply(req, true, 200, RoomPeers((string)d["roomId"])));
@@ -262,12 +262,12 @@ namespace PlatformStub
                     Send(c, Reply(req, true, 200, new JObject()));
                     return;
                 case "getClientVersion": Send(c, Reply(req, true, 200, ClientVersion(c))); return;
-                case "shareVideo":
-                    // The shared video opens at the clients logged in as one of the destination devices.
-                    Send(c, Reply(req, true, 200, new JObject()));
-                    List<Conn> dest;
-                    lock (m_lock) dest = conns.Where(x => x.User != null && (d["destDevList"] as JArray ?? new JArray()).Any(t => (string)t == (string)x.User["devid"])).ToList();
-                    foreach (Conn x in dest) Send(x, Push("OpenShareVideo", new JObject { ["srcdevId"] = d["srcdevId"], ["channelId"] = d["channelId"] ?? "1", ["destDevList"] = d["destDevList"] }));
+                case "imMsg":
+                case "sendWorkNo":
+                    // Carried to each listed device: an unknown one gives 404, an offline one 504.
+                    List<string> to = ((d["to"] ?? d["devList"]) as JArray ?? new JArray()).Select(x => (string)x).ToList();
+                    int sendCode = to.Any(x => FindDevice(x) == null) ? 404 : to.Any(x => Status(x) == 0) ? 504 : 200;
+                    Send(c, Reply(req, sendCode == 200, sendCode, sendCode == 200 ? new JObject() : null));
                     return;
                 case "stopDownload": StopDownload((string)d["sessionId"]); Send(c, Reply(req, true, 200, new JObject())); return;
                 case "devUpgrade":
@@ -287,7 +287,7 @@ namespace PlatformStub
             // Everything below is carried to a device: an offline one gives 504 (no answer); a device command or
             // config request naming an unknown device gets 404 (other ids, e.g. the client's own devid, pass).
             string getter = method.StartsWith("set") ? "get" + method.Substring(3) : method;
-            if (devId != null && dev == null && (DeviceCommands.Contains(method) || oData["config"]?[getter] != null)) { Send(c, Reply(req, false, 404, null)); return; }
+            if (devId != null && dev == null && (DeviceCommands.Contains(method) || RoomCommands.Contains(method) || oData["config"]?[getter] != null)) { Send(c, Reply(req, false, 404, null)); return; }
             if (dev != null && Status(devId) == 0) { Send(c, Reply(req, false, 504, null)); return; }
 
             switch (method)
@@ -310,6 +310,13 @@ namespace PlatformStub
                     Send(c, Push("SubTalkStatus", new JObject { ["roomId"] = "subtalk_" + devId, ["devId"] = devId, ["channelId"] = d["channelId"], ["status"] = 200 }));
                     return;
                 case "uploadFile": UploadFile(c, req, d); return;
+                case "shareVideo":
+                    // The shared video opens at the clients logged in as one of the destination devices.
+                    Send(c, Reply(req, true, 200, new JObject()));
+                    List<Conn> dest;
+                    lock (m_lock) dest = conns.Where(x => x.User != null && (d["destDevList"] as JArray ?? new JArray()).Any(t => (string)t == (string)x.User["devid"])).ToList();
+                    foreach (Conn x in dest) Send(x, Push("OpenShareVideo", new JObject { ["srcdevId"] = d["srcdevId"], ["channelId"] = d["channelId"] ?? "1", ["destDevList"] = d["destDevList"] }));
+                    return;
                 case "downloadRecord":
                     bool started = StartDownload(d);
                     Send(c, Reply(req, started, started ? 200 : 404, new JObject()));
@@ -331,12 +338,23 @@ namespace PlatformStub
                 return;
             }
 
-            // Any other command (ptzCtrl, mediaMonitor, teleReboot, room media calls, ...) is acknowledged.
-            Send(c, Reply(req, true, 200, new JObject()));
+            // The other commands a device or a room carries out (PTZ, streams, talk, playback, reboot, media of a room) are acknowledged.
+            if (DeviceCommands.Contains(method) || RoomCommands.Contains(method)) { Send(c, Reply(req, true, 200, new JObject())); return; }
+            // A method the platform does not have.
+            Send(c, Reply(req, false, 501, new JObject { ["message"] = "unknown method " + method }));
         }
 
         static readonly HashSet<string> DeviceCommands = new HashSet<string>
-            { "alarmDevCtrl", "startRecord", "stopRecord", "getGps", "canSubTalk", "setSubTalk", "freeSubTalk", "uploadFile", "teleReboot", "downloadRecord" };
+        {
+            "alarmDevCtrl", "startRecord", "stopRecord", "getGps", "canSubTalk", "setSubTalk", "freeSubTalk", "uploadFile", "teleReboot", "downloadRecord",
+            "shareVideo", "ptzCtrl", "devControl", "mediaMonitor", "closeMediaMonitor", "playback", "stopPlayback", "playCtrl", "playMove", "startTalk", "stopTalk", "stopuploadFile"
+        };
+
+        static readonly HashSet<string> RoomCommands = new HashSet<string>
+        {
+            "createProducer", "closeProducer", "pauseProducer", "resumeProducer", "createConsumer", "closeConsumer", "pauseConsumer", "resumeConsumer",
+            "pauseMediaConsumer", "resumeMediaConsumer", "resumeAllConsumer", "requestConsumerKeyFrame"
+        };
 
         void Login(Conn c, JObject req, JObject d)
         {
@@ -553,20 +571,32 @@ namespace PlatformStub
             JObject rec = oData["records"].Children<JObject>().FirstOrDefault(r => (string)r["devId"] == (string)d["devId"] && (string)r["filePath"] == path);
             if (rec == null) { Send(c, Reply(req, false, 404, null)); return; }
             Send(c, Reply(req, true, 200, new JObject { ["devId"] = d["devId"], ["path"] = path }));
-            // The device uploads once told: its progress and the end follow the reply a moment apart, as a device's do.
+            // The device uploads once told: it copies the recording (in a storage folder of its own, made at the size the
+            // data file gives) into the FTP folder a tenth at a time, telling the progress of each part, then the end.
             string ip = ((IPEndPoint)c.Client.Client.LocalEndPoint).Address.ToString();
             new Thread(() =>
             {
-                foreach (int pos in new[] { 50, 100 })
+                string src = Path.Combine(Path.GetTempPath(), "mcs8_devices", (string)d["devId"], path.TrimStart('/'));
+                string dst = Path.Combine(FtpRoot, (string)d["devId"], (string)rec["fileName"]);
+                Directory.CreateDirectory(Path.GetDirectoryName(src));
+                Directory.CreateDirectory(Path.GetDirectoryName(dst));
+                if (!File.Exists(src)) using (FileStream f = File.Create(src)) f.SetLength((long)rec["size"]);
+                using (FileStream from = File.OpenRead(src), into = File.Create(dst))
                 {
-                    Thread.Sleep(300);
-                    Send(c, Push("UploadFilePos", new JObject { ["devId"] = d["devId"], ["path"] = path, ["pos"] = pos, ["status"] = pos == 100 ? 2 : 1 }));
+                    byte[] buf = new byte[from.Length / 10 + 1];
+                    for (int n; (n = from.Read(buf, 0, buf.Length)) > 0;)
+                    {
+                        into.Write(buf, 0, n);
+                        Thread.Sleep(100);
+                        int pos = (int)(into.Length * 100 / from.Length);
+                        Send(c, Push("UploadFilePos", new JObject { ["devId"] = d["devId"], ["path"] = path, ["pos"] = pos, ["status"] = pos == 100 ? 2 : 1 }));
+                    }
                 }
                 JObject dev = FindDevice((string)d["devId"]);
                 Send(c, Push("UploadFileEnd", new JObject
                 {
                     ["fileTime"] = rec["startTime"], ["ip"] = ip,
-                    ["fileLen"] = (long)rec["size"], ["path"] = (string)d["devId"] + "/" + (string)rec["fileName"],
+                    ["fileLen"] = new FileInfo(dst).Length, ["path"] = (string)d["devId"] + "/" + (string)rec["fileName"],
                     ["lng"] = dev["nJingDu"], ["lat"] = dev["nWeiDu"], ["devId"] = d["devId"], ["fType"] = 2, ["lType"] = rec["type"], ["signType"] = 1
                 }));
             }) { IsBackground = true, Name = "PlatformStub.Upload" }.Start();
