@@ -16,41 +16,55 @@ namespace Client.Tests
 {
     public class TaltaNiaTests
     {
-        // The statuses UploadFile picks up, and those the "completed" view of UC_UploadFileList lists.
-        private static readonly List<UploadStatus> Pending = new List<UploadStatus> { UploadStatus.ParseOk, UploadStatus.InitUpload, UploadStatus.Uploading, UploadStatus.UploadError, UploadStatus.ReStartUpload };
-        private static readonly List<UploadStatus> Completed = new List<UploadStatus> { UploadStatus.UploadSucess };
-        private static readonly List<UploadStatus> Waiting = new List<UploadStatus> { UploadStatus.Wait, UploadStatus.Faile, UploadStatus.Stop, UploadStatus.Uploading };
-
-        [Fact]
-        public void UploadQueueKeepsFilesUntilUploadedOrDeleted()
-        {
-            DataDb.ClearData();
-            // Copied files are queued as UC_DeviceArea does: no status of their own.
-            DataDb.Add(new FileModel { Mp4FilePath = "/src/BWC1/a_cam.mp4", FileName = "a_cam.mp4" });
-            DataDb.Add(new FileModel { Mp4FilePath = "/src/BWC2/b_cam.mp4", FileName = "b_cam.mp4" });
-            DataDb.Add(new FileModel { Mp4FilePath = "/src/BWC2/b_cam.mp4", FileName = "b_cam.mp4" });
-
-            Assert.Equal(2, DataDb.Count(null));
-            Assert.Equal(2, DataDb.GetAllUploadFileList(Pending, 1, 10000).Count);
-            Assert.Equal(2, DataDb.Count(Waiting));
-            Assert.Equal("/src/BWC2/b_cam.mp4", DataDb.GetAllUploadFileList(null, 2, 1)[0].Mp4FilePath);
-
-            // UploadFile marks a finished upload; the completed view then lists it.
-            DataDb.UpdateUpdateStatus("/src/BWC1/a_cam.mp4", UploadStatus.UploadOK);
-            Assert.Equal(1, DataDb.Count(Completed));
-            Assert.Single(DataDb.GetAllUploadFileList(Pending, 1, 10000));
-
-            Assert.Equal(1, DataDb.CountSeach("bwc2"));
-            Assert.Equal("b_cam.mp4", DataDb.GetAllUploadFileListByKeywork("BWC2", 1, 40)[0].FileName);
-            Assert.Contains("/src/BWC2/b_cam.mp4", File.ReadAllText(DataDb.GetXmlFile()));
-
-            DataDb.Delete("/src/BWC2/b_cam.mp4");
-            Assert.Equal(0, DataDb.CountSeach("bwc2"));
-            DataDb.ClearData();
-            Assert.Equal(0, DataDb.Count(null));
-        }
-
         static T Get<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+
+        /// <summary>
+        /// The capture station's upload queue (UC_UploadFileList, with UploadFile running as UC_DsClientMain starts it):
+        /// a file copied from a camera is listed, sent to the platform's FTP folder, and then listed as completed.
+        /// </summary>
+        [Fact]
+        public void UploadQueueSendsCopiedFilesToThePlatform()
+        {
+            // The program's start-up settings (FTP server, colours) before any screen opens.
+            typeof(Client.Main.frmMain).Assembly.GetType("Client.Main.Program").GetMethod("initConfig", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"), "BWC0001_" + Guid.NewGuid().ToString("N") + ".mp4");
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            File.WriteAllBytes(file, Enumerable.Range(0, 300000).Select(i => (byte)i).ToArray());
+            DataDb.ClearData();
+            // Queued as UC_DeviceArea queues a copied file.
+            DataDb.Add(Utils.GetFileModel(file));
+            Form frm = new Form();
+            try
+            {
+                UC_UploadFileList uc = new UC_UploadFileList { Dock = DockStyle.Fill };
+                frm.Controls.Add(uc);
+                frm.Show();
+                ListView lvwFiles = Get<ListView>(uc, "lvwFiles");
+                Assert.Equal(new[] { Path.GetFileName(file) }, lvwFiles.Items.Cast<ListViewItem>().Select(i => i.Text));
+                UploadFile.Start();
+                foreach (string name in new[] { "UploadFileThread", "FileModelQueueThread" })
+                    ((Thread)typeof(UploadFile).GetField(name, BindingFlags.Static | BindingFlags.NonPublic).GetValue(null)).IsBackground = true;
+                DateTime end = DateTime.Now.AddSeconds(20);
+                do
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(100);
+                    uc.GetType().GetMethod("btnUploadComplete_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(uc, new object[] { null, EventArgs.Empty });
+                } while (lvwFiles.Items.Count == 0 && DateTime.Now < end);
+                Assert.Single(lvwFiles.Items);
+                string ftpRoot = Environment.GetEnvironmentVariable("MCS8_FTP_ROOT");
+                // In the device's folder for videos of the file's hour.
+                string sent = Directory.GetFiles(Path.Combine(string.IsNullOrEmpty(ftpRoot) ? "/tmp/mcs8_ftp" : ftpRoot, "BWC0001", "video"), Path.GetFileName(file), SearchOption.AllDirectories).Single();
+                Assert.Equal(File.ReadAllBytes(file), File.ReadAllBytes(sent));
+                File.Delete(sent);
+            }
+            finally
+            {
+                frm.Close();
+                DataDb.ClearData();
+                Directory.Delete(Path.GetDirectoryName(file), true);
+            }
+        }
 
         /// <summary>
         /// Local disk files: Search with its defaults (all types, all labels) lists every file of the
