@@ -281,10 +281,11 @@ namespace PlatformStub
                     Send(c, Push("MCS8_DEV_UPGRADE_RESPONSE", new JObject { ["devId"] = devId, ["errorCode"] = upgradeCode }));
                     return;
                 case "kickOutDev":
-                    // The device leaves the room: its members are told (closePeer).
-                    lock (m_lock) RoomDevices((string)d["roomId"] ?? "").Remove((string)d["devId"] ?? "");
+                    // The device leaves the room (named, or the one the sender is in): its members are told (closePeer).
+                    string kickRoom = (string)d["roomId"] ?? c.Rooms.FirstOrDefault() ?? "";
+                    lock (m_lock) RoomDevices(kickRoom).Remove((string)d["devId"] ?? "");
                     Send(c, Reply(req, true, 200, new JObject()));
-                    PushToRoom((string)d["roomId"], Push("closePeer", new JObject { ["peerId"] = d["peerId"], ["devId"] = d["devId"], ["roomId"] = d["roomId"] }));
+                    PushToRoom(kickRoom, Push("closePeer", new JObject { ["peerId"] = d["peerId"], ["devId"] = d["devId"], ["roomId"] = kickRoom }));
                     return;
             }
 
