@@ -110,7 +110,7 @@ namespace Client.Tests
             {
                 UC_SearchDevList uc = All<UC_SearchDevList>(host).Single();
                 DataGridView grid = Get<DataGridView>(uc, "dvDevList");
-                Assert.True(Pump(() => grid.Rows.Count == 2));
+                Assert.True(Pump(() => grid.Rows.Count == 2 && grid.Rows.Cast<DataGridViewRow>().All(r => r.Cells["ColDevIP"].Value != null)));
                 // The devices answer the search in any order.
                 Assert.Equal(new[] { "D1000001 127.0.0.21", "D1000002 127.0.0.22" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["colDevId"].Value + " " + r.Cells["ColDevIP"].Value).OrderBy(t => t));
                 Action<string, Action<frmDevCofig>> configure = (devId, act) =>

@@ -359,6 +359,8 @@ namespace Client.Tests
             protected override string[] Run(Form main)
             {
                 frmDevAlarmCtrl frm = (frmDevAlarmCtrl)main;
+                // The window builds its tree on Load, which may come after it shows.
+                Pump(() => frm.ucDevTreeView != null);
                 AdvTree tree = frm.ucDevTreeView.treeViewDevList;
                 TreeTexts(tree);
                 ToolStripItem btnAirRaid = Get<ToolStripItem>(frm, "btnAirRaid");
