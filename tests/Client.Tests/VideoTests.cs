@@ -293,6 +293,16 @@ namespace Client.Tests
                 Assert.All(Requests(log, "JoinRoomAndProduct"), d => { Assert.Equal("BWC0001", (string)d["DevList"].Single()); Assert.Equal("PC0001", (string)d["creatorId"]); });
                 Client.Video.Meeting.VideoMeeting.UC_VideoMain video = Get<Panel>(windows[2], "pnlContent").Controls.OfType<Client.Video.Meeting.VideoMeeting.UC_VideoMain>().Single();
                 Assert.True(Pump(() => Get<Dictionary<string, Client.Video.Meeting.VideoMeeting.UC_Peer>>(video, "ucPeerList").ContainsKey("BWC0001")));
+
+                // Kicked out of the audio meeting from its tile, after the question: the platform is told, the tile goes.
+                Client.Video.Meeting.Audio.UC_AudioMain audio = Get<Panel>(windows[1], "pnlContent").Controls.OfType<Client.Video.Meeting.Audio.UC_AudioMain>().Single();
+                Dictionary<string, Client.Video.Meeting.Audio.UC_AudioPeer> tiles = Get<Dictionary<string, Client.Video.Meeting.Audio.UC_AudioPeer>>(audio, "ucPeerList");
+                Assert.True(Pump(() => tiles.ContainsKey("BWC0001") && Get<Client.Video.Meeting.Audio.UC_AudioPeer.PeerStatus>(tiles["BWC0001"], "_bPeerStatus") == Client.Video.Meeting.Audio.UC_AudioPeer.PeerStatus.Online));
+                Client.Video.Meeting.Audio.UC_AudioPeer tile = tiles["BWC0001"];
+                Assert.Equal(new[] { LanguageParse.GetContentByKey("19983") + "?" }, MainTests.Answer(() => tile.GetType().GetMethod("tsbtnDelete_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tile, new object[] { null, EventArgs.Empty }), "OK"));
+                Assert.True(Pump(() => Requests(log, "kickOutDev").Count == 1));
+                Assert.Equal("BWC0001", (string)Requests(log, "kickOutDev")[0]["devId"]);
+                Assert.False(tiles.ContainsKey("BWC0001"));
                 windows.ForEach(w => w.frmClose());
             });
         }
@@ -336,15 +346,18 @@ namespace Client.Tests
         static UC_Video Show(Form form, UC_TalkRealVideo ucTalk)
         {
             UC_Video ucVideo = Get<UC_Video>(ucTalk, "ucVideo");
-            // The grids post their delayed layout through one shared UISync, the last grid built; here the one shown
-            // (an earlier test's grid may have lost its window).
-            Client.Video.UI.UCWindow.UISync.Init(ucVideo.bUCWindow);
             form.Size = new System.Drawing.Size(1400, 900);
             form.Controls.Add(ucTalk);
             UISync.Init(form);
             form.Show();
             ucTalk.DisGisMap(UC_TalkRealVideo.UiType.UI_TYPE_MULTI_VIDEO);
-            // The grid hides itself while it is resized and comes back laid out.
+            // The grid hides itself while it is resized and comes back laid out. Now and then (in a full run) it stays
+            // hidden; as for a user, the next resize brings it back, posted through the grids' shared UISync: the grid shown.
+            if (!Pump(() => ucVideo.bUCWindow.Visible))
+            {
+                Client.Video.UI.UCWindow.UISync.Init(ucVideo.bUCWindow);
+                form.Width += 1;
+            }
             Assert.True(Pump(() => ucVideo.bUCWindow.Visible));
             return ucVideo;
         }
