@@ -92,12 +92,7 @@ namespace Client.Tests
                 frm.Controls.Add(uc);
                 frm.Show();
                 TreeView tree = Get<TreeView>(uc, "treeView1");
-                DateTime end = DateTime.Now.AddSeconds(15);
-                while (DateTime.Now < end && tree.Nodes[0].Nodes.Cast<TreeNode>().All(n => n.Text != "Cam1"))
-                {
-                    Application.DoEvents();
-                    Thread.Sleep(20);
-                }
+                VideoTests.Pump(() => tree.Nodes[0].Nodes.Cast<TreeNode>().Any(n => n.Text == "Cam1"));
                 tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "Cam1");
                 uc.GetType().GetMethod("btnOk_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(uc, new object[] { null, EventArgs.Empty });
 
