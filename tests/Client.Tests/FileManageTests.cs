@@ -323,13 +323,11 @@ namespace Client.Tests
                         DataGridView grid = VideoTests.Get<DataGridView>(uc, "dgvSearchList");
                         uc.DoSearchDevice(new SearchDeviceModel { devId = "BWC0001", channelId = "", keyword = "", devType = VideoEnum.DeviceType.BwcDev, startTime = "2024-01-01 00:00:00", endTime = "2024-01-02 00:00:00" });
                         Assert.True(Pump(() => grid.Rows.Count == 2));
-                        // Clicked as a user clicks: the icons a click sets have loaded before the next click
-                        // (Mono's PictureBox refuses a new ImageLocation while it loads one).
-                        FieldInfo loading = typeof(PictureBox).GetField("image_download", BindingFlags.Instance | BindingFlags.NonPublic);
+                        // Clicked as a user clicks: the icons a click sets have loaded before the next click.
                         Action<Action> click = press =>
                         {
                             press();
-                            Assert.True(Pump(() => VideoTests.Descendants(uc).OfType<PictureBox>().All(p => ((System.Net.WebClient)loading.GetValue(p))?.IsBusy != true)));
+                            Assert.True(VideoTests.PicturesLoaded(uc));
                         };
                         grid.ClearSelection();
                         grid.Rows[1].Selected = true;
