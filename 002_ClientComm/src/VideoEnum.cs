@@ -1584,7 +1584,7 @@ namespace Client.Comm
             EVENTCALLBACK_REPORT_ALARM = 406,
             EVENTCALLBACK_LOCAL_ALARM_INFO = 407,
             EVENTCALLBACK_RECEIVE_GB28181_ALARM_INFO = 408,
-            SheXiangExit = 409,
+            SheXiangExit = EVENTCALLBACK_LOGOUT,
             AlarmPush = 410,
             AlarmPush1 = 411,
             OnlineDevice = 412,

@@ -133,9 +133,12 @@ namespace Client.Tests
                     Thread.Sleep(200);
                 }
                 Form mainForm = Utils.bfrmNewMain;
-                string[] result = mainForm != null && mainForm.Visible ? (string[])mainForm.Invoke(new Func<Form, string[]>(Run), mainForm) : new[] { "no main window" };
+                string[] result = mainForm != null && mainForm.Visible ? ((string[])mainForm.Invoke(new Func<Form, string[]>(Run), mainForm)).Concat(After(mainForm)).ToArray() : new[] { "no main window" };
                 return result.Concat(errors).ToArray();
             }
+
+            /// <summary>Runs on the test's thread after Run, while the program's thread goes on (e.g. in a question whose every answer ends the process).</summary>
+            protected virtual IEnumerable<string> After(Form main) => new string[0];
 
             /// <summary>The texts of the device tree's nodes, once it shows devices.</summary>
             protected static List<string> TreeTexts(AdvTree tree)
@@ -338,6 +341,29 @@ namespace Client.Tests
                 WithDialog<frmRealAlarmList>(() => Raise(picAlarm, "OnClick", EventArgs.Empty),
                     frm => seen.Add((string)Get<DataGridView>(frm, "dgvAlarmList").Rows[0].Cells["colAlarmDevName"].Value));
                 return seen.ToArray();
+            }
+        }
+
+        /// <summary>Job 109: in the -command window a forced logout asks whether to restart, as the full window does.</summary>
+        [Fact]
+        public void CommandWindowAsksToRestartAfterAForcedLogout()
+        {
+            Assert.Equal(new[] { "You have been logged out. Restart the client?" }, RunProgram<LogoutRun>("admin", "-command"));
+        }
+
+        public class LogoutRun : ProgramRun
+        {
+            protected override void Data(JObject data) => data["events"] = JArray.Parse("[{ after: 6, logout: true }]");
+
+            protected override string[] Run(Form main) => new string[0];
+
+            // Both answers end the process (here the test host), so the question is left open.
+            protected override IEnumerable<string> After(Form main)
+            {
+                Func<string> asked = () => (string)main.Invoke(new Func<string>(() => Application.OpenForms.OfType<DialogForm>().Select(f => All<Label>(f).Single().Text).FirstOrDefault()));
+                DateTime end = DateTime.Now.AddSeconds(20);
+                while (asked() == null && DateTime.Now < end) Thread.Sleep(200);
+                return new[] { asked() ?? "no question" };
             }
         }
 
