@@ -2447,8 +2447,8 @@ namespace Client.Comm
             AudAndVidTalkDoubleGroup = 28,
             TGT_RECORDROOM = 29,
             Tgt_MT_Group_by_IP = 30,
-            Tgt_MultiAudioVideo = 31,
-            Tgt_MultiVideo = 32,
+            Tgt_MultiVideo = 31,
+            Tgt_MultiAudioVideo = 32,
         }
 
         public enum TemGroupType

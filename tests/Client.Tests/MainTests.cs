@@ -486,14 +486,14 @@ namespace Client.Tests
         /// <summary>
         /// The tree's dispatch-group tab edits a group of the platform: an empty name is refused; a
         /// member removed and one picked from the device picker are saved with the new name, and the
-        /// list read back from the platform shows them.
+        /// list read back from the platform shows them. A meeting group opens with its type.
         /// </summary>
         [Fact]
         public void DispatchGroupEditRefusesAnEmptyNameAndSavesTheMembers()
         {
             string[] result = RunProgram<GroupEditRun>("admin");
 
-            Assert.Equal(new[] { "Patrol cluster call|Group talk|2", "Please enter a name", "BWC0001|CAR0001", "Patrol east|Group talk|2" }, result);
+            Assert.Equal(new[] { "Patrol cluster call|Group talk|2", "Please enter a name", "BWC0001|CAR0001", "Patrol east|Group talk|2", "Audio meeting opens as Audio meeting" }, result);
         }
 
         public class GroupEditRun : ProgramRun
@@ -528,6 +528,11 @@ namespace Client.Tests
                 });
                 Pump(() => groups.Items.Count > 0 && groups.Items[0].Text == "Patrol east");
                 seen.Add(first());
+                // Job 112: a group opens with the type the list names (here an audio meeting).
+                ListViewItem meeting = groups.Items.Cast<ListViewItem>().Single(i => i.Text == "Audio and video meeting");
+                meeting.Selected = true;
+                WithDialog<Client.CommUI.Yardman.frmGroudEdit>(() => Get<ToolStripItem>(Get<Control>(ucDeviceTree, "uC_GroupList1"), "tsbEdit").PerformClick(),
+                    dlg => seen.Add(meeting.SubItems[1].Text + " opens as " + Get<ComboBox>(dlg, "cbkGroupType").SelectedItem));
                 return seen.ToArray();
             }
         }
