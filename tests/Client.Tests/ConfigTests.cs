@@ -222,6 +222,26 @@ namespace Client.Tests
             });
         }
 
+        /// <summary>Job 87: the Positioning page's Get reads the device again, as every page's Get does.</summary>
+        [Fact]
+        public void PositioningPageGetReadsTheDeviceAgain()
+        {
+            VideoTests.WithPlatformLog((oPlatform, log) =>
+            {
+                frmDeviceConfigMain frm = new frmDeviceConfigMain { oNodeModeEx = new NodeModeEx { oDvsModel = new DvsModel { szIDNO = "BWC0001", szName = "Officer 1" } } };
+                UISync.Init(frm);
+                UC_GpsSet uc = Get<UC_GpsSet>(frm, "ucGpsSet");
+                TextBox rate = Get<TextBox>(uc, "txtGpsRate");
+                frm.Show();
+                Get<Button>(frm, "btnGps").PerformClick();
+                Assert.True(Pump(() => rate.Text == "5"));
+                rate.Text = "";
+                Get<Button>(uc, "btnGetDeviceInfo").PerformClick();
+                Assert.True(Pump(() => rate.Text == "5"));
+                Close(frm);
+            });
+        }
+
         /// <summary>
         /// The upgrade tab refuses an empty or missing file; a file is put on the platform's file
         /// server, the device is told its address (devUpgrade), and the device's outcome is shown.

@@ -65,7 +65,7 @@ namespace Client.Config.Devices
             this.btnGetDeviceInfo.TabIndex = 74;
             this.btnGetDeviceInfo.Text = "获取";
             this.btnGetDeviceInfo.UseVisualStyleBackColor = true;
-        
+            this.btnGetDeviceInfo.Click += new System.EventHandler(this.btnGetDeviceInfo_Click);
             // 
             // txtDevname
             // 

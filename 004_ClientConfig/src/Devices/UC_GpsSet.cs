@@ -133,6 +133,11 @@ namespace Client.Config.Devices
             task.Start();
         }
 
+        private void btnGetDeviceInfo_Click(object sender, EventArgs e)
+        {
+            GetDeviceGpsConfig();
+        }
+
         private void btnSet_Click(object sender, EventArgs e)
         {
             if (oNodeModeEx == null)
