@@ -1266,6 +1266,7 @@ namespace Client.CommUI
         /// </summary>
         public void ShowVehicleInfo(NodeModeEx oNodeModelEx)
         {
+            FireRightClick(EventType.ConfigDevice, oNodeModelEx);
         }
 
 

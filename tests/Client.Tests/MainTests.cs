@@ -367,6 +367,31 @@ namespace Client.Tests
             }
         }
 
+        /// <summary>Job 39: the tree menu's "Device info" opens the device dialog on its Device info page, read from the platform.</summary>
+        [Fact]
+        public void TreeMenuDeviceInfoShowsTheDevicesInformation()
+        {
+            Assert.Equal(new[] { "BWC0001|Officer 1|2.3.1" }, RunProgram<DeviceInfoRun>("admin"));
+        }
+
+        public class DeviceInfoRun : ProgramRun
+        {
+            protected override string[] Run(Form main)
+            {
+                UC_DeviceTree ucTree = UC_TalkRealVideo.ucDevTreeView;
+                TreeTexts(ucTree.treeViewDevList);
+                CommUITests.ClickNode(ucTree.treeViewDevList, Find(ucTree.treeViewDevList.Nodes, "BWC0001"), MouseButtons.Right);
+                string seen = "no dialog";
+                WithDialog<Client.Config.Devices.frmDeviceConfigMain>(() => Get<ToolStripMenuItem>(ucTree, "tsmiDeviceInfo").PerformClick(), dlg =>
+                {
+                    Control page = Get<Control>(dlg, "ucDeviceVersion");
+                    Pump(() => Get<TextBox>(page, "txtSoftWareVerison").Text != "");
+                    seen = string.Join("|", new[] { "txtDevId", "txtDevname", "txtSoftWareVerison" }.Select(t => Get<TextBox>(page, t).Text));
+                });
+                return new[] { seen };
+            }
+        }
+
         /// <summary>
         /// -alarmctrl: a command needs a site picked; sites ticked in the tree are listed (and can be
         /// removed there); a command goes to the platform for each listed site and is logged with its result.
