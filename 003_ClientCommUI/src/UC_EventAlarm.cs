@@ -274,6 +274,7 @@ namespace Client.CommUI
             if (model.oSoundEvent != null)
             {
                 this.cbkAudioAlarm.Checked = model.oSoundEvent.Enable;
+                this.txtPlayCount.Text = model.oSoundEvent.PlaySoundCount.ToString();
                 // The saved sound is selected only if the file still exists and is in the list.
                 // Otherwise the first file chosen on node click stays.
                 if (System.IO.File.Exists(model.oSoundEvent.AlarmSoundFilePath)) 

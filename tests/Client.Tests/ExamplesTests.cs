@@ -83,12 +83,14 @@ namespace Client.Tests
                         if (!isReadBack)
                         {
                             Get<CheckBox>(uc, "cbkVideoView").Checked = channels[0].Checked = channels[2].Checked = true;
+                            Get<TextBox>(uc, "txtPlayCount").Text = "3";
                             WithDialog<Form>(() => Get<Button>(uc, "btnSave").PerformClick(), box => { });
                         }
                         else
                         {
                             Assert.True(Get<CheckBox>(uc, "cbkVideoView").Checked);
                             Assert.Equal(new[] { true, false, true, false, false }, channels.Select(c => c.Checked));
+                            Assert.Equal("3", Get<TextBox>(uc, "txtPlayCount").Text);
                         }
                     }
                     finally
