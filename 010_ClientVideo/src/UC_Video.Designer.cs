@@ -6,6 +6,7 @@ namespace Client.Video
 
         protected override void Dispose(bool disposing)
         {
+            stop();
             if (disposing && (components != null))
             {
                 components.Dispose();

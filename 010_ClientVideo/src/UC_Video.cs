@@ -729,6 +729,7 @@ namespace Client.Video
                     oNodeModeEx.StartRealVideoTime = DateTime.Now;
                     //添加到数据池中
                     bRealVideoDataPool.Add(oNodeModeEx);
+                    start();
                     if (intPtr == IntPtr.Zero)
                     {
                         SetWinCellStatus(cellIndex, CellStatus.CellStatus_Error);
