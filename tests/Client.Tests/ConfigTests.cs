@@ -82,7 +82,7 @@ namespace Client.Tests
 
         /// <summary>
         /// System settings shows the saved record length, and OK keeps it untouched or takes the
-        /// digits typed over it.
+        /// digits typed over it or one click of its up arrow.
         /// </summary>
         [Fact]
         public void SystemSettingsKeepTheRecordLength()
@@ -103,13 +103,18 @@ namespace Client.Tests
             {
                 // Opened again after the first OK, the box shows the length that OK kept.
                 LocalConfig.RunConfig.RecordSize = 2;
-                foreach (string typed in new[] { null, "7" })
+                // Untouched, typed over, then the 7 kept and one click of the up arrow.
+                foreach (string typed in new[] { null, "7", "8" })
                 {
                     frmLocalConfigMain frm = new frmLocalConfigMain();
                     frm.Show();
                     DevComponents.Editors.IntegerInput txtRecordSize = Get<DevComponents.Editors.IntegerInput>(frm, "txtRecordSize");
-                    Assert.Equal("2", txtRecordSize.Text);
-                    if (typed != null)
+                    Assert.Equal(LocalConfig.RunConfig.RecordSize.ToString(), txtRecordSize.Text);
+                    if (typed == "8")
+                    {
+                        txtRecordSize.UpButton();
+                    }
+                    else if (typed != null)
                     {
                         txtRecordSize.Text = typed;
                     }
@@ -196,7 +201,11 @@ namespace Client.Tests
                     Get<Button>(code, "btnNetSet").PerformClick();
                     Assert.True(Pump(() => shown.Count == 6));
                     Assert.Equal(new[] { "Setting saved", "Setting saved" }, shown.Skip(4));
-                    fps.Value = bps.Value = 5;
+                    // Typed over, the boxes show the device's values again after Get.
+                    foreach (DevComponents.Editors.IntegerInput box in new[] { fps, bps })
+                    {
+                        box.Controls.OfType<TextBox>().Single().Text = "5";
+                    }
                     Get<Button>(frm, "btnVideoCode").PerformClick();
                     Assert.True(Pump(() => fps.Value == 30 && bps.Value == 1024));
 
