@@ -690,7 +690,7 @@ namespace PlatformStub
             return new JObject
             {
                 ["devId"] = devId, ["lng"] = last?["lng"] ?? dev["nJingDu"], ["lat"] = last?["lat"] ?? dev["nWeiDu"],
-                ["speed"] = last?["speed"] ?? 0, ["direct"] = last?["direct"] ?? 0, ["gpsTime"] = DateTime.Now.ToString(TimeFormat),
+                ["speed"] = (double?)last?["speed"] ?? 0, ["direct"] = (int?)last?["direct"] ?? 0, ["gpsTime"] = DateTime.Now.ToString(TimeFormat),
                 ["netWorkType"] = info["network"], ["battery"] = info["battery"], ["totalSize"] = info["totalSize"], ["useSize"] = info["useSize"],
                 ["gpsType"] = 0, ["accuracy"] = 0
             };

@@ -134,6 +134,12 @@ namespace Client.Tests
                 Assert.Equal(22.5440, oNode.oDvsModel.nWeiDu);
                 Assert.Equal(DateTime.Today, oNode.oDvsModel.GpsTime.Date);
                 Assert.Equal(4.5, oNode.oGPSVehicleModel.uiSpeed);
+
+                // A position typed at the console without speed and direction moves it too.
+                oPlatform.Server.Inject(JObject.Parse("{\"devId\":\"BWC0001\",\"gps\":{\"lng\":114.06,\"lat\":22.545}}"));
+                oPlatform.WaitFor(EventType.UpdateGpsCallBack, e => e.GPSVehicleModel.nJingDu == 114.06);
+                Assert.Equal(22.545, oNode.oDvsModel.nWeiDu);
+                Assert.Equal(0d, oNode.oGPSVehicleModel.uiSpeed);
             }
         }
 
