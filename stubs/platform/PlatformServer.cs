@@ -35,6 +35,8 @@ namespace PlatformStub
         readonly Dictionary<string, Conn> talkers = new Dictionary<string, Conn>();
         // Devices the platform put into a meeting room (invited with JoinRoomAndProduct, or the inviting device of an invitation).
         readonly Dictionary<string, HashSet<string>> roomDevices = new Dictionary<string, HashSet<string>>();
+        // The talk type of a meeting room (TalkGroupType of its JoinRoomAndProduct or invitation): the media its devices send.
+        readonly Dictionary<string, int> roomTalkTypes = new Dictionary<string, int>();
         readonly List<Conn> conns = new List<Conn>();
         TcpListener listener;
         volatile bool running;
@@ -250,7 +252,9 @@ namespace PlatformStub
                     Send(c, Reply(req, true, 200, new JObject()));
                     return;
                 case "JoinRoomAndProduct":
-                    // The invited devices that are online answer after a moment and enter the room: its members are told of each (newPeer).
+                    // The invited devices that are online answer after a moment and enter the room: its members are told of each
+                    // (newPeer), and of the media it then sends (newConsumer).
+                    lock (m_lock) roomTalkTypes[(string)d["roomId"] ?? ""] = (int?)d["TalkGroupType"] ?? 0;
                     Send(c, Reply(req, true, 200, new JObject()));
                     ThreadPool.QueueUserWorkItem(_ =>
                     {
@@ -260,13 +264,14 @@ namespace PlatformStub
                             {
                                 lock (m_lock) RoomDevices((string)d["roomId"]).Add(id);
                                 PushToRoom((string)d["roomId"], NewPeer(peer, (string)d["roomId"]));
+                                foreach (JObject consumer in NewConsumers(peer, (string)d["roomId"])) PushToRoom((string)d["roomId"], consumer);
                             }
                     });
                     return;
                 case "meetingOut":
                 case "noAgreeIntoGroup":
                     // The meeting is over (its creator ended it, or the invited user declined): its devices leave the room.
-                    lock (m_lock) roomDevices.Remove((string)d["roomId"] ?? "");
+                    lock (m_lock) { roomDevices.Remove((string)d["roomId"] ?? ""); roomTalkTypes.Remove((string)d["roomId"] ?? ""); }
                     Send(c, Reply(req, true, 200, new JObject()));
                     return;
                 case "getClientVersion": Send(c, Reply(req, true, 200, ClientVersion(c))); return;
@@ -491,7 +496,7 @@ namespace PlatformStub
         void Invite(Conn c, JObject user, JObject dev, bool audio)
         {
             string roomId = "invite_" + dev["szIDNO"] + "_" + Interlocked.Increment(ref serverMsgId);
-            lock (m_lock) RoomDevices(roomId).Add((string)dev["szIDNO"]);
+            lock (m_lock) { RoomDevices(roomId).Add((string)dev["szIDNO"]); roomTalkTypes[roomId] = audio ? 13 : 24; }
             JArray devList = new JArray(new[] { dev, FindDevice((string)user["devid"]) }.Where(x => x != null).Select(x => new JObject
                 { ["szIDNO"] = x["szIDNO"], ["szName"] = x["DeviceName"], ["nOnline"] = Status((string)x["szIDNO"]) > 0 ? 1 : 0 }));
             Send(c, Push("NewGroupConnectCallBack", new JObject
@@ -740,13 +745,41 @@ namespace PlatformStub
             Push("newPeer", new JObject { ["id"] = dev["szIDNO"], ["DeviceId"] = dev["szIDNO"], ["displayName"] = dev["DeviceName"], ["roomId"] = roomId });
 
         /// <summary>
-        /// A client joined a media room: the joiner is told of the devices already in it (newPeer), and the room's members
+        /// The media a device in a meeting room sends from its first channel, one consumer (a fresh ssrc) per kind: sound in every
+        /// call and meeting, video as well in the video call (TalkGroupType 12) and the video meeting (24); none in a group's own room.
+        /// </summary>
+        List<JObject> NewConsumers(JObject dev, string roomId)
+        {
+            int talkType;
+            lock (m_lock) if (!roomTalkTypes.TryGetValue(roomId, out talkType)) return new List<JObject>();
+            string devId = (string)dev["szIDNO"];
+            return (talkType == 12 || talkType == 24 ? new[] { "audio", "video" } : new[] { "audio" }).Select(kind => Push("newConsumer", new JObject
+            {
+                ["id"] = "consumer_" + roomId + "_" + devId + "_" + kind, ["producerId"] = "producer_" + devId + "_" + kind, ["kind"] = kind,
+                ["peerId"] = devId, ["DeviceId"] = devId, ["deviceId"] = devId, ["roomId"] = roomId,
+                ["appData"] = new JObject { ["devId"] = devId, ["channelId"] = dev["deviceInfoModelList"]?.First?["code"] },
+                ["RtpParameters"] = new JObject
+                {
+                    ["codecs"] = new JArray(kind == "audio"
+                        ? new JObject { ["mimeType"] = "audio/opus", ["clockRate"] = 48000, ["channels"] = 2 }
+                        : new JObject { ["mimeType"] = "video/H264", ["clockRate"] = 90000 }),
+                    ["encodings"] = new JArray(new JObject { ["ssrc"] = Interlocked.Increment(ref serverMsgId) })
+                }
+            })).ToList();
+        }
+
+        /// <summary>
+        /// A client joined a media room: the joiner is told of the devices already in it (newPeer, newConsumer), and the room's members
         /// that a member came in, under the three names the meeting windows wait for (the call MeetingUserAdd, the audio
         /// meeting DevOnLine, the video meeting middleJoin); the room's creator then invites its devices (JoinRoomAndProduct).
         /// </summary>
         void JoinedRoom(Conn c, string roomId)
         {
-            foreach (JObject dev in RoomMembers(roomId, Groups.FirstOrDefault(g => (string)g["roomId"] == roomId))) Send(c, NewPeer(dev, roomId));
+            foreach (JObject dev in RoomMembers(roomId, Groups.FirstOrDefault(g => (string)g["roomId"] == roomId)))
+            {
+                Send(c, NewPeer(dev, roomId));
+                foreach (JObject consumer in NewConsumers(dev, roomId)) Send(c, consumer);
+            }
             PushToRoom(roomId, Push("MeetingUserAdd", new JObject { ["GroupName"] = roomId, ["roomId"] = roomId }));
             PushToRoom(roomId, Push("DevOnLine", new JObject { ["roomId"] = roomId }));
             PushToRoom(roomId, Push("middleJoin", new JObject { ["roomId"] = roomId }));

@@ -271,7 +271,7 @@ namespace Client.Tests
 
         /// <summary>
         /// A voice call, an audio meeting and a video meeting opened on a device invite it as soon as their room is
-        /// entered (MeetingUserAdd, DevOnLine, middleJoin), with no click on Add; the video meeting shows its tile.
+        /// entered (MeetingUserAdd, DevOnLine, middleJoin), with no click on Add; the video meeting shows its tile, which plays the device's video.
         /// </summary>
         [Fact]
         public void MeetingWindowsInviteTheirDevicesOnceInTheRoom()
@@ -293,6 +293,7 @@ namespace Client.Tests
                 Assert.All(Requests(log, "JoinRoomAndProduct"), d => { Assert.Equal("BWC0001", (string)d["DevList"].Single()); Assert.Equal("PC0001", (string)d["creatorId"]); });
                 Client.Video.Meeting.VideoMeeting.UC_VideoMain video = Get<Panel>(windows[2], "pnlContent").Controls.OfType<Client.Video.Meeting.VideoMeeting.UC_VideoMain>().Single();
                 Assert.True(Pump(() => Get<Dictionary<string, Client.Video.Meeting.VideoMeeting.UC_Peer>>(video, "ucPeerList").ContainsKey("BWC0001")));
+                Assert.True(Pump(() => Get<Dictionary<string, Client.Video.Meeting.VideoMeeting.UC_Peer>>(video, "ucPeerList")["BWC0001"].PlayerId != IntPtr.Zero));
 
                 // Kicked out of the audio meeting from its tile, after the question: the platform is told, the tile goes.
                 Client.Video.Meeting.Audio.UC_AudioMain audio = Get<Panel>(windows[1], "pnlContent").Controls.OfType<Client.Video.Meeting.Audio.UC_AudioMain>().Single();
@@ -486,6 +487,8 @@ namespace Client.Tests
                 Assert.Equal(VideoEnum.TalkGroupType.Video, call.TalkGroupType);
                 Assert.StartsWith(LanguageParse.GetContentByKey("96042"), frm.Text);
                 Assert.True(Pump(() => Requests(log, "resumeProducer").Any(d => (string)d["kind"] == "video")));
+                // The device's video comes into the call's player.
+                Assert.True(Pump(() => call.VideoPlayerId != IntPtr.Zero));
                 Assert.Equal(call.GroupName, (string)Requests(log, "JoinRoomAndProduct").Single(d => (string)d["DevList"][0] == "BWC0001")["roomId"]);
                 frm.frmClose();
                 Assert.True(Pump(() => Requests(log, "meetingOut").Any(d => (string)d["roomId"] == call.GroupName)));
