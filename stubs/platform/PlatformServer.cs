@@ -320,8 +320,11 @@ namespace PlatformStub
                 case "freeSubTalk":
                     lock (m_lock) if (subTalks.TryGetValue(devId, out Conn holder) && holder == c) subTalks.Remove(devId);
                     Send(c, Reply(req, true, 200, new JObject()));
-                    // The talk is released: status 200 as for every other successful call.
-                    Send(c, Push("SubTalkStatus", new JObject { ["roomId"] = "subtalk_" + devId, ["devId"] = devId, ["channelId"] = d["channelId"], ["status"] = 200 }));
+                    // The talk is released: status 200 as for every other successful call, told to the session of the
+                    // releasing client (srcDevId, its own device), as the client closes the sub-talk room's connection at once.
+                    List<Conn> released;
+                    lock (m_lock) released = conns.Where(x => x.User != null && (string)x.User["devid"] == (string)d["srcDevId"]).ToList();
+                    foreach (Conn x in released) Send(x, Push("SubTalkStatus", new JObject { ["roomId"] = "subtalk_" + devId, ["devId"] = devId, ["channelId"] = d["channelId"], ["status"] = 200 }));
                     return;
                 case "uploadFile": UploadFile(c, req, d); return;
                 case "shareVideo":
