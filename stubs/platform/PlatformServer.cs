@@ -48,6 +48,8 @@ namespace PlatformStub
             public Stream Stream;
             public readonly object SendLock = new object();
             public JObject User;
+            // The gateway connection logs in; a media instance's connection joins rooms without a login.
+            public bool Gateway;
             public readonly HashSet<string> Rooms = new HashSet<string>();
             public volatile bool Closed;
         }
@@ -204,6 +206,9 @@ namespace PlatformStub
             string devId = (string)(d["devId"] ?? d["srcdevId"] ?? d["szDevIDNO"]);
             JObject dev = devId == null ? null : FindDevice(devId);
 
+            // A gateway connection without a user (its login refused, or logged out) is refused all but a login, as the platform does.
+            if (method == "login") c.Gateway = true;
+            else if (c.Gateway && c.User == null) { Send(c, Reply(req, false, 401, null)); return; }
             switch (method)
             {
                 case "login": Login(c, req, d); return;

@@ -143,6 +143,21 @@ namespace Client.Tests
             }
         }
 
+        /// <summary>Job 16: once the platform ends the session, its connection is answered no more (a Refresh gets no tree).</summary>
+        [Fact]
+        public void ForcedLogoutEndsTheSessionsAnswers()
+        {
+            using (PlatformFixture oPlatform = new PlatformFixture("operator", "operator"))
+            {
+                oPlatform.Server.Inject(JObject.Parse("{\"logout\":true}"));
+                oPlatform.WaitFor(EventType.EVENTCALLBACK_LOGOUT);
+                TreeNodeDataPool.Clear();
+                oPlatform.oClient.GetDeviceList();
+                Assert.Empty(TreeNodeDataPool.GetNodeModeExList(VideoEnum.NodeType.Entrance));
+                Assert.Empty(TreeNodeDataPool.GetNodeModeExList(VideoEnum.NodeType.Dvs));
+            }
+        }
+
         [Fact]
         public void GbServerStatusQueryRaisesTheServersAndItsDevicesStatus()
         {
