@@ -289,8 +289,10 @@ namespace PlatformStub
                     return;
                 case "stopDownload": StopDownload((string)d["sessionId"]); Send(c, Reply(req, true, 200, new JObject())); return;
                 case "devUpgrade":
-                    // The device's outcome follows the reply as MCS8_DEV_UPGRADE_RESPONSE: 200, or 404 (unknown) / 504 (offline).
-                    int upgradeCode = dev == null ? 404 : Status(devId) == 0 ? 504 : 200;
+                    // The device fetches the file httpUrl names (the FTP folder over HTTP) and checks it is fileSize long; its outcome
+                    // follows the reply as MCS8_DEV_UPGRADE_RESPONSE: 200, or 404 (unknown device, no such file) / 504 (offline) / 400 (other size).
+                    FileInfo upgradeFile = Uri.TryCreate((string)d["httpUrl"], UriKind.Absolute, out Uri upgradeUrl) ? new FileInfo(Path.Combine(FtpRoot, upgradeUrl.LocalPath.TrimStart('/'))) : null;
+                    int upgradeCode = dev == null ? 404 : Status(devId) == 0 ? 504 : upgradeFile?.Exists != true ? 404 : upgradeFile.Length != (long?)d["fileSize"] ? 400 : 200;
                     Send(c, Reply(req, upgradeCode == 200, upgradeCode, upgradeCode == 200 ? new JObject() : null));
                     Send(c, Push("MCS8_DEV_UPGRADE_RESPONSE", new JObject { ["devId"] = devId, ["errorCode"] = upgradeCode }));
                     return;
