@@ -35,6 +35,8 @@ namespace PlatformStub
         readonly Dictionary<string, Conn> talkers = new Dictionary<string, Conn>();
         // Devices the platform put into a meeting room (invited with JoinRoomAndProduct, or the inviting device of an invitation).
         readonly Dictionary<string, HashSet<string>> roomDevices = new Dictionary<string, HashSet<string>>();
+        // The talk type of a meeting room (TalkGroupType of its JoinRoomAndProduct or invitation): the media its devices send.
+        readonly Dictionary<string, int> roomTalkTypes = new Dictionary<string, int>();
         readonly List<Conn> conns = new List<Conn>();
         TcpListener listener;
         volatile bool running;
@@ -46,6 +48,8 @@ namespace PlatformStub
             public Stream Stream;
             public readonly object SendLock = new object();
             public JObject User;
+            // The gateway connection logs in; a media instance's connection joins rooms without a login.
+            public bool Gateway;
             public readonly HashSet<string> Rooms = new HashSet<string>();
             public volatile bool Closed;
         }
@@ -202,6 +206,9 @@ namespace PlatformStub
             string devId = (string)(d["devId"] ?? d["srcdevId"] ?? d["szDevIDNO"]);
             JObject dev = devId == null ? null : FindDevice(devId);
 
+            // A gateway connection without a user (its login refused, or logged out) is refused all but a login, as the platform does.
+            if (method == "login") c.Gateway = true;
+            else if (c.Gateway && c.User == null) { Send(c, Reply(req, false, 401, null)); return; }
             switch (method)
             {
                 case "login": Login(c, req, d); return;
@@ -250,7 +257,9 @@ namespace PlatformStub
                     Send(c, Reply(req, true, 200, new JObject()));
                     return;
                 case "JoinRoomAndProduct":
-                    // The invited devices that are online answer after a moment and enter the room: its members are told of each (newPeer).
+                    // The invited devices that are online answer after a moment and enter the room: its members are told of each
+                    // (newPeer), and of the media it then sends (newConsumer).
+                    lock (m_lock) roomTalkTypes[(string)d["roomId"] ?? ""] = (int?)d["TalkGroupType"] ?? 0;
                     Send(c, Reply(req, true, 200, new JObject()));
                     ThreadPool.QueueUserWorkItem(_ =>
                     {
@@ -260,13 +269,14 @@ namespace PlatformStub
                             {
                                 lock (m_lock) RoomDevices((string)d["roomId"]).Add(id);
                                 PushToRoom((string)d["roomId"], NewPeer(peer, (string)d["roomId"]));
+                                foreach (JObject consumer in NewConsumers(peer, (string)d["roomId"])) PushToRoom((string)d["roomId"], consumer);
                             }
                     });
                     return;
                 case "meetingOut":
                 case "noAgreeIntoGroup":
                     // The meeting is over (its creator ended it, or the invited user declined): its devices leave the room.
-                    lock (m_lock) roomDevices.Remove((string)d["roomId"] ?? "");
+                    lock (m_lock) { roomDevices.Remove((string)d["roomId"] ?? ""); roomTalkTypes.Remove((string)d["roomId"] ?? ""); }
                     Send(c, Reply(req, true, 200, new JObject()));
                     return;
                 case "getClientVersion": Send(c, Reply(req, true, 200, ClientVersion(c))); return;
@@ -279,8 +289,10 @@ namespace PlatformStub
                     return;
                 case "stopDownload": StopDownload((string)d["sessionId"]); Send(c, Reply(req, true, 200, new JObject())); return;
                 case "devUpgrade":
-                    // The device's outcome follows the reply as MCS8_DEV_UPGRADE_RESPONSE: 200, or 404 (unknown) / 504 (offline).
-                    int upgradeCode = dev == null ? 404 : Status(devId) == 0 ? 504 : 200;
+                    // The device fetches the file httpUrl names (the FTP folder over HTTP) and checks it is fileSize long; its outcome
+                    // follows the reply as MCS8_DEV_UPGRADE_RESPONSE: 200, or 404 (unknown device, no such file) / 504 (offline) / 400 (other size).
+                    FileInfo upgradeFile = Uri.TryCreate((string)d["httpUrl"], UriKind.Absolute, out Uri upgradeUrl) ? new FileInfo(Path.Combine(FtpRoot, upgradeUrl.LocalPath.TrimStart('/'))) : null;
+                    int upgradeCode = dev == null ? 404 : Status(devId) == 0 ? 504 : upgradeFile?.Exists != true ? 404 : upgradeFile.Length != (long?)d["fileSize"] ? 400 : 200;
                     Send(c, Reply(req, upgradeCode == 200, upgradeCode, upgradeCode == 200 ? new JObject() : null));
                     Send(c, Push("MCS8_DEV_UPGRADE_RESPONSE", new JObject { ["devId"] = devId, ["errorCode"] = upgradeCode }));
                     return;
@@ -315,8 +327,11 @@ namespace PlatformStub
                 case "freeSubTalk":
                     lock (m_lock) if (subTalks.TryGetValue(devId, out Conn holder) && holder == c) subTalks.Remove(devId);
                     Send(c, Reply(req, true, 200, new JObject()));
-                    // The talk is released: status 200 as for every other successful call.
-                    Send(c, Push("SubTalkStatus", new JObject { ["roomId"] = "subtalk_" + devId, ["devId"] = devId, ["channelId"] = d["channelId"], ["status"] = 200 }));
+                    // The talk is released: status 200 as for every other successful call, told to the session of the
+                    // releasing client (srcDevId, its own device), as the client closes the sub-talk room's connection at once.
+                    List<Conn> released;
+                    lock (m_lock) released = conns.Where(x => x.User != null && (string)x.User["devid"] == (string)d["srcDevId"]).ToList();
+                    foreach (Conn x in released) Send(x, Push("SubTalkStatus", new JObject { ["roomId"] = "subtalk_" + devId, ["devId"] = devId, ["channelId"] = d["channelId"], ["status"] = 200 }));
                     return;
                 case "uploadFile": UploadFile(c, req, d); return;
                 case "shareVideo":
@@ -491,7 +506,7 @@ namespace PlatformStub
         void Invite(Conn c, JObject user, JObject dev, bool audio)
         {
             string roomId = "invite_" + dev["szIDNO"] + "_" + Interlocked.Increment(ref serverMsgId);
-            lock (m_lock) RoomDevices(roomId).Add((string)dev["szIDNO"]);
+            lock (m_lock) { RoomDevices(roomId).Add((string)dev["szIDNO"]); roomTalkTypes[roomId] = audio ? 13 : 24; }
             JArray devList = new JArray(new[] { dev, FindDevice((string)user["devid"]) }.Where(x => x != null).Select(x => new JObject
                 { ["szIDNO"] = x["szIDNO"], ["szName"] = x["DeviceName"], ["nOnline"] = Status((string)x["szIDNO"]) > 0 ? 1 : 0 }));
             Send(c, Push("NewGroupConnectCallBack", new JObject
@@ -690,7 +705,7 @@ namespace PlatformStub
             return new JObject
             {
                 ["devId"] = devId, ["lng"] = last?["lng"] ?? dev["nJingDu"], ["lat"] = last?["lat"] ?? dev["nWeiDu"],
-                ["speed"] = last?["speed"] ?? 0, ["direct"] = last?["direct"] ?? 0, ["gpsTime"] = DateTime.Now.ToString(TimeFormat),
+                ["speed"] = (double?)last?["speed"] ?? 0, ["direct"] = (int?)last?["direct"] ?? 0, ["gpsTime"] = DateTime.Now.ToString(TimeFormat),
                 ["netWorkType"] = info["network"], ["battery"] = info["battery"], ["totalSize"] = info["totalSize"], ["useSize"] = info["useSize"],
                 ["gpsType"] = 0, ["accuracy"] = 0
             };
@@ -740,13 +755,41 @@ namespace PlatformStub
             Push("newPeer", new JObject { ["id"] = dev["szIDNO"], ["DeviceId"] = dev["szIDNO"], ["displayName"] = dev["DeviceName"], ["roomId"] = roomId });
 
         /// <summary>
-        /// A client joined a media room: the joiner is told of the devices already in it (newPeer), and the room's members
+        /// The media a device in a meeting room sends from its first channel, one consumer (a fresh ssrc) per kind: sound in every
+        /// call and meeting, video as well in the video call (TalkGroupType 12) and the video meeting (24); none in a group's own room.
+        /// </summary>
+        List<JObject> NewConsumers(JObject dev, string roomId)
+        {
+            int talkType;
+            lock (m_lock) if (!roomTalkTypes.TryGetValue(roomId, out talkType)) return new List<JObject>();
+            string devId = (string)dev["szIDNO"];
+            return (talkType == 12 || talkType == 24 ? new[] { "audio", "video" } : new[] { "audio" }).Select(kind => Push("newConsumer", new JObject
+            {
+                ["id"] = "consumer_" + roomId + "_" + devId + "_" + kind, ["producerId"] = "producer_" + devId + "_" + kind, ["kind"] = kind,
+                ["peerId"] = devId, ["DeviceId"] = devId, ["deviceId"] = devId, ["roomId"] = roomId,
+                ["appData"] = new JObject { ["devId"] = devId, ["channelId"] = dev["deviceInfoModelList"]?.First?["code"] },
+                ["RtpParameters"] = new JObject
+                {
+                    ["codecs"] = new JArray(kind == "audio"
+                        ? new JObject { ["mimeType"] = "audio/opus", ["clockRate"] = 48000, ["channels"] = 2 }
+                        : new JObject { ["mimeType"] = "video/H264", ["clockRate"] = 90000 }),
+                    ["encodings"] = new JArray(new JObject { ["ssrc"] = Interlocked.Increment(ref serverMsgId) })
+                }
+            })).ToList();
+        }
+
+        /// <summary>
+        /// A client joined a media room: the joiner is told of the devices already in it (newPeer, newConsumer), and the room's members
         /// that a member came in, under the three names the meeting windows wait for (the call MeetingUserAdd, the audio
         /// meeting DevOnLine, the video meeting middleJoin); the room's creator then invites its devices (JoinRoomAndProduct).
         /// </summary>
         void JoinedRoom(Conn c, string roomId)
         {
-            foreach (JObject dev in RoomMembers(roomId, Groups.FirstOrDefault(g => (string)g["roomId"] == roomId))) Send(c, NewPeer(dev, roomId));
+            foreach (JObject dev in RoomMembers(roomId, Groups.FirstOrDefault(g => (string)g["roomId"] == roomId)))
+            {
+                Send(c, NewPeer(dev, roomId));
+                foreach (JObject consumer in NewConsumers(dev, roomId)) Send(c, consumer);
+            }
             PushToRoom(roomId, Push("MeetingUserAdd", new JObject { ["GroupName"] = roomId, ["roomId"] = roomId }));
             PushToRoom(roomId, Push("DevOnLine", new JObject { ["roomId"] = roomId }));
             PushToRoom(roomId, Push("middleJoin", new JObject { ["roomId"] = roomId }));
