@@ -181,22 +181,10 @@ namespace Client.Tests
             });
         }
 
-        /// <summary>
-        /// Playing needs libvlc (Debian: libvlc-dev vlc-plugin-base vlc-plugin-video-output); where it is not
-        /// installed, as on CI, nothing can play and the test ends at the start.
-        /// </summary>
+        /// <summary>Playing needs libvlc (Debian: libvlc-dev vlc-plugin-base vlc-plugin-video-output; .ci/run installs them).</summary>
         [Fact]
         public void PlayersPlayAUrlOfTheFileServerAndALocalFile()
         {
-            try
-            {
-                Core.Initialize();
-                new LibVLC().Dispose();
-            }
-            catch (DllNotFoundException)
-            {
-                return;
-            }
             // A 4 s clip libvlc plays without a codec (YUV4MPEG2), in the platform stand-in's file folder.
             string root = Path.Combine(Path.GetTempPath(), "examples_ftp"), clip = Path.Combine(root, "clip.y4m");
             Directory.CreateDirectory(root);
