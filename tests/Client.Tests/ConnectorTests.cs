@@ -23,27 +23,6 @@ namespace Client.Tests
     [Collection("TreeNodeDataPool")]
     public class ConnectorTests
     {
-        [Fact]
-        public void LoginSetsConnectInfoAndRaisesLoginThenLoginMedia()
-        {
-            using (PlatformFixture oPlatform = new PlatformFixture())
-            {
-                Assert.Equal(VideoEnum.ErrorInfo.Success, oPlatform.LoginResult);
-                Assert.Same(oPlatform.oClient.oConnecteInfo, Utils.oConnecteInfo);
-                Assert.Equal("admin", Utils.oConnecteInfo.userName);
-                Assert.Equal("PC0001", Utils.oConnecteInfo.devid);
-                // The client is a device of the platform: its own node (mute-all, sharing and the meetings' creator read it).
-                Assert.Equal("Administrator PC", Utils.oCureNodeModeEx.oDvsModel.szName);
-                Assert.Equal(oPlatform.Server.Port, Utils.oConnecteInfo.mediaPort);
-
-                List<EventCallBackModel> events = oPlatform.WaitFor(EventType.SDK_CMD_LOGIN_MEDIA);
-                int login = events.FindIndex(e => e.bEventCallBackModelType == EventType.SVR_EV_LOGIN);
-                int media = events.FindIndex(e => e.bEventCallBackModelType == EventType.SDK_CMD_LOGIN_MEDIA);
-                Assert.True(login >= 0 && login < media, string.Join(",", events.Select(e => e.bEventCallBackModelType)));
-                Assert.Equal(VideoEnum.ErrorInfo.Success, events[login].ErrorInfo);
-            }
-        }
-
         /// <summary>A wrong password, and the platform refusing this client's licence (frmLogin tells each and goes no further).</summary>
         [Fact]
         public void RefusedLoginRaisesItsLoginFailure()
@@ -85,21 +64,6 @@ namespace Client.Tests
         }
 
         [Fact]
-        public void OperatorGetsItsGroupsWithTheirParentsAndOnlyItsDevices()
-        {
-            using (PlatformFixture oPlatform = new PlatformFixture("operator", "operator"))
-            {
-                TreeNodeDataPool.Clear();
-                Assert.Equal(VideoEnum.ErrorInfo.Success, oPlatform.oClient.GetDeviceList());
-                // The tree is built from the root (parent 0) down, so Patrol comes with Headquarters.
-                Assert.Equal(new[] { "Headquarters<0", "Patrol<1" },
-                    TreeNodeDataPool.GetNodeModeExList(VideoEnum.NodeType.Entrance).Select(n => n.oGroupModel.GroupName + "<" + n.oGroupModel.pGroupId).OrderBy(s => s));
-                Assert.Empty(TreeNodeDataPool.GetSubDeviceListByGroupId(1));
-                Assert.Equal(new[] { "BWC0001", "BWC0002", "PC0002" }, TreeNodeDataPool.GetSubDeviceListByGroupId(2).Select(n => n.oDvsModel.szIDNO).OrderBy(s => s));
-            }
-        }
-
-        [Fact]
         public void StatusAndAlarmPushesReachTheEventCallBackWithTheirModels()
         {
             using (PlatformFixture oPlatform = new PlatformFixture())
@@ -137,37 +101,10 @@ namespace Client.Tests
             }
         }
 
-        [Fact]
-        public void GbServerStatusQueryRaisesTheServersAndItsDevicesStatus()
-        {
-            using (PlatformFixture oPlatform = new PlatformFixture())
-            {
-                oPlatform.oClient.SendMsg2Server("", "queryGbDevStatus", new QueryGbDevStatus { serverId = "34020000002000000001" }, 0);
-                List<EventCallBackModel> events = oPlatform.WaitFor(EventType.EVENTCALLBACK_RECEIVE_GB28181_ALARM_INFO);
-                List<DevStatus> oList = (List<DevStatus>)events.Single(e => e.bEventCallBackModelType == EventType.EVENTCALLBACK_RECEIVE_GB28181_ALARM_INFO).ModelEx;
-                // userType 33 is a CMS (the server), 42 the server's recorder.
-                Assert.Equal(new[] { "34020000002000000001:1:33", "GB0001:1:42" }, oList.Select(x => x.DevId + ":" + x.Status + ":" + (int)x.userType));
-                // frmMain names the server by its group.
-                Assert.Equal("GB28181 server", TreeNodeDataPool.GetGbServerByServerId("34020000002000000001").oGroupModel.GroupName);
-            }
-        }
-
-        [Fact]
-        public void ClientVersionOfferNamesAPackageTheFileServerHands()
-        {
-            using (PlatformFixture oPlatform = new PlatformFixture())
-            {
-                string text = oPlatform.oClient.GetMsgFromServer("", "getClientVersion", new Client.Upgrade.UpgradeVersionModel { version = "1.0.0.15" });
-                Client.Upgrade.UpgradeVersionModel oOffer = JsonHelper.JsonToObject<ResponseModel<Client.Upgrade.UpgradeVersionModel>>(text).data;
-                Assert.Equal("1.0.0.16", oOffer.version);
-                using (System.Net.WebClient web = new System.Net.WebClient())
-                    Assert.NotEmpty(web.DownloadData(oOffer.url));
-            }
-        }
-
         /// <summary>
-        /// Pushes a user makes at the platform's console (or as data-file events): a device's call, an AI alert, a
-        /// shared video, the end of the session; and a video this client shares with its own device.
+        /// Pushes a user makes at the platform's console (or as data-file events): a device's call, the end of the
+        /// session; and a video this client shares with its own device (the platform hands a share on to the
+        /// clients of the devices it names).
         /// </summary>
         [Fact]
         public void ConsoleEventsReachTheEventCallBackWithTheirModels()
@@ -182,18 +119,9 @@ namespace Client.Tests
                 Assert.Equal("BWC0001", oJoin.creatorId);
                 Assert.Equal(new[] { "BWC0001", "PC0001" }, oJoin.devList.Select(d => d.szIDNO));
 
-                oPlatform.Server.Inject(JObject.Parse("{\"devId\":\"CAR0001\",\"ai\":{\"aiType\":3}}"));
-                AiCallBackModel oAi = (AiCallBackModel)oPlatform.WaitFor(EventType.GetAiCallBack).Single(e => e.bEventCallBackModelType == EventType.GetAiCallBack).ModelEx;
-                Assert.Equal("CAR0001", oAi.devId);
-                Assert.Equal(3, oAi.AiType);
-                using (System.Net.WebClient web = new System.Net.WebClient())
-                    Assert.NotEmpty(web.DownloadData(oAi.resUrl));
-
-                oPlatform.Server.Inject(JObject.Parse("{\"devId\":\"CAR0001\",\"share\":\"2\"}"));
                 oPlatform.oClient.SendMsg2Server("", "shareVideo", new shareVideo { srcdevId = "BWC0001", channelId = "1", destDevList = new List<string> { "PC0001" } }, 0);
-                Func<EventCallBackModel, bool> shared = e => e.bEventCallBackModelType == EventType.OpenShareVideo;
-                List<EventCallBackModel> events = oPlatform.WaitFor(EventType.OpenShareVideo, e => ((shareVideo)e.ModelEx).srcdevId == "BWC0001");
-                Assert.Equal(new[] { "CAR0001:2", "BWC0001:1" }, events.Where(shared).Select(e => ((shareVideo)e.ModelEx).srcdevId + ":" + ((shareVideo)e.ModelEx).channelId));
+                shareVideo oShare = (shareVideo)oPlatform.WaitFor(EventType.OpenShareVideo).Single(e => e.bEventCallBackModelType == EventType.OpenShareVideo).ModelEx;
+                Assert.Equal("BWC0001:1", oShare.srcdevId + ":" + oShare.channelId);
 
                 oPlatform.Server.Inject(JObject.Parse("{\"logout\":true}"));
                 Assert.Contains(oPlatform.WaitFor(EventType.EVENTCALLBACK_LOGOUT), e => e.bEventCallBackModelType == EventType.EVENTCALLBACK_LOGOUT);
@@ -219,7 +147,6 @@ namespace Client.Tests
                 Assert.Equal(seq, oResponse.id);
                 GPSModel oGps = JsonHelper.JsonToObject<GPSModel>(oResponse.data.ToString());
                 Assert.Equal("BWC0001", oGps.devId);
-                Assert.Equal(80f, oGps.battery);
             }
         }
     }

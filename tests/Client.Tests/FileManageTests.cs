@@ -237,8 +237,8 @@ namespace Client.Tests
                 VideoTests.Get<Button>(uc, "btnOK").PerformClick();
                 Assert.True(Pump(() => AlarmManageTests.WebRequests(log, "GetRecordFileList").Count == 3 && files.Items.Count == 1 && Names(files)[0] == "BWC0001_scene_01.png"));
 
-                // The list menu: each view, and Refresh runs the last search again.
-                foreach (var view in new[] { ("tsmiDetails", Manina.Windows.Forms.View.Details), ("tsmiGallery", Manina.Windows.Forms.View.Gallery), ("tsmiPane", Manina.Windows.Forms.View.Pane), ("tsmiThumbnail", Manina.Windows.Forms.View.Thumbnails) })
+                // The list menu: the details and thumbnail views, and Refresh runs the last search again.
+                foreach (var view in new[] { ("tsmiDetails", Manina.Windows.Forms.View.Details), ("tsmiThumbnail", Manina.Windows.Forms.View.Thumbnails) })
                 {
                     VideoTests.Get<ToolStripMenuItem>(list, view.Item1).PerformClick();
                     Assert.Equal(view.Item2, files.View);

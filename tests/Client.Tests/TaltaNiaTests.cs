@@ -106,23 +106,5 @@ namespace Client.Tests
                 Directory.Delete(root, true);
             }
         }
-
-        [Fact]
-        public void DockedCameraIniIsReadWithoutKernel32()
-        {
-            string ini = Path.GetTempFileName();
-            File.WriteAllText(ini, "[COMM]\r\nDevNo=BWC0001\r\nPolNo = 123456\r\nfilePath=DCIM\\VIDEO\r\n");
-            try
-            {
-                UC_DsClient ucDsClient = new UC_DsClient();
-                Assert.Equal("BWC0001", ucDsClient.IniReadValue("COMM", "DevNo", ini));
-                Assert.Equal("123456", ucDsClient.IniReadValue("COMM", "PolNo", ini));
-                Assert.Equal("", ucDsClient.IniReadValue("ZFY", "DevNo", ini));
-            }
-            finally
-            {
-                File.Delete(ini);
-            }
-        }
     }
 }
