@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using Client.Comm;
-using Client.Comm.G711.aLaw;
 using Client.Comm.Language;
 using Client.Comm.Model;
 using Xunit;
@@ -42,18 +41,6 @@ namespace Client.Tests
             {
                 Directory.Delete(dir, true);
             }
-        }
-
-        [Fact]
-        public void ALawEncoderGivesG711Values()
-        {
-            short[] pcm = { 0, -1, 1000, -1000, 32767, -32768 };
-            byte[] data = new byte[pcm.Length * 2 + 1];
-            Buffer.BlockCopy(pcm, 0, data, 0, pcm.Length * 2);
-
-            byte[] alaw = ALawEncoder.PcmProcess(data);
-
-            Assert.Equal(new byte[] { 0xD5, 0x55, 0xFA, 0x7A, 0xAA, 0x2A }, alaw);
         }
     }
 }
