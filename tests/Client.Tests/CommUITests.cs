@@ -410,9 +410,8 @@ namespace Client.Tests
         }
 
         /// <summary>
-        /// Job 60: a channel pressed and moved in the tree starts a drag of the channel (ended here by
-        /// Escape: the test has no pointer to carry it), and a live-video cell that the channel is
-        /// dropped on plays it.
+        /// Job 60: a channel pressed and moved in the tree starts a drag of the channel, and a live-video
+        /// cell that the channel is dropped on plays it.
         /// </summary>
         [Fact]
         public void ChannelDraggedFromTheTreeOntoACellPlaysThere()
@@ -426,6 +425,7 @@ namespace Client.Tests
                 form.Controls.Add(uc);
                 form.Show();
                 VideoTests.PicturesLoaded(video);
+                System.Drawing.Point pointer = Cursor.Position;
                 try
                 {
                     AdvTree tree = uc.treeViewDevList;
@@ -434,22 +434,24 @@ namespace Client.Tests
                     tree.Refresh();
                     MouseEventArgs press = new MouseEventArgs(MouseButtons.Left, 1, channel.Bounds.X + 40, channel.Bounds.Y + 5, 0);
                     VideoTests.Raise(tree, "OnMouseDown", press);
-                    // An Escape key press, queued for the drag loop of Mono's window system.
+                    // The pointer on the first cell. The drag loop of Mono's window system (run by Pump below, as
+                    // it runs timers only within DoEvents) gets from the timer two moves there, then the button let go.
+                    Control cell = video.bUCWindow.UcCellArray[0];
+                    Cursor.Position = cell.PointToScreen(new System.Drawing.Point(cell.Width / 2, cell.Height / 2));
                     MethodInfo post = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethods(BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public)
                         .First(m => m.Name == "PostMessage" && m.GetParameters().Length == 4 && m.GetParameters()[0].ParameterType == typeof(IntPtr));
-                    post.Invoke(null, new object[] { tree.Handle, Enum.ToObject(post.GetParameters()[1].ParameterType, 0x0100), (IntPtr)0x1B, IntPtr.Zero });
-                    VideoTests.Raise(tree, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, press.X + 2, press.Y, 0));
-                    Assert.True(VideoTests.Get<bool>(uc, "isSetData"));
-
-                    // The drag carries the channel's DeviceInfoModel as JSON text.
-                    Control cell = VideoTests.Get<Control>(video.bUCWindow.UcCellArray[0], "pnlback");
-                    DataObject data = new DataObject(DataFormats.Text, JsonHelper.ObjectToJson(((NodeModeEx)channel.Tag).oDeviceInfoModel, false));
-                    VideoTests.Raise(cell, "OnDragDrop", new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+                    int moves = 0;
+                    Timer user = new Timer { Interval = 200 };
+                    user.Tick += (s, e) => post.Invoke(null, new object[] { tree.Handle, Enum.ToObject(post.GetParameters()[1].ParameterType, ++moves <= 2 ? 0x0200 : 0x0202), IntPtr.Zero, IntPtr.Zero });
+                    user.Tick += (s, e) => user.Enabled = moves < 3;
+                    user.Start();
+                    tree.BeginInvoke(new Action(() => VideoTests.Raise(tree, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, press.X + 2, press.Y, 0))));
                     Assert.True(VideoTests.Pump(() => VideoTests.Requests(log, "mediaMonitor").Any(d => (string)d["kind"] == "video" && (string)d["devId"] == "BWC0001" && (string)d["channelId"] == "1")));
                     Assert.Contains("Officer 1", VideoTests.Get<Label>(video.bUCWindow.UcCellArray[0], "lblTitle").Text);
                 }
                 finally
                 {
+                    Cursor.Position = pointer;
                     VideoTests.PicturesLoaded(video);
                     video.StopAllVideo();
                     form.Close();

@@ -32,7 +32,8 @@ namespace Client.Tests
                 foreach (string field in new[] { "B-12345", "Patrol van", "Chen Wei", "13800000009", "City Patrol" })
                     Assert.Contains(field, car);
                 // A device without vehicle data shows the same lines, empty.
-                gis.GetVehileContent(22.5431, 114.0579, TreeNodeDataPool.GetDvsNodeModeEx(VideoEnum.NodeType.Device, "BWC0001"));
+                string officer = gis.GetVehileContent(22.5431, 114.0579, TreeNodeDataPool.GetDvsNodeModeEx(VideoEnum.NodeType.Device, "BWC0001"));
+                Assert.Equal(5, System.Text.RegularExpressions.Regex.Matches(officer, ":</p>").Count);
                 LocalConfig.RunConfig.GisContentModel = old;
             }
         }
