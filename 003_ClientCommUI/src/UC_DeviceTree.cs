@@ -613,7 +613,7 @@ namespace Client.CommUI
 
 
 
-        private void treeViewDevList_NodeMouseDoubleClick(object sender, TreeNodeMouseEventArgs e)
+        private void treeViewDevList_NodeMouseDoubleClick(object sender, TreeNodeMouseClickEventArgs e)
         {
 
         }
@@ -1736,16 +1736,14 @@ namespace Client.CommUI
         }
 
         /// <summary>
-        /// Leaving a node clears the selection, unless the right-click menu, whose items act on the
-        /// selected node, is open. The hover form stays only if it reports that the cursor has moved
-        /// onto it.
+        /// Leaving a node clears the selection. The hover form stays only if it reports that the
+        /// cursor has moved onto it.
         /// </summary>
         private void TreeViewDevList_NodeMouseLeave(object sender, TreeNodeMouseEventArgs e)
         {
             if (bTreeType == TreeEx.TreeType.Device)
             {
-                if (!this.contextMenuStrip1.Visible)
-                    this.treeViewDevList.SelectedNode = null;
+                this.treeViewDevList.SelectedNode = null;
                 if (!bfrmMenus.FormMouseLeave())
                 {
                     FormMouseLeave();
@@ -2197,7 +2195,6 @@ namespace Client.CommUI
             this.treeViewDevList.TileGroupLineColor = System.Drawing.Color.White;
             this.treeViewDevList.NodeClick += new DevComponents.AdvTree.TreeNodeMouseEventHandler(this.treeViewDevList_NodeClick);
             this.treeViewDevList.Click += new System.EventHandler(this.treeViewDevList_Click);
-            this.treeViewDevList.NodeDoubleClick += new DevComponents.AdvTree.TreeNodeMouseEventHandler(this.treeViewDevList_NodeMouseDoubleClick);
             this.treeViewDevList.MouseDown += new System.Windows.Forms.MouseEventHandler(this.treeViewDevList_MouseDown);
             this.treeViewDevList.MouseMove += new System.Windows.Forms.MouseEventHandler(this.treeViewDevList_MouseMove);
             this.treeViewDevList.MouseUp += new System.Windows.Forms.MouseEventHandler(this.treeViewDevList_MouseUp);

@@ -1,7 +1,8 @@
 // Stand-in for DevComponents.AdvTree.AdvTree (DotNetBar AdvTree, commercial, not on NuGet): a tree
 // control that lays out and draws its Nodes (expand button, check box, image, text), scrolls, keeps
-// SelectedNode, and raises NodeClick, NodeDoubleClick, NodeMouseEnter and NodeMouseLeave besides the
-// control's mouse events. It draws its own expand button and check box and the images set for them
+// SelectedNode, and raises NodeClick, NodeMouseEnter and NodeMouseLeave besides the control's mouse
+// events; NodeMouseLeave only as the pointer leaves a node within the tree, not when the tree loses the
+// pointer (to its context menu). It draws its own expand button and check box and the images set for them
 // over these (the program's are blank placeholders here). A press selects the node under it; a click
 // on the expand button toggles Expanded, a click on a visible check box toggles Checked before
 // NodeClick is raised, and a double click expands or collapses.
@@ -47,7 +48,6 @@ namespace DevComponents.AdvTree
         }
 
         public event TreeNodeMouseEventHandler NodeClick;
-        public event TreeNodeMouseEventHandler NodeDoubleClick;
         public event TreeNodeMouseEventHandler NodeMouseEnter;
         public event TreeNodeMouseEventHandler NodeMouseLeave;
 
@@ -238,7 +238,8 @@ namespace DevComponents.AdvTree
         protected override void OnMouseLeave(EventArgs e)
         {
             base.OnMouseLeave(e);
-            SetHover(null, MouseButtons.None);
+            hoverNode = null;
+            Invalidate();
         }
 
         private void SetHover(Node n, MouseButtons button)
@@ -297,7 +298,6 @@ namespace DevComponents.AdvTree
                 rows[i].Expanded = !rows[i].Expanded;
                 NodesChanged();
             }
-            if (i >= 0) NodeDoubleClick?.Invoke(this, new TreeNodeMouseEventArgs(rows[i], e.Button));
             base.OnMouseDoubleClick(e);
         }
     }
