@@ -745,11 +745,19 @@ namespace Client.Video
                     }
 
                 case UC_DeviceTree.EventType.GroupMsg:
+                    {
+                        // A group's message goes to its devices as the action panel's does.
+                        List<NodeModeEx> oNodeModeExList = TreeNodeDataPool.GetSubDeviceListByGroupId(oNodeModeEx.oGroupModel.GroupId);
+                        UcDevTreeView_OnSelectDevCallClick(RightClickNemuType.MIbroadcast, TemGroupType.common, oNodeModeExList, "");
+                        break;
+                    }
                 case UC_DeviceTree.EventType.AudioMeeting:
-                    // A group's message and audio meeting go to its devices as the action panel's do.
-                    UcDevTreeView_OnSelectDevCallClick(bRightClickNemuType == UC_DeviceTree.EventType.GroupMsg ? RightClickNemuType.MIbroadcast : RightClickNemuType.TemGroupPhone,
-                        TemGroupType.common, TreeNodeDataPool.GetSubDeviceListByGroupId(oNodeModeEx.oGroupModel.GroupId), "");
-                    break;
+                    {
+                        // A group's audio meeting goes to its devices as the action panel's does.
+                        List<NodeModeEx> oNodeModeExList = TreeNodeDataPool.GetSubDeviceListByGroupId(oNodeModeEx.oGroupModel.GroupId);
+                        UcDevTreeView_OnSelectDevCallClick(RightClickNemuType.TemGroupPhone, TemGroupType.common, oNodeModeExList, "");
+                        break;
+                    }
                 case UC_DeviceTree.EventType.ConfigDevice:
                     {
                         // Configuration is modal and topmost, so the tree is blocked until the
