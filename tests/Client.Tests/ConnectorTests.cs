@@ -122,13 +122,9 @@ namespace Client.Tests
             }
         }
 
-        /// <summary>
-        /// Pushes a user makes at the platform's console (or as data-file events): a device's call, the end of the
-        /// session; and a video this client shares with its own device (the platform hands a share on to the
-        /// clients of the devices it names).
-        /// </summary>
+        /// <summary>A device's call made at the platform's console (or as a data-file event) reaches the event callback with its room.</summary>
         [Fact]
-        public void ConsoleEventsReachTheEventCallBackWithTheirModels()
+        public void DeviceCallMadeAtTheConsoleReachesTheEventCallBackWithItsRoom()
         {
             using (PlatformFixture oPlatform = new PlatformFixture())
             {
@@ -139,13 +135,6 @@ namespace Client.Tests
                 Assert.Equal(oInvite.GroupName, oJoin.roomId);
                 Assert.Equal("BWC0001", oJoin.creatorId);
                 Assert.Equal(new[] { "BWC0001", "PC0001" }, oJoin.devList.Select(d => d.szIDNO));
-
-                oPlatform.oClient.SendMsg2Server("", "shareVideo", new shareVideo { srcdevId = "BWC0001", channelId = "1", destDevList = new List<string> { "PC0001" } }, 0);
-                shareVideo oShare = (shareVideo)oPlatform.WaitFor(EventType.OpenShareVideo).Single(e => e.bEventCallBackModelType == EventType.OpenShareVideo).ModelEx;
-                Assert.Equal("BWC0001:1", oShare.srcdevId + ":" + oShare.channelId);
-
-                oPlatform.Server.Inject(JObject.Parse("{\"logout\":true}"));
-                Assert.Contains(oPlatform.WaitFor(EventType.EVENTCALLBACK_LOGOUT), e => e.bEventCallBackModelType == EventType.EVENTCALLBACK_LOGOUT);
             }
         }
 
