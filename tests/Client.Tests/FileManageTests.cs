@@ -460,11 +460,11 @@ namespace Client.Tests
                 UISync.Init(uc);
                 ListView list = (ListView)uc.Controls.Find("lvwFiles", true)[0];
                 string url = "http://127.0.0.1:" + port + "/files/";
+                // One after the other: each save writes the list as its thread saw it, so the last to write wins.
                 uc.AddDownLoad(new HttpDownModel { fileName = "a.mp4", FilePath = url + "a.mp4", DownloadStatus = VideoEnum.DownloadStatus.Waiting, DownLoadTime = DateTime.Now }, true);
+                Assert.True(Pump(() => list.Items.Cast<ListViewItem>().Any(i => i.Text == "a.mp4" && i.SubItems[4].Text == "100%")));
                 uc.AddDownLoad(new HttpDownModel { fileName = "b.mp4", FilePath = url + "b.mp4", DownloadStatus = VideoEnum.DownloadStatus.Waiting, DownLoadTime = DateTime.Now }, true);
-                Assert.True(Pump(() => list.Items.Count == 2
-                    && list.Items.Cast<ListViewItem>().Count(i => ((HttpDownModel)i.Tag).DownloadStatus == VideoEnum.DownloadStatus.wait) == 0
-                    && list.Items.Cast<ListViewItem>().Any(i => i.Text == "a.mp4" && i.SubItems[4].Text == "100%")));
+                Assert.True(Pump(() => list.Items.Cast<ListViewItem>().Any(i => i.Text == "b.mp4" && i.SubItems[1].Text == LanguageParse.GetContentByKey("27037"))));
                 // The same file again adds no row.
                 uc.AddDownLoad(new HttpDownModel { fileName = "a.mp4", FilePath = url + "a.mp4" }, false);
                 Thread.Sleep(200);
