@@ -35,6 +35,7 @@ namespace Client.Tests
         static PlatformFixture()
         {
             System.Windows.Forms.Application.ThreadException += (s, e) => { lock (WindowErrors) WindowErrors.Add(e.Exception); };
+            Environment.SetEnvironmentVariable("ALSA_CONFIG_PATH", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "alsa-null.conf"));
             // The program loads its icons from images beside the running exe (here the test host), as the build ships them.
             string dir = System.Windows.Forms.Application.StartupPath, testDir = AppDomain.CurrentDomain.BaseDirectory;
             foreach (string file in Directory.GetFiles(Path.Combine(testDir, "images"), "*", SearchOption.AllDirectories))
