@@ -254,6 +254,7 @@ namespace Client.Tests
                 UC_Video ucVideo = new UC_Video { Dock = DockStyle.Fill };
                 frm.Controls.Add(ucVideo);
                 frm.Show();
+                GridShown(frm, ucVideo);
                 ucVideo.OpenVideo(new NodeModeEx
                 {
                     oDvsModel = new DvsModel { szIDNO = "BWC0002", szName = "Officer 2" },
@@ -352,8 +353,15 @@ namespace Client.Tests
             UISync.Init(form);
             form.Show();
             ucTalk.DisGisMap(UC_TalkRealVideo.UiType.UI_TYPE_MULTI_VIDEO);
-            // The grid hides itself while it is resized and comes back laid out. Now and then (in a full run) it stays
-            // hidden; as for a user, the next resize brings it back, posted through the grids' shared UISync: the grid shown.
+            return GridShown(form, ucVideo);
+        }
+
+        /// <summary>
+        /// The grid hides itself while it is resized and comes back laid out. Now and then (in a full run) it stays
+        /// hidden; as for a user, the next resize brings it back, posted through the grids' shared UISync: the grid shown.
+        /// </summary>
+        static UC_Video GridShown(Form form, UC_Video ucVideo)
+        {
             if (!Pump(() => ucVideo.bUCWindow.Visible))
             {
                 Client.Video.UI.UCWindow.UISync.Init(ucVideo.bUCWindow);
