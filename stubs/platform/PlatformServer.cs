@@ -192,6 +192,14 @@ namespace PlatformStub
             foreach (Conn m in members) Send(m, msg);
         }
 
+        /// <summary>Sends msg to the sessions logged in as one of the devices (a user's devid is its own device).</summary>
+        void PushToDevices(IEnumerable<string> devIds, JObject msg)
+        {
+            List<Conn> sessions;
+            lock (m_lock) sessions = conns.Where(x => x.User != null && devIds.Contains((string)x.User["devid"])).ToList();
+            foreach (Conn x in sessions) Send(x, msg);
+        }
+
         static JObject Push(string method, JToken data) => new JObject { ["notification"] = true, ["method"] = method, ["data"] = data };
 
         void Handle(Conn c, JObject req)
@@ -329,17 +337,13 @@ namespace PlatformStub
                     Send(c, Reply(req, true, 200, new JObject()));
                     // The talk is released: status 200 as for every other successful call, told to the session of the
                     // releasing client (srcDevId, its own device), as the client closes the sub-talk room's connection at once.
-                    List<Conn> released;
-                    lock (m_lock) released = conns.Where(x => x.User != null && (string)x.User["devid"] == (string)d["srcDevId"]).ToList();
-                    foreach (Conn x in released) Send(x, Push("SubTalkStatus", new JObject { ["roomId"] = "subtalk_" + devId, ["devId"] = devId, ["channelId"] = d["channelId"], ["status"] = 200 }));
+                    PushToDevices(new[] { (string)d["srcDevId"] }, Push("SubTalkStatus", new JObject { ["roomId"] = "subtalk_" + devId, ["devId"] = devId, ["channelId"] = d["channelId"], ["status"] = 200 }));
                     return;
                 case "uploadFile": UploadFile(c, req, d); return;
                 case "shareVideo":
                     // The shared video opens at the clients logged in as one of the destination devices.
                     Send(c, Reply(req, true, 200, new JObject()));
-                    List<Conn> dest;
-                    lock (m_lock) dest = conns.Where(x => x.User != null && (d["destDevList"] as JArray ?? new JArray()).Any(t => (string)t == (string)x.User["devid"])).ToList();
-                    foreach (Conn x in dest) Send(x, Push("OpenShareVideo", new JObject { ["srcdevId"] = d["srcdevId"], ["channelId"] = d["channelId"] ?? "1", ["destDevList"] = d["destDevList"] }));
+                    PushToDevices((d["destDevList"] as JArray ?? new JArray()).Select(t => (string)t), Push("OpenShareVideo", new JObject { ["srcdevId"] = d["srcdevId"], ["channelId"] = d["channelId"] ?? "1", ["destDevList"] = d["destDevList"] }));
                     return;
                 case "downloadRecord":
                     bool started = StartDownload(d);
