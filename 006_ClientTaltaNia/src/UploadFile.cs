@@ -159,7 +159,8 @@ namespace Client.TaltaNia
                                      if (oFileInfo != null)
                                      {
                                          // Id 0 means no handle yet; the callback finds the model
-                                         // by this Id, so it must be set before the native call.
+                                         // by this Id in UploadDataPool, so both must be set before
+                                         // the native call.
                                          if (item.Id == 0)
                                          {
                                              item.Id = Utils.GetUserData();
@@ -169,7 +170,6 @@ namespace Client.TaltaNia
                                          // DEV1/video/20240307_14.
                                          String timeStr = item.FileDateTime.ToString("yyyyMMdd") + "_" + item.FileDateTime.ToString("HH");
                                          String path = item.DevId + "/" + basePath + "/" + timeStr;
-                                         libdevsdk.MCS8_LIBDEVSDK_API_UploadFileContinueTransmit(ssl, item.Mp4FilePath, path, oFileInfo.Name, LocalConfig.RunConfig.bFtpServer.Address, LocalConfig.RunConfig.bFtpServer.Port, LocalConfig.RunConfig.bFtpServer.UserName, LocalConfig.RunConfig.bFtpServer.Password, UploadMsgBack, item.Id, 1);
                                          item.ftpPath = "/" + path + "/" + oFileInfo.Name;
                                          // Collapses a doubled slash, e.g. when DevId is empty,
                                          // "//video/..." becomes "/video/...".
@@ -179,6 +179,7 @@ namespace Client.TaltaNia
                                          // them.
                                          UploadDataPool.Add(item.Id, item);
                                          WaitingUploadDataPool.Delete(item.Mp4FilePath);
+                                         libdevsdk.MCS8_LIBDEVSDK_API_UploadFileContinueTransmit(ssl, item.Mp4FilePath, path, oFileInfo.Name, LocalConfig.RunConfig.bFtpServer.Address, LocalConfig.RunConfig.bFtpServer.Port, LocalConfig.RunConfig.bFtpServer.UserName, LocalConfig.RunConfig.bFtpServer.Password, UploadMsgBack, item.Id, 1);
                                          if (UploadDataPool.Count >= 10)
                                          {
                                              break;
