@@ -739,7 +739,6 @@ namespace Client.Devices.MCS8
                         {
                             MediaGroupDatapool.AddPeer(oMediaGroupEx.MediaHandle, oPeerModel);
                         }
-                        Raise(VideoEnum.EventCallBackModelType.newPeer, VideoEnum.ErrorInfo.Success, oPeerModel, GroupName);
                         Raise(VideoEnum.EventCallBackModelType.NewPeer, VideoEnum.ErrorInfo.Success, oPeerModel, GroupName);
                     }
                     return;
@@ -754,7 +753,6 @@ namespace Client.Devices.MCS8
                                 BindConsumer(oMediaGroupEx, oConsumerModel);
                             }
                         }
-                        Raise(VideoEnum.EventCallBackModelType.newConsumer, VideoEnum.ErrorInfo.Success, oConsumerModel, GroupName);
                         Raise(VideoEnum.EventCallBackModelType.NewConsumer, VideoEnum.ErrorInfo.Success, oConsumerModel, GroupName);
                     }
                     return;
@@ -765,7 +763,6 @@ namespace Client.Devices.MCS8
                         {
                             MediaGroupDatapool.RemovePeer(oMediaGroupEx.MediaHandle, oClosePeerModel.peerId);
                         }
-                        Raise(VideoEnum.EventCallBackModelType.closePeer, VideoEnum.ErrorInfo.Success, oClosePeerModel, GroupName);
                         Raise(VideoEnum.EventCallBackModelType.ClosePeer, VideoEnum.ErrorInfo.Success, oClosePeerModel, GroupName);
                     }
                     return;
