@@ -275,10 +275,10 @@ namespace Client.Config
             if (WinForm.UI.Forms.DialogForm.Show(Comm.Language.LanguageParse.GetContentByKey("39013") + "," + Comm.Language.LanguageParse.GetContentByKey("39073"), "",
                   WinForm.UI.Forms.MessageFormIcon.Question, WinForm.UI.Forms.MessageFormButtons.YesNo) == DialogResult.Yes)
             {
-                // Starts a new copy named after the running process from the startup folder.
+                // Starts a new copy of the running program.
                 // isRestart lets the caller tell a restart close from a normal close. If the user
                 // answers No, the window stays open with its settings already saved.
-                System.Diagnostics.Process.Start(Application.StartupPath + "\\" + System.Diagnostics.Process.GetCurrentProcess().ProcessName + ".exe");
+                System.Diagnostics.Process.Start(Application.ExecutablePath);
                 this.isRestart = true;
                 this.Close();
             }
