@@ -93,6 +93,7 @@ namespace Client.Tests
             WithPlatformLog((oPlatform, log) =>
             {
                 new UC_GisMain().OnHostLocation(114.061, 22.546);
+                Assert.True(Pump(() => Requests(log, "gpsUpload").Any()));
                 JObject sent = Requests(log, "gpsUpload").Single();
                 Assert.Equal("PC0001|114.061|22.546", sent["devId"] + "|" + sent["lng"] + "|" + sent["lat"]);
                 Assert.Equal(114.061, Utils.oCureNodeModeEx.oGPSVehicleModel.nMapJingDu);

@@ -282,6 +282,8 @@ namespace Client.Tests
                 Utils.oCureLoginModel = new ServerModel { UserName = "admin", DevId = "PC0001" };
                 List<NodeModeEx> devices = new List<NodeModeEx> { Client.DataPool.TreeNodeDataPool.GetDvsNodeModeEx(VideoEnum.NodeType.Device, "BWC0001") };
                 List<frmGroupMeeting> windows = new List<frmGroupMeeting>();
+                // The rooms whose consumers reach a handler added after the audio meeting's own (which would miss them if it threw).
+                List<string> consumerRooms = new List<string>();
                 foreach (VideoEnum.RightClickNemuType type in new[] { VideoEnum.RightClickNemuType.音频同话, VideoEnum.RightClickNemuType.多音频, VideoEnum.RightClickNemuType.多视频 })
                 {
                     frmGroupMeeting frm = new frmGroupMeeting();
@@ -289,6 +291,8 @@ namespace Client.Tests
                     UISync.Init(frm);
                     frm.AddMeeting(type, VideoEnum.TemGroupType.common, devices, true, "");
                     windows.Add(frm);
+                    if (type == VideoEnum.RightClickNemuType.多音频)
+                        oPlatform.oClient.OnEventCBCallBack += (u, m) => { if (m.bEventCallBackModelType == VideoEnum.EventCallBackModelType.NewConsumer) lock (consumerRooms) consumerRooms.Add(m.GroupName); };
                 }
                 Assert.True(Pump(() => Requests(log, "JoinRoomAndProduct").Select(d => (string)d["roomId"]).Distinct().Count() == 3));
                 Assert.All(Requests(log, "JoinRoomAndProduct"), d => { Assert.Equal("BWC0001", (string)d["DevList"].Single()); Assert.Equal("PC0001", (string)d["creatorId"]); });
@@ -300,11 +304,14 @@ namespace Client.Tests
                 Client.Video.Meeting.Audio.UC_AudioMain audio = Get<Panel>(windows[1], "pnlContent").Controls.OfType<Client.Video.Meeting.Audio.UC_AudioMain>().Single();
                 Dictionary<string, Client.Video.Meeting.Audio.UC_AudioPeer> tiles = Get<Dictionary<string, Client.Video.Meeting.Audio.UC_AudioPeer>>(audio, "ucPeerList");
                 Assert.True(Pump(() => tiles.ContainsKey("BWC0001") && Get<Client.Video.Meeting.Audio.UC_AudioPeer.PeerStatus>(tiles["BWC0001"], "_bPeerStatus") == Client.Video.Meeting.Audio.UC_AudioPeer.PeerStatus.Online));
+                Assert.True(Pump(() => { lock (consumerRooms) return consumerRooms.Contains(audio.GroupName); }));
                 Client.Video.Meeting.Audio.UC_AudioPeer tile = tiles["BWC0001"];
                 Assert.Equal(new[] { LanguageParse.GetContentByKey("19983") + "?" }, MainTests.Answer(() => tile.GetType().GetMethod("tsbtnDelete_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tile, new object[] { null, EventArgs.Empty }), "OK"));
                 Assert.True(Pump(() => Requests(log, "kickOutDev").Count == 1));
                 Assert.Equal("BWC0001", (string)Requests(log, "kickOutDev")[0]["devId"]);
                 Assert.False(tiles.ContainsKey("BWC0001"));
+                // The video meeting's one video consumer was handled once: one player, one key frame asked for.
+                Assert.Single(Requests(log, "requestConsumerKeyFrame"));
                 windows.ForEach(w => w.frmClose());
             });
         }
