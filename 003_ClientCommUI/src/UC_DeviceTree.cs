@@ -1266,6 +1266,17 @@ namespace Client.CommUI
         /// </summary>
         public void ShowVehicleInfo(NodeModeEx oNodeModelEx)
         {
+            // As the hover bar's "more": only with the DEVPARMS right, and after the password when one is set.
+            if (!Utils.GetUserRole("DEVPARMS"))
+            {
+                return;
+            }
+            if (LocalConfig.RunConfig.isPwdSet)
+            {
+                frmPassword oPassword = new frmPassword();
+                oPassword.ShowDialog();
+                if (!oPassword.isOk) return;
+            }
             FireRightClick(EventType.ConfigDevice, oNodeModelEx);
         }
 

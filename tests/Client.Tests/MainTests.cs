@@ -367,11 +367,15 @@ namespace Client.Tests
             }
         }
 
-        /// <summary>Job 39: the tree menu's "Device info" opens the device dialog on its Device info page, read from the platform.</summary>
+        /// <summary>
+        /// Job 39: the tree menu's "Device info" opens the device dialog on its Device info page, read from the platform;
+        /// as the hover bar's "more", only with the DEVPARMS right, which the operator lacks.
+        /// </summary>
         [Fact]
         public void TreeMenuDeviceInfoShowsTheDevicesInformation()
         {
             Assert.Equal(new[] { "BWC0001|Officer 1|2.3.1" }, RunProgram<DeviceInfoRun>("admin"));
+            Assert.Equal(new[] { "no dialog" }, RunProgram<DeviceInfoRun>("operator"));
         }
 
         public class DeviceInfoRun : ProgramRun
