@@ -279,8 +279,8 @@ namespace Client.Tests
                         Assert.Equal("Officer 1(BWC0001)", row.Text);
                         foreach (string path in new[] { "", file + ".missing", file })
                         {
-                            // As the file dialog of the browse button sets them.
-                            uc.filePath = Get<TextBox>(uc, "txtFilePath").Text = path;
+                            // Typed into the box, without the browse button.
+                            Get<TextBox>(uc, "txtFilePath").Text = path;
                             Get<Button>(uc, "btnSet").PerformClick();
                         }
                         Assert.True(Pump(() => row.SubItems[2].Text == "Upgrade succeeded"));

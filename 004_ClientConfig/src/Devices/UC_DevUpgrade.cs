@@ -155,7 +155,7 @@ namespace Client.Config.Devices
         private void btnSet_Click(object sender, EventArgs e)
         {
             // This reads the text box, so a typed path is uploaded. The file size sent later comes
-            // from filePath, which only the browse dialog sets.
+            // from the same path, kept in filePath below.
             String filePath = this.txtFilePath.Text;
             if (filePath == "")
             {
@@ -178,6 +178,7 @@ namespace Client.Config.Devices
                 return;
             }
             this.fileName = fileInfo.Name;
+            this.filePath = filePath;
             // This must match the "/upgradefile/" segment of the HTTP URL built in the callback.
             this.uploadFolderPath = "upgradefile";
             libdevsdk.MCS8_LIBDEVSDK_API_UploadFileContinueTransmit(Utils.oConnecteInfo.ftp.ssl?1:0, 
