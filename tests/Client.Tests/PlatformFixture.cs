@@ -36,6 +36,10 @@ namespace Client.Tests
         {
             System.Windows.Forms.Application.ThreadException += (s, e) => { lock (WindowErrors) WindowErrors.Add(e.Exception); };
             Environment.SetEnvironmentVariable("ALSA_CONFIG_PATH", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "alsa-null.conf"));
+            // Each program run (MainTests) stays in its AppDomain with the pool tasks that loop for the program's life
+            // (AudioConsumerDataPool's re-listen, ...), and the pool is the process's: with as few threads as cores, later
+            // tasks (the grid's layout, the meetings' steps) waited for the pool to grow, seconds at a time.
+            ThreadPool.SetMinThreads(100, 100);
             // The program loads its icons from images beside the running exe (here the test host), as the build ships them.
             string dir = System.Windows.Forms.Application.StartupPath, testDir = AppDomain.CurrentDomain.BaseDirectory;
             foreach (string file in Directory.GetFiles(Path.Combine(testDir, "images"), "*", SearchOption.AllDirectories))
