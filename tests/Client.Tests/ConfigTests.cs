@@ -134,18 +134,6 @@ namespace Client.Tests
         }
 
         /// <summary>
-        /// Closes a device configuration window. Its upgrade page (loaded with the window under Mono)
-        /// never leaves the connector's events; unhooked here, a closed page takes no later test's events.
-        /// </summary>
-        static void Close(frmDeviceConfigMain frm)
-        {
-            UC_DevUpgrade uc = Get<UC_DevUpgrade>(frm, "ucDevUpgrade");
-            frm.Close();
-            MethodInfo handler = typeof(UC_DevUpgrade).GetMethod("INetClient_OnEventCBCallBack", BindingFlags.Instance | BindingFlags.NonPublic);
-            DataAccess.INetClient.OnEventCBCallBack -= (EventCBCallBackDelegate)Delegate.CreateDelegate(typeof(EventCBCallBackDelegate), uc, handler);
-        }
-
-        /// <summary>
         /// The device configuration window (as the tree's ConfigDevice opens it): each page's tab reads
         /// the device from the platform, Set saves what was typed and tells the outcome, and the tab
         /// opened again reads the saved values back. The server page refuses a port that is no number.
@@ -216,7 +204,7 @@ namespace Client.Tests
                     Get<Button>(server, "btnSet").PerformClick();
                     Assert.True(Pump(() => shown.Count == 7));
                     Assert.Equal("Please enter a valid port", shown.Last());
-                    Close(frm);
+                    frm.Close();
                 }
 
                 JObject wifi = VideoTests.Requests(log, "setDeviceWifi").Single(), gat1400 = VideoTests.Requests(log, "setGb1400Conf").Single(), gbConf = VideoTests.Requests(log, "setGb28181Conf").Single();
@@ -247,13 +235,14 @@ namespace Client.Tests
                 rate.Text = "";
                 Get<Button>(uc, "btnGetDeviceInfo").PerformClick();
                 Assert.True(Pump(() => rate.Text == "5"));
-                Close(frm);
+                frm.Close();
             });
         }
 
         /// <summary>
         /// The upgrade tab refuses an empty or missing file; a file is put on the platform's file
-        /// server, the device is told its address (devUpgrade), and the device's outcome is shown.
+        /// server, the device is told its address (devUpgrade), and the device's outcome is shown, also
+        /// in the device's second dialog of the session, opened after the first was closed.
         /// </summary>
         [Fact]
         public void UpgradeTabSendsTheFileAndShowsTheOutcome()
@@ -267,6 +256,9 @@ namespace Client.Tests
                 VideoTests.WithPlatformLog((oPlatform, log) =>
                 {
                     List<string> shown = new List<string>();
+                    frmDeviceConfigMain first = new frmDeviceConfigMain { oNodeModeEx = new NodeModeEx { oDvsModel = new DvsModel { szIDNO = "BWC0001", szName = "Officer 1" } } };
+                    first.Show();
+                    first.Close();
                     frmDeviceConfigMain frm = new frmDeviceConfigMain { oNodeModeEx = new NodeModeEx { oDvsModel = new DvsModel { szIDNO = "BWC0001", szName = "Officer 1" } } };
                     UISync.Init(frm);
                     UC_DevUpgrade uc = Get<UC_DevUpgrade>(frm, "ucDevUpgrade");
@@ -285,7 +277,7 @@ namespace Client.Tests
                         }
                         Assert.True(Pump(() => row.SubItems[2].Text == "Upgrade succeeded"));
                         Assert.Equal(new[] { "Please select the upgrade file", "The upgrade file does not exist" }, shown);
-                        Close(frm);
+                        frm.Close();
                     }
 
                     // The device is sent the file's address on the platform's file server, which serves the file.

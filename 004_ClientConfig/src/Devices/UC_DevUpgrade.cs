@@ -55,6 +55,8 @@ namespace Client.Config.Devices
             if (null == this.oNodeModeEx.oDvsModel) return;
 
             INetClient.OnEventCBCallBack += INetClient_OnEventCBCallBack;
+            // The panel stops listening when its window goes, so a closed dialog's panel takes no later push.
+            this.HandleDestroyed += (s, a) => INetClient.OnEventCBCallBack -= INetClient_OnEventCBCallBack;
 
             this.picLoading.Visible = false;
             if (this.oNodeModeEx != null)
