@@ -312,7 +312,13 @@ namespace Client.Tests
                 Assert.False(tiles.ContainsKey("BWC0001"));
                 // The video meeting's one video consumer was handled once: one player, one key frame asked for.
                 Assert.Single(Requests(log, "requestConsumerKeyFrame"));
+                // The meetings' sound outputs, which closing the windows drops, are finalized here as the GC does later
+                // (where an exception would end the program, and the test host's legacy policy would hide it).
+                List<object> outputs = Client.Devices.MCS8.LocalMedia.PcmPlayerList.GetAllModel().Where(p => p.RoomId == audio.GroupName || p.RoomId == video.GroupName).Select(p => Get<object>(p, "_waveOut")).ToList();
+                Assert.NotEmpty(outputs);
                 windows.ForEach(w => w.frmClose());
+                foreach (object output in outputs)
+                    output.GetType().GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(output, null);
             });
         }
 
