@@ -300,13 +300,14 @@ namespace Client.Tests
                 Assert.True(Pump(() => Get<Dictionary<string, Client.Video.Meeting.VideoMeeting.UC_Peer>>(video, "ucPeerList").ContainsKey("BWC0001")));
                 Assert.True(Pump(() => Get<Dictionary<string, Client.Video.Meeting.VideoMeeting.UC_Peer>>(video, "ucPeerList")["BWC0001"].PlayerId != IntPtr.Zero));
 
-                // Kicked out of the audio meeting from its tile, after the question: the platform is told, the tile goes.
+                // Kicked out of the audio meeting from its tile's x (the pointer comes onto it, slips off and back, then clicks), after the question: the platform is told, the tile goes.
                 Client.Video.Meeting.Audio.UC_AudioMain audio = Get<Panel>(windows[1], "pnlContent").Controls.OfType<Client.Video.Meeting.Audio.UC_AudioMain>().Single();
                 Dictionary<string, Client.Video.Meeting.Audio.UC_AudioPeer> tiles = Get<Dictionary<string, Client.Video.Meeting.Audio.UC_AudioPeer>>(audio, "ucPeerList");
                 Assert.True(Pump(() => tiles.ContainsKey("BWC0001") && Get<Client.Video.Meeting.Audio.UC_AudioPeer.PeerStatus>(tiles["BWC0001"], "_bPeerStatus") == Client.Video.Meeting.Audio.UC_AudioPeer.PeerStatus.Online));
                 Assert.True(Pump(() => { lock (consumerRooms) return consumerRooms.Contains(audio.GroupName); }));
                 Client.Video.Meeting.Audio.UC_AudioPeer tile = tiles["BWC0001"];
-                Assert.Equal(new[] { LanguageParse.GetContentByKey("19983") + "?" }, MainTests.Answer(() => tile.GetType().GetMethod("tsbtnDelete_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tile, new object[] { null, EventArgs.Empty }), "OK"));
+                Control close = Get<Control>(tile, "picClose");
+                Assert.Equal(new[] { LanguageParse.GetContentByKey("19983") + "?" }, MainTests.Answer(() => { foreach (string on in new[] { "OnMouseEnter", "OnMouseLeave", "OnMouseEnter", "OnClick" }) Raise(close, on, EventArgs.Empty); }, "OK"));
                 Assert.True(Pump(() => Requests(log, "kickOutDev").Count == 1));
                 Assert.Equal("BWC0001", (string)Requests(log, "kickOutDev")[0]["devId"]);
                 Assert.False(tiles.ContainsKey("BWC0001"));

@@ -85,6 +85,7 @@ namespace Client.Video.Meeting.Audio
             this.picClose.Size = new System.Drawing.Size(20, 20);
             this.picClose.TabIndex = 2;
             this.picClose.TabStop = false;
+            this.picClose.WaitOnLoad = true;
             this.picClose.Click += new System.EventHandler(this.picClose_Click);
             this.picClose.MouseEnter += new System.EventHandler(this.picClose_MouseEnter);
             this.picClose.MouseLeave += new System.EventHandler(this.picClose_MouseLeave);

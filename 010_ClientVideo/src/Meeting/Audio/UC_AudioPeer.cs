@@ -6,6 +6,7 @@ using Client.Devices.MCS8.Model;
 using NAudio.Wave;
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
@@ -56,8 +57,10 @@ namespace Client.Video.Meeting.Audio
         private PeerStatus _bPeerStatus;
         private int AudioIndex;
         private DateTime cureUpdateAudioTime = DateTime.Now;
-        private string strcloseOverPath = Application.StartupPath + "\\images\\ico\\fromCloseOn.png";
-        private string strClosePath = Application.StartupPath + "\\images\\ico\\fromClose.png";
+        // The close pictures load at once (WaitOnLoad), through Image.FromFile: the pointer's enter and leave swap them
+        // in quick turns, and Mono's picture box throws when a second load starts while the first still runs.
+        private string strcloseOverPath = Application.StartupPath + "\\images\\ico\\fromCloseOn.png".Replace('\\', Path.DirectorySeparatorChar);
+        private string strClosePath = Application.StartupPath + "\\images\\ico\\fromClose.png".Replace('\\', Path.DirectorySeparatorChar);
         /// <summary>
         /// This replaces the designer's label size and alignment and the close icon image.
         /// </summary>
