@@ -10,7 +10,6 @@ using Client.Comm.Language;
 using Client.Config;
 using Client.Comm.Model;
 using Client.Config.Devices;
-using Client.Devices.Interface;
 using Client.IXTATEC.DeviceConf;
 using Client.IXTATEC.DeviceConf.Model;
 using Newtonsoft.Json.Linq;
