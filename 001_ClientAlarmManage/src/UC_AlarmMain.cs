@@ -19,6 +19,8 @@ namespace Client.AlarmManage
     {
         private string paramUrl = "";
 
+        private int searchVersion = 0;
+
         UC_DeviceTree ucDeviceTree = new UC_DeviceTree();
 
         /// <summary>
@@ -148,6 +150,7 @@ namespace Client.AlarmManage
             this.loadingView.Start();
             //清空数据
             this.dgvAlarmList.Rows.Clear();
+            int version = ++searchVersion;
 
             // The network call runs off the UI thread; every grid change goes through UISync.
             Task t = new Task(() =>
@@ -164,13 +167,17 @@ namespace Client.AlarmManage
 
                         UISync.Execute(() =>
                         {
+                            if (version != searchVersion)
+                            {
+                                return;
+                            }
                             foreach (var model in alarmList)
                             {
-                                // The row's position is captured before Add and reused by the
-                                // address write-back below, which relies on this position still
-                                // naming the same row when it runs.
+                                // The row's position is captured before Add to fill its cells;
+                                // the address write-back below uses the row object itself.
                                 int index = this.dgvAlarmList.Rows.Count;
                                 this.dgvAlarmList.Rows.Add();
+                                DataGridViewRow row = this.dgvAlarmList.Rows[index];
 
                                 string plateNo = "";
                                 // A device missing from the local pool leaves the name blank.
@@ -211,7 +218,10 @@ namespace Client.AlarmManage
                                         string GpsAddr = Utils.GetAddress(0, model.GPSModel.lat.ToString(), model.GPSModel.lng.ToString());
                                         UISync.Execute(() =>
                                         {
-                                            this.dgvAlarmList.Rows[index].Cells["colAlarmAddress"].Value = GpsAddr;
+                                            if (row.DataGridView == this.dgvAlarmList)
+                                            {
+                                                row.Cells["colAlarmAddress"].Value = GpsAddr;
+                                            }
                                         });
                                     });
                                     addrTask.Start();
