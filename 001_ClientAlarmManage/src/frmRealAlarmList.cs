@@ -108,11 +108,15 @@ namespace Client.AlarmManage
                             // The address lookup runs on a background task so a slow lookup does
                             // not block the UI thread. The result is written back through UISync;
                             // until then the cell shows the raw coordinates.
+                            DataGridViewRow oRow = dgvAlarmList.Rows[nRowIndex];
                             Task oTask = new Task(() => 
                             {
                                 string GpsAddr = Utils.GetAddress(0, oDevAlarmModel.GPSVehicleModel.nWeiDu.ToString(), oDevAlarmModel.GPSVehicleModel.nJingDu.ToString());
                                 UISync.Execute(() =>{
-                                    dgvAlarmList.Rows[nRowIndex].Cells["colAlarmAddress"].Value = GpsAddr;
+                                    if (oRow.DataGridView == dgvAlarmList)
+                                    {
+                                        oRow.Cells["colAlarmAddress"].Value = GpsAddr;
+                                    }
                                 });
                             });
                             oTask.Start();
