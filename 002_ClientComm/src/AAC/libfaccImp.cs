@@ -125,14 +125,15 @@ namespace Client.Comm.AAC
         /// </summary>
         public static void Close()
         {
-            // Resets the handle to zero, which makes later encodes return null; isInit stays true,
-            // so Init will not reopen it.
+            // Resets the handle to zero and clears isInit, so the next encode reopens the encoder
+            // through Init.
             if (faacHandle > 0)
             {
                 //关闭编码器             
                 libfaccImp.faacEncClose(faacHandle);
                 faacHandle = 0;
             }
+            isInit = false;
         }
         
         #endregion
