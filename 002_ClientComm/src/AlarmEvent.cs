@@ -97,7 +97,10 @@ namespace Client.Comm
                 else
                 {
                     // Writes the empty default so the file exists for later runs.
-                    UpdateLocalParaObject(devConfig);
+                    using (TextWriter sw = new StreamWriter(filename))
+                    {
+                        new XmlSerializer(typeof(AlarmEvent)).Serialize(sw, devConfig);
+                    }
                 }
 
             }
