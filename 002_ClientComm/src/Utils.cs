@@ -1653,7 +1653,7 @@ namespace Client.Comm
             double avgVolume = 0.0;
             for (int i = 0; i < pcmdata.Length; i += 2)
             {
-                sumVolume += Math.Abs((pcmdata[i + 1] << 8) + pcmdata[i]);
+                sumVolume += Math.Abs((int)(short)((pcmdata[i + 1] << 8) | pcmdata[i]));
             }
             avgVolume = sumVolume / (pcmdata.Length / 2);
             if (avgVolume > 0.0)
@@ -1815,7 +1815,7 @@ namespace Client.Comm
         /// </summary>
         public static long UnixTimeNow()
         {
-            return (long)(DateTime.Now - new DateTime(1970, 1, 1, 0, 0, 0)).TotalSeconds;
+            return (long)(DateTime.UtcNow - new DateTime(1970, 1, 1, 0, 0, 0)).TotalSeconds;
         }
     }
 }
