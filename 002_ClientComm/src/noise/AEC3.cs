@@ -27,9 +27,13 @@ namespace Client.Comm.noise
                                                          byte[] recv_frame,
                                                          byte[] play_frame);
         /// <summary>
-        /// The string return is marshalled by the runtime from a native pointer.
+        /// The string return is copied from a native pointer to a static string, which is left unfreed.
         /// </summary>
-        [DllImport(_sdkPath, CallingConvention = CallingConvention.Cdecl)]
-        public static extern string webrtc_get_version();
+        public static string webrtc_get_version()
+        {
+            return Marshal.PtrToStringAnsi(webrtc_get_version_native());
+        }
+        [DllImport(_sdkPath, EntryPoint = "webrtc_get_version", CallingConvention = CallingConvention.Cdecl)]
+        private static extern IntPtr webrtc_get_version_native();
     }
 }
