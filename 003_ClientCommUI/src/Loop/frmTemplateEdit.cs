@@ -112,8 +112,8 @@ namespace Client.CommUI.Loop
             // window nodes when they are indexed by CellIndex.
             ShowTreeNodes(oVideoTemplate.WindowCount);
             // Stale cameras are cleared first so they are not carried over when stepping between
-            // templates. Only the window nodes currently shown in the tree are cleared.
-            foreach (TreeNode oNode in advTreeDevList.Nodes)
+            // templates. All window nodes, shown or hidden, are cleared.
+            foreach (TreeNode oNode in TreeNodeList)
             {
                 oNode.Nodes.Clear();
             }
@@ -147,6 +147,7 @@ namespace Client.CommUI.Loop
         void InitTree()
         {
             advTreeDevList.Nodes.Clear();
+            TreeNodeList.Clear();
 
             // This creates the 16 window nodes once. TreeNodeList keeps them so ShowTreeNodes can
             // put them back by position with their cameras. SelectNode ends on the last window
@@ -528,7 +529,7 @@ namespace Client.CommUI.Loop
                     // isExists stays true only when no camera in the window has the same
                     // DeviceId_ChannelNum key, so true means the camera is added.
                     bool isExists = true;
-                    foreach (TreeNode node in SelectNode.Nodes)
+                    foreach (TreeNode node in (SelectNode.Parent != null ? SelectNode.Parent : SelectNode).Nodes)
                     {
                         if (node.Name == oNodeModeEx.oDeviceInfoModel.DeviceId + "_" + oNodeModeEx.oDeviceInfoModel.ChannelNum)
                         {
