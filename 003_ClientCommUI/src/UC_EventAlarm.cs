@@ -314,8 +314,9 @@ namespace Client.CommUI
         }
 
         /// <summary>
-        /// The chosen file is copied into AlarmWav, overwriting a file of the same name. It is then
-        /// added and selected. If that name is already listed, a second entry appears.
+        /// The chosen file is copied into AlarmWav, overwriting a file of the same name, unless it
+        /// already lies there. It is then added and selected. If that name is already listed, a
+        /// second entry appears.
         /// </summary>
         private void btnVieoFile_Click(object sender, EventArgs e)
         {
@@ -326,7 +327,10 @@ namespace Client.CommUI
                 string SourecFilePath = openFileDlg.FileName;
                 System.IO.FileInfo fileinfo = new System.IO.FileInfo(SourecFilePath);
                 string DestFilePath = System.Windows.Forms.Application.StartupPath + "\\AlarmWav\\" + fileinfo.Name;
-                System.IO.File.Copy(SourecFilePath, DestFilePath,true);
+                if (!string.Equals(System.IO.Path.GetFullPath(SourecFilePath), System.IO.Path.GetFullPath(DestFilePath), StringComparison.OrdinalIgnoreCase))
+                {
+                    System.IO.File.Copy(SourecFilePath, DestFilePath, true);
+                }
                 FileModel file = addSoundFile(DestFilePath);
                 this.cbkSoundList.SelectedItem = file;
             }
