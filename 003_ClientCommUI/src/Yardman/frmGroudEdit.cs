@@ -90,17 +90,13 @@ namespace Client.CommUI.Yardman
 				switch ((TalkGroupType)oCureYardmanGroup.oGroupInfo.GroupType)
 				{
 				case TalkGroupType.Tgt_MT_Group_by_IP:
-					cbkGroupType.SelectedIndex = 0;
+					cbkGroupType.SelectedIndex = IndexOfGroupType(TalkGroupType.Tgt_MT_Group_by_IP);
 					break;
 				case TalkGroupType.Tgt_MultiAudioVideo:
-					cbkGroupType.SelectedIndex = 1;
-					if (LocalConfig.RunConfig.isMeeting)
-					{
-						cbkGroupType.SelectedIndex = 2;
-					}
+					cbkGroupType.SelectedIndex = IndexOfGroupType(TalkGroupType.Tgt_MultiAudioVideo);
 					break;
 				case TalkGroupType.Tgt_MultiVideo:
-					cbkGroupType.SelectedIndex = 1;
+					cbkGroupType.SelectedIndex = IndexOfGroupType(TalkGroupType.Tgt_MultiVideo);
 					break;
 				}
 				if (oCureYardmanGroup.DeviceInfoGroupInfoList != null)
@@ -161,6 +157,18 @@ namespace Client.CommUI.Yardman
 			{
 				cbkGroupType.SelectedIndex = 0;
 			}
+		}
+
+		private int IndexOfGroupType(TalkGroupType type)
+		{
+			for (int i = 0; i < cbkGroupType.Items.Count; i++)
+			{
+				if (cbkGroupType.Items[i] is EnumHelper.EnumItem enumItem && (TalkGroupType)enumItem.EnumNumberValue == type)
+				{
+					return i;
+				}
+			}
+			return -1;
 		}
 
 		private void btnOK_Click(object sender, EventArgs e)
