@@ -643,7 +643,7 @@ namespace Client.CommUI
                 picTalkback.Enabled = true;
                 picAudioMonitor.Enabled = true;
                 picMsg.Enabled = true;
-                picMore.Enabled = false;
+                picMore.Enabled = true;
             }
         }
         public enum menuType
