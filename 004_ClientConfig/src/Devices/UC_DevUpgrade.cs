@@ -30,6 +30,7 @@ namespace Client.Config.Devices
         /// <summary>
         /// The static callback reaches the panel only through this field. It is set at the end of
         /// Load, so it stays null, or points at an earlier panel, when Load returns early.
+        /// Starting an upload points it at the panel that started it.
         /// </summary>
         static UC_DevUpgrade thisUcDevUpgrade = null;
         public UC_DevUpgrade()
@@ -183,6 +184,7 @@ namespace Client.Config.Devices
             this.filePath = filePath;
             // This must match the "/upgradefile/" segment of the HTTP URL built in the callback.
             this.uploadFolderPath = "upgradefile";
+            thisUcDevUpgrade = this;
             libdevsdk.MCS8_LIBDEVSDK_API_UploadFileContinueTransmit(Utils.oConnecteInfo.ftp.ssl?1:0, 
                 filePath,
                 this.uploadFolderPath,
