@@ -165,9 +165,8 @@ namespace Client.Config.Devices
             picLoading.Visible = true;
             var oSetDeviceInfo = new SetDeviceInfo();
             oSetDeviceInfo.devId = oNodeModeEx.oDvsModel.szIDNO;
-            // The selected index (0 or 1) is sent as the network value, so the item order set in
-            // Load decides what is sent.
-            oSetDeviceInfo.network = cbkNetwork.SelectedIndex;
+            // Index 1 (Wi-Fi) is sent as 1 and index 0 (mobile network) as 2, the values Load reads.
+            oSetDeviceInfo.network = cbkNetwork.SelectedIndex == 1 ? 1 : 2;
             oSetDeviceInfo.peopleNo = txtPeopleNo.Text;
             oSetDeviceInfo.cameraId = cbkCameraId.SelectedIndex;
             oSetDeviceInfo.peopleName = Utils.ToBase64String(txtPeopleName.Text);
