@@ -189,6 +189,7 @@ namespace Client.Config.Devices
             oGat1400Config.ip = txtIp.Text;
             oGat1400Config.port = iPort;
             oGat1400Config.enable = switchEnable.Checked ? 1 : 0;
+            oGat1400Config.isSsl = switchSSL.Checked;
             oGat1400Config.username = txtUserName.Text;
             oGat1400Config.password = txtPassword.Text;
             int iHeartTime = 30;
