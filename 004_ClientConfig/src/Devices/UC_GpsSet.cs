@@ -197,6 +197,14 @@ namespace Client.Config.Devices
                         WinForm.UI.Forms.DialogForm.Show(text, "",  WinForm.UI.Forms.MessageFormIcon.Info, WinForm.UI.Forms.MessageFormButtons.OK);
                     });
                 }
+                else
+                {
+                    Comm.UISync.Execute(() =>
+                    {
+                        picLoading.Visible = false;
+                        WinForm.UI.Forms.DialogForm.Show(Comm.Language.LanguageParse.GetContentByKey("24006"), "",  WinForm.UI.Forms.MessageFormIcon.Info, WinForm.UI.Forms.MessageFormButtons.OK);
+                    });
+                }
             });
             task.Start();
         }
