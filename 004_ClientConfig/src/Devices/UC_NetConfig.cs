@@ -161,6 +161,12 @@ namespace Client.Config.Devices
                 var resultObj = INetClient.GetMsgFromServer("", "setDeviceWifi", oSetDeviceWifi);
                 if (resultObj == null)
                 {
+                    Comm.UISync.Execute(() =>
+                    {
+                        this.picLoading.Visible = false;
+                        string failText = Client.Comm.Language.LanguageParse.GetContentByKey("10035") + Client.Comm.Language.LanguageParse.GetContentByKey("64005");
+                        WinForm.UI.Forms.DialogForm.Show(failText, "", WinForm.UI.Forms.MessageFormIcon.Info, WinForm.UI.Forms.MessageFormButtons.OK);
+                    });
                     return;
                 }
 
