@@ -382,13 +382,11 @@ namespace Client.Config.Devices
             var tbk = new System.Threading.Tasks.Task(() =>
             {
                 var sresult = INetClient.GetMsgFromServer("", "setRecordInfo", this.oRecordConf);
+                ResponseModel<RecordInfo> oResponse = null;
                 if (sresult != null)
                 {
-                    var oResponse = JsonHelper.JsonToObject<ResponseModel<RecordInfo>>(sresult);
-                    if (oResponse == null)
-                    {
-                        return;
-                    }
+                    oResponse = JsonHelper.JsonToObject<ResponseModel<RecordInfo>>(sresult);
+                }
 
                     UISync.Execute(() =>
                     {
@@ -402,7 +400,6 @@ namespace Client.Config.Devices
                         }
                         DialogForm.Show(sMsg);
                     });
-                }
             });
             tbk.Start();
         }
@@ -451,11 +448,13 @@ namespace Client.Config.Devices
             var tbk = new System.Threading.Tasks.Task(() =>
             {
                 var sresult = INetClient.GetMsgFromServer("", "setVideo2NetInfo", this.oVideo2NetInfo);
+                ResponseModel<RecordInfo> oResponse = null;
                 if (sresult != null)
                 {
                     // Only the ok flag of the reply is read, so the data type given here does not
                     // affect the result.
-                    var oResponse = JsonHelper.JsonToObject<ResponseModel<RecordInfo>>(sresult);
+                    oResponse = JsonHelper.JsonToObject<ResponseModel<RecordInfo>>(sresult);
+                }
                      UISync.Execute(() =>
                         {
                             this.picNetLoading.Visible = false;
@@ -466,7 +465,6 @@ namespace Client.Config.Devices
                             }
                             DialogForm.Show(sMsg);
                         });
-                }
             });
             tbk.Start();
         }
