@@ -975,7 +975,7 @@ namespace Client.Config.Devices
             {
                 num += this.btnRecordInfo.Height + 3;
             }
-            bool bUpgrade = (this._oNodeModeEx.oDvsModel.Props == null || this._oNodeModeEx.oDvsModel.Props.EnableDevUpgrade);
+            bool bUpgrade = !RunConfig.isFendaVio && (this._oNodeModeEx.oDvsModel.Props == null || this._oNodeModeEx.oDvsModel.Props.EnableDevUpgrade);
             this.btnDevUpgrade.Visible = bUpgrade;
             this.btnDevUpgrade.Top = num;
             if (bUpgrade)
