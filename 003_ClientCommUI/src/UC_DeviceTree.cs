@@ -1193,7 +1193,7 @@ namespace Client.CommUI
             Config.frmDeviceUpgrade oAddTransponderForm = new Config.frmDeviceUpgrade();
             oAddTransponderForm.oNodeModeEx = oNodeModelEx;
             oAddTransponderForm.ShowDialog();
-
+            oAddTransponderForm.Dispose();
         }
 
         private void tsmiRestart_Click(object sender, EventArgs e)

@@ -177,6 +177,10 @@ namespace Client.Config
                 txtFilePath.Focus();
                 return;
             }
+            if (oNodeModeEx == null || oNodeModeEx.oDvsModel == null)
+            {
+                return;
+            }
             oUpgradeModel.DeviceId = oNodeModeEx.oDvsModel.szIDNO;
             oUpgradeModel.DeviceType = oNodeModeEx.oDvsModel.DeviceType;
             oUpgradeModel.FilePath = text;
@@ -198,6 +202,10 @@ namespace Client.Config
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing && NetClient != null)
+            {
+                NetClient.OnEventCBCallBack -= NetClient_OnEventCBCallBack;
+            }
             if (disposing && components != null)
             {
                 components.Dispose();
