@@ -219,8 +219,8 @@ namespace Client.Devices.MCS8.LocalMedia
                         }
                         if (current == 0)
                         {
-                            Thread.Sleep(10);
-                            continue;
+                            // Nothing queued: leave the lock and wait at the end of the loop.
+                            AudioDataModelEx = null;
                         }
                         if (AudioDataModelEx != null && AudioDataModelEx.Data.Length != 0)
                         {
@@ -453,7 +453,7 @@ namespace Client.Devices.MCS8.LocalMedia
             // waveOut packs the right channel in the high word and the left in the low word. N1 |
             // value sets both, so 32767 becomes 0x7FFF7FFF.
             uint N1 = (NewVolumeAllChannels << 16);
-            uint N2 = (NewVolumeAllChannels >> 16);
+            uint N2 = (NewVolumeAllChannels << 16);
             waveOutSetVolume(0, N1 | NewVolumeAllChannels);
             waveOutSetVolume(0, N2 | NewVolumeAllChannels);
         }
