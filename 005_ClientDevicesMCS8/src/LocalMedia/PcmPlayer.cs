@@ -215,32 +215,44 @@ namespace Client.Devices.MCS8.LocalMedia
             {
                 // Teardown runs on a background task, so Stop returns before the buffer, device,
                 // timer and processing handle are released.
+                var playBuffer = this._playBuffer;
+                var waveOut = this._waveOut;
+                var totalRate = this.TotalRate;
+                IntPtr tempHandle;
+                lock (m_play_lock)
+                {
+                    // The field is zeroed before Destroy, so a later Stop finds Zero and does
+                    // not destroy the same handle again.
+                    tempHandle = mcs8_audio_process_Handle; mcs8_audio_process_Handle = IntPtr.Zero;
+                }
                 Task oT = new Task(() =>
                 {
                     lock (m_play_lock)
                     {
-                        if (this._playBuffer != null)
+                        if (playBuffer != null)
                         {
-                            this._playBuffer.ClearBuffer();
-                            this._playBuffer = null;
+                            playBuffer.ClearBuffer();
+                            if (this._playBuffer == playBuffer)
+                            {
+                                this._playBuffer = null;
+                            }
+                        }
+                        if (tempHandle != IntPtr.Zero)
+                        {
+                            mcs8_audio_process.MCS8_AUDIO_PROCESS_API_Destroy(tempHandle);
                         }
                     }
-                    if (this._waveOut != null)
+                    if (waveOut != null)
                     {
-                        this._waveOut.Stop();
-                        this._waveOut = null;
+                        waveOut.Stop();
+                        if (this._waveOut == waveOut)
+                        {
+                            this._waveOut = null;
+                        }
                     }
-                    if (this.TotalRate != null)
+                    if (totalRate != null)
                     {
-                        this.TotalRate.Stop();
-                    }
-                    if (mcs8_audio_process_Handle != IntPtr.Zero)
-                    {
-                        // The field is zeroed before Destroy, so a later Stop finds Zero and does
-                        // not destroy the same handle again.
-                        var tempHandle = mcs8_audio_process_Handle; mcs8_audio_process_Handle = IntPtr.Zero;
-                        mcs8_audio_process.MCS8_AUDIO_PROCESS_API_Destroy(tempHandle);
-
+                        totalRate.Stop();
                     }
                 });
                 oT.Start();
