@@ -304,11 +304,21 @@ namespace Client.Devices.MCS8.LocalMedia
                         BitmapDatapool.Enqueue(bmp);
                     }
                 }
+                else
+                {
+                    bmp.Dispose();
+                }
             }
             catch (Exception ex)
             {
             }
 
+        }
+
+        private static int GetUnitFlag(byte[] unit)
+        {
+            int type = unit.Length > 4 ? (unit[4] & 0x1F) : 0;
+            return type == 7 ? 7 : (type == 8 ? 8 : 1);
         }
 
         private static void setEncoder()
@@ -465,7 +475,8 @@ namespace Client.Devices.MCS8.LocalMedia
                         else
                         {
                             // Scans from index 5 for the next 00 00 00 01. The bytes before it are
-                            // sent as SPS with flag 7, and i then skips past that start code.
+                            // sent with flag 7 for SPS, 8 for PPS, else 1, by their NAL type, and i
+                            // then skips past that start code.
                             for (int i = 5; i < data.Length - 4; i++)
                             {
                                 if (data[i] == 0 && data[i + 1] == 0 && data[i + 2] == 0 && data[i + 3] == 1)
@@ -474,22 +485,22 @@ namespace Client.Devices.MCS8.LocalMedia
                                     Array.Copy(data, BeginIndex, sps1, 0, sps1.Length);
                                     sps = sps1;
                                     BeginIndex = i;
-                                    isIframe = 7;
+                                    isIframe = GetUnitFlag(sps1);
 
                                     SendVideo(sps1, _temTime, isIframe);
 
                                     //pps
                                     i += 4;
                                 }
-                                // Sends from the last start code found to the end of the buffer as
-                                // PPS with flag 8.
-                                if (i >= data.Length - 4)
+                                // Sends from the last start code found to the end of the buffer,
+                                // flagged by its NAL type.
+                                if (i >= data.Length - 5)
                                 {
                                     byte[] pps1 = new byte[data.Length - BeginIndex];
                                     Array.Copy(data, BeginIndex, pps1, 0, pps1.Length);
                                     pps = pps1;
 
-                                    isIframe = 8;
+                                    isIframe = GetUnitFlag(pps1);
 
                                     SendVideo(pps1, _temTime, isIframe);
                                 }
