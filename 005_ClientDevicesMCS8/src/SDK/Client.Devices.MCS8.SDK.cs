@@ -438,6 +438,7 @@ namespace Client.Devices.MCS8.SDK
         /// <summary>
         /// Capture_DataCallBack
         /// </summary>
+        [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
         public delegate void Capture_DataCallBack(IntPtr pBuffer, uint uiBufferLength, int pUserData1, int pUserData2);
     }
 }
