@@ -155,13 +155,13 @@ namespace Client.Devices.MCS8.StreamPalyer
             lock (m_lock)
             {
                 //s/l/g时，deivId和CHannelId是固定的，b时，channelId是动态的
-                IEnumerable<Player> q = from m in PlayerList.Values where m.bStreamType == bStreamType && m.oDeviceInfoModel.DeviceId == devId && m.oDeviceInfoModel.ChannelNum == channelId && (m.oDeviceInfoModel.sessionId == null || m.oDeviceInfoModel.sessionId == "") select m;
+                IEnumerable<Player> q = from m in PlayerList.Values where m.bStreamType == bStreamType && m.oDeviceInfoModel != null && m.oDeviceInfoModel.DeviceId == devId && m.oDeviceInfoModel.ChannelNum == channelId && (m.oDeviceInfoModel.sessionId == null || m.oDeviceInfoModel.sessionId == "") select m;
                 // A 20-character channelId that matched nothing in the strict search is retried by
                 // channel number alone. The retry ignores stream type, device and session, so it
                 // can return a session-bound player.
                 if (q == null || (q.Count() == 0 && !string.IsNullOrEmpty(channelId) && channelId.Length == 20))
                 {
-                    q = from m in PlayerList.Values where m.oDeviceInfoModel.ChannelNum == channelId select m;
+                    q = from m in PlayerList.Values where m.oDeviceInfoModel != null && m.oDeviceInfoModel.ChannelNum == channelId select m;
                 }
                 if (q != null && q.Count() > 0)
                 {
@@ -178,7 +178,7 @@ namespace Client.Devices.MCS8.StreamPalyer
             lock (m_lock)
             {
                 // A null sessionId matches players whose sessionId is also null.
-                IEnumerable<Player> q = from m in PlayerList.Values where m.oDeviceInfoModel.sessionId == sessionId select m;
+                IEnumerable<Player> q = from m in PlayerList.Values where m.oDeviceInfoModel != null && m.oDeviceInfoModel.sessionId == sessionId select m;
                 if (q != null && q.Count() > 0)
                 {
                     oPlayer = q.First();
@@ -201,7 +201,7 @@ namespace Client.Devices.MCS8.StreamPalyer
             List<Player> oPlayerList = new List<Player>();
             lock (m_lock)
             {
-                IEnumerable<Player> q = from m in PlayerList.Values where m.bStreamType == bStreamType && m.oDeviceInfoModel.DeviceId == devId && m.oDeviceInfoModel.ChannelNum == channelId select m;
+                IEnumerable<Player> q = from m in PlayerList.Values where m.bStreamType == bStreamType && m.oDeviceInfoModel != null && m.oDeviceInfoModel.DeviceId == devId && m.oDeviceInfoModel.ChannelNum == channelId select m;
                 if (q != null && q.Count() > 0)
                 {
                     oPlayerList.AddRange(q);
@@ -258,7 +258,7 @@ namespace Client.Devices.MCS8.StreamPalyer
                 {
                     // Stops at the first main player whose secondary window list contains the
                     // PlayId; a secondary PlayId is expected to belong to a single main window.
-                    IEnumerable<Player> q = from n in m.OtherWinPlayerList where n.PlayId == PlayId select n;
+                    IEnumerable<Player> q = from n in (m.OtherWinPlayerList ?? Enumerable.Empty<Player>()) where n.PlayId == PlayId select n;
                     if (q != null && q.Count() > 0)
                     {
                         oPlayerMain = m;
@@ -291,7 +291,7 @@ namespace Client.Devices.MCS8.StreamPalyer
                 //还要查副窗口
                 foreach (Player n in PlayerList.Values)
                 {
-                    IEnumerable<Player> otherList = from m in n.OtherWinPlayerList where m.PlayId == PlayId select m;
+                    IEnumerable<Player> otherList = from m in (n.OtherWinPlayerList ?? Enumerable.Empty<Player>()) where m.PlayId == PlayId select m;
                     if (otherList != null && otherList.Count() > 0)
                     {
                         oPlayer = otherList.First();
@@ -322,7 +322,7 @@ namespace Client.Devices.MCS8.StreamPalyer
                 //还要查副窗口
                 foreach (Player n in PlayerList.Values)
                 {
-                    IEnumerable<Player> otherList = from m in n.OtherWinPlayerList where m.LocalRecordHadle == LocalRorcdId select m;
+                    IEnumerable<Player> otherList = from m in (n.OtherWinPlayerList ?? Enumerable.Empty<Player>()) where m.LocalRecordHadle == LocalRorcdId select m;
                     if (otherList != null && otherList.Count() > 0)
                     {
                         oPlayer = otherList.First();
