@@ -175,6 +175,7 @@ namespace Client.Devices.MCS8.StreamPalyer
                 if (WriteDataThread != null)
                 {
                     WriteDataThread.Abort();
+                    WriteDataThread.Join();
                     WriteDataThread = null;
                 }
 
@@ -268,7 +269,7 @@ namespace Client.Devices.MCS8.StreamPalyer
 
                             // Rollover: a new file is opened first, and the old handle is closed
                             // on a separate task so the writer is not blocked by the close.
-                            if ((DateTime.Now - StartLocalRecordTime).TotalMilliseconds + 1 > FileSize)
+                            if (oMp4Model.nFrameType == 1 && oMp4Model.isIframe && (DateTime.Now - StartLocalRecordTime).TotalMilliseconds + 1 > FileSize)
                             {
                                 IntPtr OldLocalRecordHadle = LocalRecordHadle;
                                 bRecordStstus = RecordStstus.Initializing;
@@ -284,7 +285,8 @@ namespace Client.Devices.MCS8.StreamPalyer
                                 // idles until the recording is restarted.
                                 if (StartLocalRecord(deviceEx, _width, _height, _oDeviceInfoModel, _VideoType) != IntPtr.Zero && oIframeModel != null)
                                 {
-                                    Mp4Wite.LIB_MP4_WriteFile(LocalRecordHadle, 1, oIframeModel.data, oIframeModel.data.Length, oIframeModel.timestamp);
+                                    Mp4Wite.LIB_MP4_WriteFile(LocalRecordHadle, 1, oIframeModel.data, oIframeModel.data.Length, (long)(1000 / fps * 90 * videoFrameIndex));
+                                    videoFrameIndex++;
                                     StartLocalRecordTime = DateTime.Now;
                                     bRecordStstus = RecordStstus.DataWriting;
                                 }
