@@ -545,7 +545,7 @@ namespace Client.TaltaNia
                                         // 1 MB blocks.
                                         byte[] bt = new byte[1048576];
                                         int count = 0;
-                                        fd = new FileStream(item.DestFilePath, FileMode.OpenOrCreate);
+                                        fd = new FileStream(item.DestFilePath, FileMode.Create);
                                         int i = 0;
                                         // Copies until a read returns less than a full block. A
                                         // 2.5 MB file ends on the third read, which returns 0.5
