@@ -81,13 +81,16 @@ namespace Client.TaltaNia
                     {
                         if ((DateTime.Now - cureResizeTimeList.Last()).TotalMilliseconds > 500)
                         {
+                            UISync.Execute(() =>
+                            {
+                                _task = null;
+                                cureResizeTimeList.Clear();
+                            });
                             ReLoadUI();
                             break;
                         }
                         Thread.Sleep(100);
                     }
-                    _task = null;
-                    cureResizeTimeList.Clear();
                 });
                 _task.Start();
             }
@@ -247,6 +250,7 @@ namespace Client.TaltaNia
             if (LoadUsbMsgThread == null)
             {
                 LoadUsbMsgThread = new Thread(DoLoadUsbMsg);
+                LoadUsbMsgThread.IsBackground = true;
                 LoadUsbMsgThread.Start();
             }
         }
@@ -475,6 +479,11 @@ namespace Client.TaltaNia
                     if (!IsHas)
                     {
                         driver.Disconnect();
+                        if (ucDeviceArea == null)
+                        {
+                            continue;
+                        }
+                        ucDeviceArea.bMtpDrive = driver;
                         UpdateNoAuthDeviceArea(ucDeviceArea);
 
                     }
