@@ -96,6 +96,8 @@ namespace Client.TaltaNia
         /// </summary>
         void UploadFile_OnFileModelFileBack(UploadFile.FileModelEx oFileModelEx)
         {
+            UISync.Execute(() =>
+            {
             ListViewItem cureItem = null;
             if (oFileModelEx.oFileModel != null)
             {
@@ -117,7 +119,6 @@ namespace Client.TaltaNia
             // from the last load and change only when reloaded.
             if (cureItem != null && cureDataType == DataType.Uploading)
             {
-                UISync.Execute(() =>
                 {
                     switch (oFileModelEx.msgType)
                     {
@@ -140,8 +141,9 @@ namespace Client.TaltaNia
                             }
                             break;
                     }
-                });
+                }
             }
+            });
         }
 
         /// <summary>
