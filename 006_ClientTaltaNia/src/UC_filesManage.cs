@@ -90,6 +90,7 @@ namespace Client.TaltaNia
             // idle.
             do
             {
+                Application.DoEvents();
             } while(this.bw.IsBusy);
             this.bw.RunWorkerAsync(node);
         }
@@ -146,6 +147,7 @@ namespace Client.TaltaNia
             node.Expand();
             do
             {
+                Application.DoEvents();
             } while(this.bw.IsBusy);
             this.bw.RunWorkerAsync(node);
             node.ExpandAll();
