@@ -78,7 +78,7 @@ namespace PlatformStub
             catch (Exception ex) { Log("download error: " + ex.Message); client.Close(); }
         }
 
-        /// <summary>downloadRecord: the session's record is sent, one key frame per second of it, then the connection is closed.</summary>
+        /// <summary>downloadRecord: the session's record is sent, one key frame per second of it; the connection stays open for the client to end.</summary>
         bool StartDownload(JObject d)
         {
             Download dl;
@@ -99,8 +99,7 @@ namespace PlatformStub
                     if (!SendPacket(dl, DtVideoFrame, body)) break;
                 }
                 Log("-> download " + d["sessionId"] + ": " + seconds + " frames");
-                // The whole record is sent: the platform ends the connection.
-                dl.Client.Close();
+                // The whole record is sent; the client ends the connection once no more data comes.
             }) { IsBackground = true, Name = "PlatformStub.DownloadSend" }.Start();
             return true;
         }

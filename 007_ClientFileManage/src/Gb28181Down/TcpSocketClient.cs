@@ -131,12 +131,13 @@ namespace Client.FileManage.Gb28181Down
                     {
                         byte[] buffer = new byte[HeadLength];
                         iread = _ns.Read(buffer, 0, HeadLength);
-                        // A zero-byte read usually means the peer closed; this loop retries after
-                        // 4 ms instead of leaving.
+                        // A zero-byte read usually means the peer closed; this loop reports the
+                        // close and leaves.
                         if (iread == 0)
                         {
-                            Thread.Sleep(4);
-                            continue;
+                            if (OnClosed != null)
+                                OnClosed(this);
+                            break;
                         }
                         // A split header: the second byte is read alone before the length is
                         // decoded.
@@ -162,8 +163,8 @@ namespace Client.FileManage.Gb28181Down
                             // The length is decoded from the buffer as a ushort converted from
                             // network order, e.g. bytes 01 00 give 256.
                             DataLength = NetworkOrderDataParse.NetworkToHostOrder(BitConverter.ToUInt16(buffer, 0));
-                            // A zero length creates an empty packet that is delivered only after
-                            // the next successful body read.
+                            // A zero length creates an empty packet that is delivered on the
+                            // next pass without reading.
                             responseData = new byte[DataLength];
                             DataCount = 0;
                             isPacketHeader = false;
@@ -179,8 +180,8 @@ namespace Client.FileManage.Gb28181Down
                         // Reads at most the remaining byte count so the next packet's header is
                         // never consumed.
                         byte[] buffer = new byte[remainCount];
-                        iread = _ns.Read(buffer, 0, remainCount);
-                        if (iread == 0)
+                        iread = remainCount > 0 ? _ns.Read(buffer, 0, remainCount) : 0;
+                        if (iread == 0 && remainCount > 0)
                         {
                             Thread.Sleep(4);
                             continue;
