@@ -1115,6 +1115,7 @@ namespace Client.FileManage
         {
             DragPlayTime = 0;
             TotalPlayMillisecond = 0;
+            FirstTime = -100;
             // Any running session is stopped before a new one is built, so a new file does not
             // play on top of the current one.
             send2StopPlay();
@@ -1145,10 +1146,6 @@ namespace Client.FileManage
             // Each playback gets a new 32-digit hex session id; the "N" format has no dashes.
             // Server events and the player pool are matched against it.
             var sessionId = Guid.NewGuid().ToString("N");
-            if (ocureDevRecordFileModel.fileId == null && ocureDevRecordFileModel.fileId != "")
-            {
-                sessionId = ocureDevRecordFileModel.fileId;
-            }
             ocureDeviceInfoModel.sessionId = sessionId;
             ocureDeviceInfoModel.CurePlayType = VideoEnum.PlayType.PLAY_BACK;
             ocureDeviceInfoModel.CellIndex = this.dgvSearchList.SelectedRows[0].Index;
@@ -1613,7 +1610,7 @@ namespace Client.FileManage
         //layout
         private void pnlShowVideo_Resize(object sender, EventArgs e)
         {
-            SetDisplaySize(isRealVideoSize);
+            SetDisplaySize(!isRealVideoSize);
         }
 
         public bool IsFullScreen()
