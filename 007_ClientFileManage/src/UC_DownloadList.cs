@@ -125,6 +125,8 @@ namespace Client.FileManage
             // is added through UISync.
             Task t = new Task(() =>
             {
+                lock (HttpDownloadManagerList)
+                {
                 // FilePath is the key for a download. Adding the same path again never creates a
                 // second manager or row, and with isStart it restarts the existing one unless it
                 // is already in wait state.
@@ -149,6 +151,7 @@ namespace Client.FileManage
                 //添加到列表中
                 HttpDownloadManagerList.Add(bHttpDownloadManager);
                 SaveDowloadList();
+                }
             });
             t.Start();
         }
