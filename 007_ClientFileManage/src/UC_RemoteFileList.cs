@@ -140,8 +140,8 @@ namespace Client.FileManage
             imageListView.Items.Clear();
 
             FileModelList.Clear();
-            // Fetch, parse and thumbnail work all run on this task. Only AddFiles2UI and
-            // UpdateMp4File switch to the UI thread, and each marshals itself.
+            // Fetch, parse and thumbnail work all run on this task. Only AddFiles2UI, UpdateMp4File
+            // and the item lookup in UpdateMp4View switch to the UI thread.
             Task task = new Task(() =>
             {
                 // Paging is appended only to this local copy. searchUrl stays without page
@@ -288,14 +288,17 @@ namespace Client.FileManage
                     // Items are matched by a text that contains the file name, not by equality.
                     // The display name may carry a 【device】 prefix, and the first match wins when
                     // names overlap.
-                    var curItemQuery = imageListView.Items.Where(m => m.Text.Contains(FileName));
-                    if (curItemQuery != null && curItemQuery.Count() > 0)
+                    this.Invoke(new Action(() =>
                     {
-                        var itemModel = curItemQuery.First();
-                        // imgPath is not used for the picture. The item only redraws, and the new
-                        // preview comes from item.ViewPath on the model the item was added with.
-                        UpdateMp4File(item, filename, itemModel.Index);
-                    }
+                        var curItemQuery = imageListView.Items.Where(m => m.Text.Contains(FileName));
+                        if (curItemQuery != null && curItemQuery.Count() > 0)
+                        {
+                            var itemModel = curItemQuery.First();
+                            // imgPath is not used for the picture. The item only redraws, and the new
+                            // preview comes from item.ViewPath on the model the item was added with.
+                            UpdateMp4File(item, filename, itemModel.Index);
+                        }
+                    }));
 
                 }
             }
