@@ -905,6 +905,7 @@ namespace Client.GIS
                         foreach (NodeModeEx oNodeModeEx in nodeModeExList001)
                         {
                             DelVechile(oNodeModeEx);
+                            MonitorVehicleDataPool.Remove(oNodeModeEx.oDvsModel.szIDNO);
                         }
                     }
 
