@@ -20,6 +20,8 @@ namespace Client.GIS {
         private int trackId = 123456;
         private int nVehiId = 654321;
 
+        private List<GPSModel> correctedList;
+
         public UC_GisPlayer() {
             InitializeComponent();
         }
@@ -199,12 +201,13 @@ namespace Client.GIS {
                         InitTraceLine();
                         // Play steps through the points in time order, while PlayBack measured
                         // distance in the list's given order.
+                        bool alreadyCorrected = GpsModelList == correctedList;
                         GpsModelList = GpsModelList.OrderBy(m => m.gpsTime).ToList();
                         List<GPSModel> temp = new List<GPSModel>();
                         foreach (GPSModel item in GpsModelList) {
                             if (!item.lng.ToString().Contains("E-")) //科学计数法表示的都是错误坐标必须过滤掉
                             {
-                                double[] dLngLat = Client.Comm.Utils.GetCorrect(item.lat, item.lng, precise);
+                                double[] dLngLat = alreadyCorrected ? new double[] { item.lat, item.lng } : Client.Comm.Utils.GetCorrect(item.lat, item.lng, precise);
                                 double dLat = dLngLat[0];
                                 double dLng = dLngLat[1];
                                 // The corrected coordinates overwrite the items themselves, and
@@ -218,6 +221,7 @@ namespace Client.GIS {
                         // Rejected points are removed from the list here, so the timer never steps
                         // onto them.
                         GpsModelList = temp;
+                        correctedList = temp;
                         this.uC_GisMain1.RunJavaScript("trackDrawPoint", new object[] { trackId });
                         // isEnd is reset and the first point shown before the timer starts,
                         // because a tick does nothing without a current point or once isEnd is
