@@ -460,7 +460,9 @@ namespace Client.Devices.MCS8
                 {
                     if (OnEventCBCallBack != null)
                     {
-                        OnEventCBCallBack(0, oEventCallBackModel);
+                        // A room's event carries the room's media handle, as CreateMediaRoomData returned it.
+                        MediaGroupEx oMediaGroupEx = MediaGroupDatapool.GetMediaGroupEx(oEventCallBackModel.GroupName);
+                        OnEventCBCallBack(oMediaGroupEx == null ? 0 : (int)oMediaGroupEx.MediaHandle, oEventCallBackModel);
                     }
                 }
                 catch (Exception ex)
@@ -586,7 +588,7 @@ namespace Client.Devices.MCS8
             {
                 return;
             }
-            bool isSubTalk = oMediaGroupEx.oTalkMediaGroup != null && oMediaGroupEx.oTalkMediaGroup.bUserType == VideoEnum.UserType.SubTalk;
+            bool isSubTalk = oMediaGroupEx.oTalkMediaGroup != null && oMediaGroupEx.oTalkMediaGroup.oSubTalkModel != null;
             switch (bType)
             {
                 case SDKDef.eDEV_SDK_MSG.DEV_SDK_MSG_CONNECT2MEDIA_SUC:

@@ -323,7 +323,7 @@ namespace Client.Tests
             });
         }
 
-        /// <summary>Talk on, then off, in a live-video window: the talk is released once.</summary>
+        /// <summary>Talk on, then off, in a live-video window: the talk is confirmed once joined, and released once.</summary>
         [Fact]
         public void TalkInAVideoWindowIsReleasedOnce()
         {
@@ -337,6 +337,7 @@ namespace Client.Tests
                 Control picTalking = Get<Control>(p2p, "picTalking");
                 Raise(picTalking, "OnClick", EventArgs.Empty);
                 Assert.True(Pump(() => MediaGroupDatapool.GetMediaGroupEx("subtalk_BWC0001")?.CureStatus == MediaGroupEx.Status.Connected));
+                Assert.True(Pump(() => Requests(log, "setSubTalk").Count == 1));
                 Raise(picTalking, "OnClick", EventArgs.Empty);
                 Assert.True(Pump(() => Requests(log, "freeSubTalk").Count == 1));
                 DateTime end = DateTime.Now.AddSeconds(1.5);

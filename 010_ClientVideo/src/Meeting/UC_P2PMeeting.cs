@@ -1820,7 +1820,7 @@ namespace Client.Video.Meeting
                                   LocalConfig.RunConfig.AudioRate, LocalConfig.RunConfig.AudioEncode);
                                 MediaVideoInfo oMediaVideoInfo = Utils.GetMediaVideoInfo(true, "H264");
 
-                                Client.Devices.Interface.DataAccess.INetClient.CreateMediaRoomData(oTalkMediaGroup, TalkGroupType.TemporaryAudio,
+                                talkMediaId = (int)Client.Devices.Interface.DataAccess.INetClient.CreateMediaRoomData(oTalkMediaGroup, TalkGroupType.TemporaryAudio,
                                     oMediaAudioInfo, oMediaVideoInfo);
                                 // The state is only opening here. It becomes opened when
                                 // JoinSubTalkResult succeeds, and DefaultGroupName is what later
@@ -1902,7 +1902,7 @@ namespace Client.Video.Meeting
                     Client.Devices.Interface.DataAccess.INetClient.SendMsg2Server(DefaultGroupName, "freeSubTalk", model);
                     // Resetting talkMediaId means late PeerScoketClosed and JoinSubTalk events
                     // that carry the previous user data no longer match this panel.
-                    talkMediaId = 0;
+                    talkMediaId = -1;
                     Devices.Interface.DataAccess.INetClient.LeaveRoom(DefaultGroupName);
                     bTalkStatus = TalkStatus.none;
                     Comm.UISync.Execute(() =>
