@@ -171,6 +171,10 @@ namespace Client.Video.Meeting.VideoMeeting
                         temp = 100;
                     }
                     int index = Math.Abs(this.progressDbValue - temp);
+                    if (index > 0)
+                    {
+                        DoUpdateUIDb(temp);
+                    }
                 }
 
             }
@@ -237,6 +241,10 @@ namespace Client.Video.Meeting.VideoMeeting
         /// </summary>
         private void picTalking_Click(object sender, EventArgs e)
         {
+            if (INetClient == null)
+            {
+                return;
+            }
             if (isSendAudio)
             {
                 picTalking.ImageLocation = strCloseTalkPath;
@@ -258,6 +266,10 @@ namespace Client.Video.Meeting.VideoMeeting
         /// </summary>
         private void picCloseVideo_Click(object sender, EventArgs e)
         {
+            if (INetClient == null)
+            {
+                return;
+            }
             if (isSendVideo)
             {
                 picCloseVideo.ImageLocation = strCloseVideoPath;
