@@ -209,7 +209,7 @@ namespace Client.Video.Meeting.VideoMeeting
                             oPcmPlayer.devId = oConsumerModel.peerId;
                             oPcmPlayer.RoomId = oConsumerModel.roomId;
                             oPcmPlayer.consumerId = oConsumerModel.id;
-                            oPcmPlayer.isPause = isOpenSound;
+                            oPcmPlayer.isPause = !isOpenSound;
                             oPcmPlayer.channelId = channelId;
                             oPcmPlayer.sessionId = sessionId;
                             PcmPlayerList.Add(oPcmPlayer.RevStreemId, oPcmPlayer);
@@ -245,6 +245,10 @@ namespace Client.Video.Meeting.VideoMeeting
                             if (oConsumerModel.appData != null)
                             {
                                 oDeviceInfoModel.ChannelNum = oConsumerModel.appData.channelId;
+                            }
+                            if (PlayerId != IntPtr.Zero)
+                            {
+                                Client.Devices.Interface.DataAccess.INetClient.StopVideo(PlayerId);
                             }
                             PlayerId = Client.Devices.Interface.DataAccess.INetClient.StartVideo(oDeviceInfoModel);
 
@@ -367,8 +371,8 @@ namespace Client.Video.Meeting.VideoMeeting
             Client.Devices.Interface.DataAccess.INetClient.OnFUNRealVideoFrameBack -= INetClient_OnFUNRealVideoFrameBack;
             // Pause walks ConsumerModelList, so these calls must run before the list is cleared
             // below.
-            this.Pause(0, "video");
-            this.Pause(0, "audio");
+            this.Pause(1, "video");
+            this.Pause(1, "audio");
             Client.Devices.Interface.DataAccess.INetClient.StopVideo(PlayerId);
             if (_playBuffer != null)
             {
