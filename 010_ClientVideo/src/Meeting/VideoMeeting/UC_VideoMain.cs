@@ -327,7 +327,8 @@ namespace Client.Video.Meeting.VideoMeeting
         {
             // Removing with a new delegate still works because delegates compare by target and
             // method; it comes first so no callback runs during teardown.
-            Devices.Interface.DataAccess.INetClient.OnEventCBCallBack -= new EventCBCallBackDelegate(INetClient_OnEventCBCallBack);
+            if (Devices.Interface.DataAccess.INetClient != null)
+                Devices.Interface.DataAccess.INetClient.OnEventCBCallBack -= new EventCBCallBackDelegate(INetClient_OnEventCBCallBack);
  
             if (this.ucPeerList != null && this.ucPeerList.Values != null)
             {
@@ -338,8 +339,9 @@ namespace Client.Video.Meeting.VideoMeeting
             }
             PcmPlayerList.ClearByRoomId(this.GroupName);
             MyUCPeer.Dispose();
-            this.INetClient.LeaveRoom(this.GroupName);
-            if (isCreator)
+            if (this.INetClient != null)
+                this.INetClient.LeaveRoom(this.GroupName);
+            if (isCreator && this.INetClient != null)
             {
                 MeetingOut oMeetingOut = new MeetingOut();
                 oMeetingOut.roomId = this.GroupName;
@@ -398,10 +400,7 @@ namespace Client.Video.Meeting.VideoMeeting
             {
                 if (ofrmSelectDevice.NodeModeExList != null && ofrmSelectDevice.NodeModeExList.Count>0)
                 {
-                    foreach (var item in ofrmSelectDevice.NodeModeExList)
-                    {
-                        sendMsg2Other(ofrmSelectDevice.NodeModeExList);
-                    }
+                    sendMsg2Other(ofrmSelectDevice.NodeModeExList);
                 }
             }
         }
