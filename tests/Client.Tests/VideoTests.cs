@@ -513,8 +513,13 @@ namespace Client.Tests
                 // The device's video comes into the call's player.
                 Assert.True(Pump(() => call.VideoPlayerId != IntPtr.Zero));
                 Assert.Equal(call.GroupName, (string)Requests(log, "JoinRoomAndProduct").Single(d => (string)d["DevList"][0] == "BWC0001")["roomId"]);
+                string room = call.GroupName;
                 frm.frmClose();
-                Assert.True(Pump(() => Requests(log, "meetingOut").Any(d => (string)d["roomId"] == call.GroupName)));
+                // The call is ended once, for its own room.
+                Assert.True(Pump(() => Requests(log, "meetingOut").Any()));
+                DateTime end = DateTime.Now.AddSeconds(1);
+                Pump(() => DateTime.Now > end);
+                Assert.Equal(room, (string)Requests(log, "meetingOut").Single()["roomId"]);
             });
         }
 

@@ -743,6 +743,7 @@ namespace Client.Video.Meeting
 
         private void UcListClose()
         {
+            INetClient.OnEventCBCallBack -= new Client.Devices.Interface.EventCBCallBackDelegate(INetClient_OnEventCBCallBack);
             // Every hosted control that implements IMeeting is told to close. Other controls on
             // the panel are left alone.
             foreach (var item in pnlContent.Controls)
@@ -774,7 +775,11 @@ namespace Client.Video.Meeting
             }
             else
             {
-                UcListClose();
+                // A loaded form closes its controls in FormClosing.
+                if (!isOpen)
+                {
+                    UcListClose();
+                }
                 this.Close();
             }
         }
