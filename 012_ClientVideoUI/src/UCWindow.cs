@@ -146,7 +146,10 @@ namespace Client.Video.UI
             Visible = false;
             // Each resize event stamps the time. The single background task reads the latest stamp
             // to tell when resizing has stopped.
-            cureResizeTimeList.Add(DateTime.Now);
+            lock (cureResizeTimeList)
+            {
+                cureResizeTimeList.Add(DateTime.Now);
+            }
             // Only one wait task runs at a time. Later resize events just add stamps, which push
             // back the moment the task acts.
             if (_task == null)
@@ -158,13 +161,25 @@ namespace Client.Video.UI
                     // current split on the UI thread.
                     while (true)
                     {
-                        if (((DateTime.Now - cureResizeTimeList.Last()).TotalMilliseconds > 200))
+                        DateTime lastResizeTime;
+                        lock (cureResizeTimeList)
+                        {
+                            lastResizeTime = cureResizeTimeList.Last();
+                        }
+                        if (((DateTime.Now - lastResizeTime).TotalMilliseconds > 200))
                         {
                             // The layout calls touch child controls, so they are posted to the UI
-                            // thread through UISync. The post does not wait, so the loop exits
-                            // before the layout has actually run.
-                            UCWindow.UISync.Execute(() =>
+                            // thread through BeginInvoke on this control. The post does not wait,
+                            // so the loop exits before the layout has actually run.
+                            this.BeginInvoke((Action)(() =>
                             {
+                                // Clearing the task lets the next resize start a new wait cycle.
+                                // The stamps are cleared on the UI thread together with it.
+                                _task = null;
+                                lock (cureResizeTimeList)
+                                {
+                                    cureResizeTimeList.Clear();
+                                }
                                 if (bCurFullScreen)
                                 {
                                     CellFullScreeen(_currentMonitorIndex);
@@ -181,16 +196,11 @@ namespace Client.Video.UI
                                     }
                                 }
                                 Visible = true;
-                            });
+                            }));
                             break;
                         }
                         Thread.Sleep(100);
                     }
-                    // Clearing the task lets the next resize start a new wait cycle. Clearing the
-                    // stamps here is also why the task reads Last() only while at least one stamp
-                    // exists.
-                    _task = null;
-                    cureResizeTimeList.Clear();
                 });
                 _task.Start();
             }
@@ -740,6 +750,13 @@ namespace Client.Video.UI
                     _ucCellArray[i].Visible = true;
                     top += colHeight;
                 }
+                for (int i = count; i < MAXVIDEO_NUM; i++)
+                {
+                    if (_ucCellArray[i] != null)
+                    {
+                        _ucCellArray[i].Visible = false;
+                    }
+                }
             }
         }
         public int SetRowCount()
@@ -833,9 +850,8 @@ namespace Client.Video.UI
                 SplitRect2Row(count);
                 return;
             }
-            // The area uses the control's own Location, so cell positions are offset by where this
-            // control sits in its parent.
-            Rectangle rc = new Rectangle(this.Location, this.Size);
+            // The area starts at the client origin, since the cells are children of this control.
+            Rectangle rc = new Rectangle(Point.Empty, this.Size);
             SplitRect(rc, count, ref mapRects);
         }
         private void UCWindow_OnCellStatus(int cellIndex, int status)
