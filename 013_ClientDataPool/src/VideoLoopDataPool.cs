@@ -39,22 +39,25 @@ namespace Client.DataPool
         public static int PageCount = 0;
 
         /// <summary>
-        /// Runs without taking the lock, so a reader running at the same time can see a half-built
+        /// Rebuilds the dictionary while holding the lock, so readers never see a half-built
         /// dictionary.
         /// </summary>
         public static void initVideoLoopList()
         {
-            VideoLoopModelList.Clear();
-            var tempVideoLoopModelList = CameraLoop.RunConfig.VideoLoopModelList.OrderBy(m => m.Id).ToList();
-
-            if (tempVideoLoopModelList != null)
+            lock (m_lock)
             {
-                for (int i = 0; i < tempVideoLoopModelList.Count; i++)
+                VideoLoopModelList.Clear();
+                var tempVideoLoopModelList = CameraLoop.RunConfig.VideoLoopModelList.OrderBy(m => m.Id).ToList();
+
+                if (tempVideoLoopModelList != null)
                 {
-                    // Each model's PageIndex is overwritten with its sorted position. For example,
-                    // Ids 7, 3, 9 give PageIndex values 1, 0, 2.
-                    tempVideoLoopModelList[i].PageIndex = i;
-                    VideoLoopModelList.Add(i, tempVideoLoopModelList[i]);
+                    for (int i = 0; i < tempVideoLoopModelList.Count; i++)
+                    {
+                        // Each model's PageIndex is overwritten with its sorted position. For example,
+                        // Ids 7, 3, 9 give PageIndex values 1, 0, 2.
+                        tempVideoLoopModelList[i].PageIndex = i;
+                        VideoLoopModelList.Add(i, tempVideoLoopModelList[i]);
+                    }
                 }
             }
         }
