@@ -306,23 +306,33 @@ namespace Client.Main
                         // Clears every default so that at most the matched entry, or the appended
                         // one, is default when saved.
                         item.isDefault = false;
-                        // The password must match too, so logging in with a new password for a
-                        // known account adds a second entry.
-                        if (item.ServerType == oServerModel.ServerType && item.IpAddress == oServerModel.IpAddress && item.Port == oServerModel.Port && item.UserName == oServerModel.UserName && item.Password == oServerModel.Password)
+                        // The password must match too, unless the entry keeps none, so logging in
+                        // with a new password for a known account adds a second entry.
+                        if (item.ServerType == oServerModel.ServerType && item.IpAddress == oServerModel.IpAddress && item.Port == oServerModel.Port && item.UserName == oServerModel.UserName && (item.Password == oServerModel.Password || string.IsNullOrEmpty(item.Password)))
                         {
                             item.isDefault = true;
                             item.isSavePassword = iscbkIsSavePwd;
                             item.isAutoLogin = oServerModel.isAutoLogin;
+                            item.Password = iscbkIsSavePwd ? oServerModel.Password : null;
                             oServerMo = item;
                         }
                     }
 
-                    // Unknown account: the model built at click time is stored, so it becomes the
-                    // only default entry.
+                    // Unknown account: the model built at click time is stored, or a copy without
+                    // the password when it is not to be saved, so it becomes the only default entry.
                     if (oServerMo == null)
                     {
                         oServerModel.isSavePassword = iscbkIsSavePwd;
-                        LocalConfig.RunConfig.ServerIpList.Add(oServerModel);
+                        if (iscbkIsSavePwd)
+                        {
+                            LocalConfig.RunConfig.ServerIpList.Add(oServerModel);
+                        }
+                        else
+                        {
+                            ServerModel oSaved = JsonHelper.JsonToObject<ServerModel>(JsonHelper.ObjectToJson(oServerModel));
+                            oSaved.Password = null;
+                            LocalConfig.RunConfig.ServerIpList.Add(oSaved);
+                        }
                     }
 
                     oServerMo = oServerModel;
@@ -433,7 +443,10 @@ namespace Client.Main
                     string msgAlert = LanguageParse.GetContentByKey("39805");
                     msgAlert += LanguageParse.GetContentByKey("10534");
                     ShowMsg(msgAlert);
-                    this.btnOK.Enabled = true;
+                    UISync.Execute(() =>
+                    {
+                        this.btnOK.Enabled = true;
+                    });
                 }
             }
         }
