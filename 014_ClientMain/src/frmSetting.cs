@@ -96,7 +96,10 @@ namespace Client.Main
             this.oServerModel.UserName = this.cbkUserName.Text.Replace(" ", "");
             this.oServerModel.Password = this.txtPwd.Text;
             int port =7711;
-            int.TryParse(this.txtPort.Text, out port);
+            if (!int.TryParse(this.txtPort.Text, out port))
+            {
+                port = 7711;
+            }
             this.oServerModel.Port = port;
             this.oServerModel.isSSL = this.cbkSSL.Checked;
 
