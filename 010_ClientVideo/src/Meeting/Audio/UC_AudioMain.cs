@@ -844,10 +844,8 @@ namespace Client.Video.Meeting.Audio
                             {
                                 this.NewPeerByNodeModeEx(vv);
                             }
-
-                            // Runs once per selected device, each time with the whole selection.
-                            this.sendMsg2Other(frmSelectDevice.NodeModeExList);
                         }
+                        this.sendMsg2Other(frmSelectDevice.NodeModeExList);
                     }
                 }
             }
