@@ -189,7 +189,7 @@ namespace Client.Config.Devices
             {
                 // 创建请求接口
                 string resultObj = INetClient.GetMsgFromServer("", "setGb28181Conf", oGb28181Cfg);
-                ResponseModel<RecordInfo> oResponse = JsonHelper.JsonToObject<ResponseModel<RecordInfo>>(resultObj);
+                ResponseModel<RecordInfo> oResponse = resultObj == null ? null : JsonHelper.JsonToObject<ResponseModel<RecordInfo>>(resultObj);
 
                 UISync.Execute(() =>
                 {

@@ -80,6 +80,13 @@ namespace Client.Config.Devices
                         txtRevice.Text = resultObj.ToString();
                     });
                 }
+                else
+                {
+                    UISync.Execute(() =>
+                    {
+                        picLoading.Visible = false;
+                    });
+                }
             });
             oTask.Start();
         }
