@@ -25,6 +25,7 @@ namespace Client.TaltaNia
             if (DoOpenUsbThread == null)
             {
                 DoOpenUsbThread = new Thread(DoOpenUsb);
+                DoOpenUsbThread.IsBackground = true;
                 DoOpenUsbThread.Start();
             }
         }

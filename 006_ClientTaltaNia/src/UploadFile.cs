@@ -58,11 +58,13 @@ namespace Client.TaltaNia
              if (UploadFileThread == null)
              {
                  UploadFileThread = new Thread(DoUploadFile);
+                 UploadFileThread.IsBackground = true;
                  UploadFileThread.Start();
              }
              if (FileModelQueueThread == null)
              {
                  FileModelQueueThread = new Thread(DoFileModelQueueThread);
+                 FileModelQueueThread.IsBackground = true;
                  FileModelQueueThread.Start();
              }
          }
