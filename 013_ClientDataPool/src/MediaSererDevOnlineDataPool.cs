@@ -48,11 +48,11 @@ namespace Client.DataPool
                     List<RoomPeerModel> oRoomPeerModelList = JsonHelper.JsonToObject<List<RoomPeerModel>>(data);
                     if (oRoomPeerModelList != null)
                     {
-                        // Clear and the refill each take the lock separately, so a reader can
-                        // briefly see an empty pool between the two steps.
-                        Clear();
+                        // The clear and the refill share one lock, so a reader never sees the
+                        // pool empty in between.
                         lock (m_lock)
                         {
+                            RoomPeerModelList.Clear();
                             RoomPeerModelList.AddRange(oRoomPeerModelList);
                             LastUpdateTime = DateTime.Now;
                         }
