@@ -89,7 +89,10 @@ namespace Client.Comm
                 }
                 else
                 {
-                    UpdateLocalParaObject(devConfig);
+                    using (TextWriter sw = new StreamWriter(filename))
+                    {
+                        new XmlSerializer(typeof(AlarmListRes)).Serialize(sw, devConfig);
+                    }
                 }
 
             }

@@ -544,10 +544,11 @@ namespace Client.Comm
                 }
                 else
                 {
-                    // A missing file is created from the empty instance. It is written to
-                    // GetLocalParaXmlFile rather than to filename, and the two differ whenever a
-                    // caller passes another path.
-                    AlarmRes.UpdateLocalParaObject(LocalPara);
+                    // A missing file is created from the empty instance, at filename.
+                    using (TextWriter sw = new StreamWriter(filename))
+                    {
+                        new XmlSerializer(typeof(AlarmRes)).Serialize(sw, LocalPara);
+                    }
                 }
             }
             catch (Exception ex)

@@ -87,7 +87,10 @@ namespace Client.Comm
                 {
                     // A missing file is replaced by one holding an empty VideoLoopModelList. Read
                     // errors are logged and also yield that empty list.
-                    CameraLoop.UpdateLocalParaObject(LocalPara);
+                    using (TextWriter sw = new StreamWriter(filename))
+                    {
+                        new XmlSerializer(typeof(CameraLoop)).Serialize(sw, LocalPara);
+                    }
                 }
             }
             catch (Exception ex)
