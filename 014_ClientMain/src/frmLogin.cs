@@ -586,9 +586,12 @@ namespace Client.Main
             this.oServerModel.UserName = cbkUserName.Text.Replace(" ", "");
             this.oServerModel.isSavePassword = cbkIsSavePwd.Checked;
             this.oServerModel.Password = txtPwd.Text;
-            // On unparsable port text TryParse sets 0, so 0 is stored, not 7711.
+            // Unparsable port text keeps the default 7711.
             Int32 iPort = 7711;
-            int.TryParse(txtPort.Text, out iPort);
+            if (!int.TryParse(txtPort.Text, out iPort))
+            {
+                iPort = 7711;
+            }
             this.oServerModel.Port = iPort;
             this.oServerModel.isSSL = cbkSSL.Checked;
             _frmSetting.oServerModel = oServerModel;
