@@ -61,7 +61,7 @@ namespace Client.FileManage.fullScreen
             // The picture box was handed to the full-screen form; it is moved back under the
             // playback control's video panel.
             _ucWindow.pnlShowVideo.Controls.Add(_ucWindow.picVideo);//将PictureBox控件加回到父控件
-            _ucWindow.SetDisplaySize(_ucWindow.isRealVideoSize);
+            _ucWindow.SetDisplaySize(!_ucWindow.isRealVideoSize);
 
         }
 
