@@ -51,7 +51,8 @@ namespace Client.Tests
 
         /// <summary>
         /// Search by time and by a device picked in the device picker lists the platform's alarms,
-        /// newest first; Delete removes the selected one on the platform, so Refresh no longer lists it.
+        /// newest first; Delete removes the selected one on the platform, so Refresh no longer lists it,
+        /// also when pressed twice in a row.
         /// An operator without the ALARMDEL right gets the menu without Delete.
         /// </summary>
         [Fact]
@@ -91,6 +92,13 @@ namespace Client.Tests
                     Assert.Equal("id=2", WebRequests(log, "DelAlarm").Single().Substring(0, 4));
                     VideoTests.Get<ToolStripMenuItem>(uc, "tsmiRefresh").PerformClick();
                     Assert.True(VideoTests.Pump(() => WebRequests(log, "GetAlarmList").Count == 3 && grid.Rows.Count == 1));
+                    Assert.Equal(new[] { "Patrol car/Video lost CH2" }, shown());
+                    // Refresh pressed again before the list came lists each alarm once.
+                    VideoTests.Get<ToolStripMenuItem>(uc, "tsmiRefresh").PerformClick();
+                    VideoTests.Get<ToolStripMenuItem>(uc, "tsmiRefresh").PerformClick();
+                    Assert.True(VideoTests.Pump(() => WebRequests(log, "GetAlarmList").Count == 5));
+                    DateTime end = DateTime.Now.AddSeconds(1);
+                    VideoTests.Pump(() => DateTime.Now > end);
                     Assert.Equal(new[] { "Patrol car/Video lost CH2" }, shown());
                     form.Close();
                 });

@@ -135,7 +135,8 @@ namespace Client.Tests
         /// <summary>
         /// The device configuration window (as the tree's ConfigDevice opens it): each page's tab reads
         /// the device from the platform, Set saves what was typed and tells the outcome, and the tab
-        /// opened again reads the saved values back. The server page refuses a port that is no number.
+        /// opened again reads the saved values back. The server page refuses a port that is no number; the
+        /// version page sends the network in the values it reads (Wi-Fi 1, mobile network 2).
         /// </summary>
         [Fact]
         public void DeviceConfigPagesReadTheDeviceAndSaveWhatIsSet()
@@ -173,7 +174,7 @@ namespace Client.Tests
                     frm.Show();
                     setAndRead("btnNetWork", net, "txtSsid", () => { Get<TextBox>(net, "txtSsid").Text = "patrol-ap"; Get<TextBox>(net, "txtPwd").Text = "pass-2"; }, "Operation: succeeded");
                     setAndRead("btnServer", server, "txtPort", () => Get<TextBox>(server, "txtPort").Text = "7799", "Operation: succeeded");
-                    setAndRead("btnGat1400", gat, "txtIp", () => { Get<TextBox>(gat, "txtIp").Text = "10.1.1.4"; Get<TextBox>(gat, "txtPort").Text = "8081"; }, "Setting saved");
+                    setAndRead("btnGat1400", gat, "txtIp", () => { Get<TextBox>(gat, "txtIp").Text = "10.1.1.4"; Get<TextBox>(gat, "txtPort").Text = "8081"; Get<CheckBox>(gat, "switchSSL").Checked = true; }, "Setting saved");
                     setAndRead("btnGb28181Config", gb, "txtName", () => Get<TextBox>(gb, "txtName").Text = "Gate camera", "Setting saved");
 
                     // Encoding: the record tab's frame rate and the network stream tab's bit rate.
@@ -203,6 +204,14 @@ namespace Client.Tests
                     Get<Button>(server, "btnSet").PerformClick();
                     Assert.True(Pump(() => shown.Count == 7));
                     Assert.Equal("Please enter a valid port", shown.Last());
+
+                    // Version: the device on Wi-Fi (1) is switched to the mobile network, which the device reads as 2.
+                    UserControl version = Get<UserControl>(frm, "ucDeviceVersion");
+                    Get<Button>(frm, "btnTabVersion").PerformClick();
+                    Assert.True(Pump(() => Get<ComboBox>(version, "cbkNetwork").SelectedIndex == 1));
+                    Get<ComboBox>(version, "cbkNetwork").SelectedIndex = 0;
+                    Get<Button>(version, "btnSet").PerformClick();
+                    Assert.True(Pump(() => shown.Count == 8));
                     frm.Close();
                 }
 
@@ -210,6 +219,8 @@ namespace Client.Tests
                 Assert.Equal(new object[] { "BWC0001", "patrol-ap", "pass-2", 1 }, new object[] { (string)wifi["devId"], (string)wifi["ssid"], (string)wifi["pwd"], (int)wifi["wifiMode"] });
                 Assert.Equal(7799, (int)VideoTests.Requests(log, "setServerInfo").Single()["port"]);
                 Assert.Equal("10.1.1.4:8081", (string)gat1400["ip"] + ":" + (int)gat1400["port"]);
+                Assert.True((bool)gat1400["isSsl"]);
+                Assert.Equal(2, (int)VideoTests.Requests(log, "setDeviceInfo").Single()["network"]);
                 // The name travels as Base64; the other fields as the page read them.
                 Assert.Equal(Utils.ToBase64String("Gate camera"), (string)gbConf["name"]);
                 Assert.Equal("34020000002000000001", (string)gbConf["serverId"]);
@@ -241,7 +252,8 @@ namespace Client.Tests
         /// <summary>
         /// The upgrade tab refuses an empty or missing file; a file is put on the platform's file
         /// server, the device is told its address (devUpgrade), and the device's outcome is shown, also
-        /// in the device's second dialog of the session, opened after the first was closed.
+        /// in the device's second dialog of the session, opened after the first was closed, and with
+        /// another device's upgrade tab opened after it.
         /// </summary>
         [Fact]
         public void UpgradeTabSendsTheFileAndShowsTheOutcome()
@@ -266,6 +278,10 @@ namespace Client.Tests
                     {
                         frm.Show();
                         Get<Button>(frm, "btnDevUpgrade").PerformClick();
+                        // Another device's upgrade tab is opened after this one, and stays open.
+                        frmDeviceConfigMain other = new frmDeviceConfigMain { oNodeModeEx = new NodeModeEx { oDvsModel = new DvsModel { szIDNO = "CAR0001", szName = "Patrol car" } } };
+                        other.Show();
+                        Get<Button>(other, "btnDevUpgrade").PerformClick();
                         ListViewItem row = Get<ListView>(uc, "lvGpsList").Items.Cast<ListViewItem>().Single();
                         Assert.Equal("Officer 1(BWC0001)", row.Text);
                         foreach (string path in new[] { "", file + ".missing", file })
@@ -276,6 +292,7 @@ namespace Client.Tests
                         }
                         Assert.True(Pump(() => row.SubItems[2].Text == "Upgrade succeeded"));
                         Assert.Equal(new[] { "Please select the upgrade file", "The upgrade file does not exist" }, shown);
+                        other.Close();
                         frm.Close();
                     }
 

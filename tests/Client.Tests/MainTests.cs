@@ -486,7 +486,8 @@ namespace Client.Tests
 
         /// <summary>
         /// The gear opens the settings: OK saves the changed port into the saved account and the login
-        /// window shows it; Clear (confirmed) empties the saved accounts and offers a restart.
+        /// window shows it, or the default port for one that is no number; Clear (confirmed) empties the
+        /// saved accounts and offers a restart.
         /// </summary>
         [Fact]
         public void LoginSettingsChangeThePortAndClearTheSavedAccounts()
@@ -503,6 +504,14 @@ namespace Client.Tests
                 });
                 Assert.Equal("alice|10.0.0.1|7799|pa|False|True", Fields(frm));
                 Assert.Equal(7799, LocalConfig.GetLocalParaByXmlFile().ServerIpList.Single().Port);
+                // A port that is no number keeps the default.
+                WithDialog<frmSetting>(() => Raise(picSetting, "OnClick", EventArgs.Empty), dlg =>
+                {
+                    Get<TextBox>(dlg, "txtPort").Text = "";
+                    Get<Control>(dlg, "btnOK").Select();
+                    Raise(Get<Control>(dlg, "btnOK"), "OnClick", EventArgs.Empty);
+                });
+                Assert.Equal(7711, LocalConfig.GetLocalParaByXmlFile().ServerIpList.Single().Port);
 
                 List<string> asked = null;
                 WithDialog<frmSetting>(() => Raise(picSetting, "OnClick", EventArgs.Empty),

@@ -254,7 +254,7 @@ namespace Client.Tests
                 UC_Video ucVideo = new UC_Video { Dock = DockStyle.Fill };
                 frm.Controls.Add(ucVideo);
                 frm.Show();
-                GridShown(frm, ucVideo);
+                GridShown(ucVideo);
                 ucVideo.OpenVideo(new NodeModeEx
                 {
                     oDvsModel = new DvsModel { szIDNO = "BWC0002", szName = "Officer 2" },
@@ -273,6 +273,7 @@ namespace Client.Tests
         /// <summary>
         /// A voice call, an audio meeting and a video meeting opened on a device invite it as soon as their room is
         /// entered (MeetingUserAdd, DevOnLine, middleJoin), with no click on Add; the video meeting shows its tile, which plays the device's video.
+        /// Add, with devices picked, invites them all in one message.
         /// </summary>
         [Fact]
         public void MeetingWindowsInviteTheirDevicesOnceInTheRoom()
@@ -313,6 +314,22 @@ namespace Client.Tests
                 Assert.False(tiles.ContainsKey("BWC0001"));
                 // The video meeting's one video consumer was handled once: one player, one key frame asked for.
                 Assert.Single(Requests(log, "requestConsumerKeyFrame"));
+                // Add, with two devices picked in the picker, invites them in one message.
+                foreach (Control meeting in new Control[] { audio, video })
+                {
+                    int sent = Requests(log, "JoinRoomAndProduct").Count;
+                    ExamplesTests.WithDialog<Client.CommUI.frmSelectDevice>(() => Raise(Get<Control>(meeting, "btnAdd"), "OnClick", EventArgs.Empty), pick =>
+                    {
+                        DevComponents.AdvTree.AdvTree tree = ExamplesTests.All<DevComponents.AdvTree.AdvTree>(pick).Single();
+                        foreach (string devId in new[] { "CAR0001", "SIR0001" })
+                            CommUITests.Tick(tree, ExamplesTests.Find(tree.Nodes, devId));
+                        Raise(Get<Control>(pick, "btnOK"), "OnClick", EventArgs.Empty);
+                    });
+                    Assert.True(Pump(() => Requests(log, "JoinRoomAndProduct").Count > sent));
+                    DateTime end = DateTime.Now.AddSeconds(1);
+                    Pump(() => DateTime.Now > end);
+                    Assert.Equal(new[] { "CAR0001", "SIR0001" }, Requests(log, "JoinRoomAndProduct").Skip(sent).Single()["DevList"].Select(t => (string)t).OrderBy(t => t));
+                }
                 // The meetings' sound outputs, which closing the windows drops, are finalized here as the GC does later
                 // (where an exception would end the program, and the test host's legacy policy would hide it).
                 List<object> outputs = Client.Devices.MCS8.LocalMedia.PcmPlayerList.GetAllModel().Where(p => p.RoomId == audio.GroupName || p.RoomId == video.GroupName).Select(p => Get<object>(p, "_waveOut")).ToList();
@@ -368,20 +385,12 @@ namespace Client.Tests
             UISync.Init(form);
             form.Show();
             ucTalk.DisGisMap(UC_TalkRealVideo.UiType.UI_TYPE_MULTI_VIDEO);
-            return GridShown(form, ucVideo);
+            return GridShown(ucVideo);
         }
 
-        /// <summary>
-        /// The grid hides itself while it is resized and comes back laid out. Now and then (in a full run) it stays
-        /// hidden; as for a user, the next resize brings it back, posted through the grids' shared UISync: the grid shown.
-        /// </summary>
-        static UC_Video GridShown(Form form, UC_Video ucVideo)
+        /// <summary>The grid hides itself while it is resized and comes back laid out: the grid shown.</summary>
+        static UC_Video GridShown(UC_Video ucVideo)
         {
-            if (!Pump(() => ucVideo.bUCWindow.Visible))
-            {
-                Client.Video.UI.UCWindow.UISync.Init(ucVideo.bUCWindow);
-                form.Width += 1;
-            }
             Assert.True(Pump(() => ucVideo.bUCWindow.Visible));
             return ucVideo;
         }
@@ -424,7 +433,10 @@ namespace Client.Tests
             });
         }
 
-        /// <summary>The grid's toolbar and the cell menu's Window items set the number of cells shown.</summary>
+        /// <summary>
+        /// The grid's toolbar and the cell menu's Window items set the number of cells shown; resized, the
+        /// grid is shown again, also after another grid was made and dropped.
+        /// </summary>
         [Fact]
         public void GridLayoutsShowTheChosenNumberOfCells()
         {
@@ -446,6 +458,12 @@ namespace Client.Tests
                         shown.Add(Cells(ucVideo).Count(c => c.Visible));
                     }
                     Assert.Equal(new[] { 1, 4, 6, 16, 25, 9, 7, 13 }, shown);
+
+                    // Another grid made and dropped meanwhile: this one, resized, still comes back laid out.
+                    new Client.Video.UI.UCWindow(4).Dispose();
+                    form.Width -= 100;
+                    Assert.False(ucVideo.bUCWindow.Visible);
+                    Assert.True(Pump(() => ucVideo.bUCWindow.Visible));
                 }
             });
         }
