@@ -209,7 +209,7 @@ namespace Client.Tests
         }
 
         /// <summary>
-        /// Job 28: a group node's hover bar: group talk joins the group's room in the group talk
+        /// A group node's hover bar: group talk joins the group's room in the group talk
         /// panel (left when closed); group message and audio meeting open their windows for the
         /// group's devices.
         /// </summary>
@@ -259,7 +259,7 @@ namespace Client.Tests
             });
         }
 
-        /// <summary>Job 36: "Call" on a dispatch group of the Groups tab joins the group's room, with its devices, in the group talk panel.</summary>
+        /// <summary>"Call" on a dispatch group of the Groups tab joins the group's room, with its devices, in the group talk panel.</summary>
         [Fact]
         public void DispatchGroupCallJoinsTheGroupsRoom()
         {
@@ -305,7 +305,7 @@ namespace Client.Tests
         }
 
         /// <summary>
-        /// Job 37: a right-click on an online device in the tree shows its menu (on a group, none);
+        /// A right-click on an online device in the tree shows its menu (on a group, none);
         /// restart, factory reset and clear alarm each ask for the login password and then reach the
         /// platform as a device control.
         /// </summary>
@@ -369,7 +369,7 @@ namespace Client.Tests
         }
 
         /// <summary>
-        /// Job 51: editing a fence, "Select device" opens the device picker; a ticked device goes back
+        /// Editing a fence, "Select device" opens the device picker; a ticked device goes back
         /// to the fence and is saved with it on the platform.
         /// </summary>
         [Fact]
@@ -410,7 +410,7 @@ namespace Client.Tests
         }
 
         /// <summary>
-        /// Job 60: a channel pressed and moved in the tree starts a drag of the channel, and a live-video
+        /// A channel pressed and moved in the tree starts a drag of the channel, and a live-video
         /// cell that the channel is dropped on plays it.
         /// </summary>
         [Fact]

@@ -229,7 +229,7 @@ namespace Client.Tests
             });
         }
 
-        /// <summary>Job 87: the Positioning page's Get reads the device again, as every page's Get does.</summary>
+        /// <summary>The Positioning page's Get reads the device again, as every page's Get does.</summary>
         [Fact]
         public void PositioningPageGetReadsTheDeviceAgain()
         {

@@ -107,7 +107,7 @@ namespace Client.Tests
             }
         }
 
-        /// <summary>Job 16: once the platform ends the session, its connection is answered no more (a Refresh gets no tree).</summary>
+        /// <summary>Once the platform ends the session, its connection is answered no more (a Refresh gets no tree).</summary>
         [Fact]
         public void ForcedLogoutEndsTheSessionsAnswers()
         {

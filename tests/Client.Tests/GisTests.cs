@@ -39,7 +39,7 @@ namespace Client.Tests
         }
 
         /// <summary>
-        /// Jobs 49-52: the map's Fence button opens the panel with the platform's fences; a polygon drawn on the
+        /// The map's Fence button opens the panel with the platform's fences; a polygon drawn on the
         /// map (the page calls OnAddMapFence) is named and saved as a fence; a row's edit icon renames it, its
         /// delete icon removes it; Refresh reads each change back from the platform's web API.
         /// </summary>
@@ -86,7 +86,7 @@ namespace Client.Tests
             });
         }
 
-        /// <summary>Job 54: the map page's own position (OnHostLocation) is uploaded as this PC's device's and shown at its node.</summary>
+        /// <summary>The map page's own position (OnHostLocation) is uploaded as this PC's device's and shown at its node.</summary>
         [Fact]
         public void OwnPositionIsUploadedAsThisPcsDevice()
         {
@@ -101,7 +101,7 @@ namespace Client.Tests
         }
 
         /// <summary>
-        /// Job 103: track playback refuses a search without a device; with a device picked and the day set, the
+        /// Track playback refuses a search without a device; with a device picked and the day set, the
         /// platform's points of that device and day go to the track player.
         /// </summary>
         [Fact]

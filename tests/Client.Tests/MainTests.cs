@@ -207,7 +207,7 @@ namespace Client.Tests
         }
 
         /// <summary>
-        /// Job 39: on the live-video tab, the tree menu's "main stream" and "sub stream" items of a
+        /// On the live-video tab, the tree menu's "main stream" and "sub stream" items of a
         /// device open its live video with that stream.
         /// </summary>
         [Fact]
@@ -344,7 +344,7 @@ namespace Client.Tests
             }
         }
 
-        /// <summary>Job 109: in the -command window a forced logout asks whether to restart, as the full window does.</summary>
+        /// <summary>In the -command window a forced logout asks whether to restart, as the full window does.</summary>
         [Fact]
         public void CommandWindowAsksToRestartAfterAForcedLogout()
         {
@@ -368,7 +368,7 @@ namespace Client.Tests
         }
 
         /// <summary>
-        /// Job 39: the tree menu's "Device info" opens the device dialog on its Device info page, read from the platform;
+        /// The tree menu's "Device info" opens the device dialog on its Device info page, read from the platform;
         /// as the hover bar's "more", only with the DEVPARMS right, which the operator lacks.
         /// </summary>
         [Fact]
@@ -566,7 +566,7 @@ namespace Client.Tests
                 });
                 Pump(() => groups.Items.Count > 0 && groups.Items[0].Text == "Patrol east");
                 seen.Add(first());
-                // Job 112: a group opens with the type the list names (here an audio meeting).
+                // A group opens with the type the list names (here an audio meeting).
                 ListViewItem meeting = groups.Items.Cast<ListViewItem>().Single(i => i.Text == "Audio and video meeting");
                 meeting.Selected = true;
                 WithDialog<Client.CommUI.Yardman.frmGroudEdit>(() => Get<ToolStripItem>(Get<Control>(ucDeviceTree, "uC_GroupList1"), "tsbEdit").PerformClick(),
@@ -658,7 +658,7 @@ namespace Client.Tests
         }
 
         /// <summary>
-        /// Job 13: the main window's check on load (frmMain.Upgrade) offers the platform's newer client version
+        /// The main window's check on load (frmMain.Upgrade) offers the platform's newer client version
         /// (the stand-in's 1.0.0.16); Download fetches the package into upgrade/ beside the program and says so;
         /// Later hides the window.
         /// </summary>
@@ -684,7 +684,7 @@ namespace Client.Tests
         }
 
         /// <summary>
-        /// Job 15: the tree's Refresh asks the GB28181 server's status; the server (offline in the data) and its
+        /// The tree's Refresh asks the GB28181 server's status; the server (offline in the data) and its
         /// recorder (online) each show a toast.
         /// </summary>
         [Fact]

@@ -143,7 +143,7 @@ namespace Client.Tests
         }
 
         /// <summary>
-        /// Job 24: listen-in opens the call window for the device (RightClickNemuType.tsbtnManyTalk, as
+        /// Listen-in opens the call window for the device (RightClickNemuType.tsbtnManyTalk, as
         /// UC_TalkRealVideo opens it for the listen icon); its sound picture starts as the shipped
         /// "sound off" icon, so the window's own first click on it starts listening.
         /// </summary>
@@ -513,7 +513,7 @@ namespace Client.Tests
         }
 
         /// <summary>
-        /// Jobs 22, 71, 72: the hover bar's video chat opens the two-way video call: its room calls
+        /// The hover bar's video chat opens the two-way video call: its room calls
         /// the device, and the local camera starts once the device is in.
         /// </summary>
         [Fact]
@@ -541,7 +541,7 @@ namespace Client.Tests
             });
         }
 
-        /// <summary>Job 30: the action panel's group talk creates a room and calls the picked devices into it.</summary>
+        /// <summary>The action panel's group talk creates a room and calls the picked devices into it.</summary>
         [Fact]
         public void PanelGroupTalkCallsThePickedDevices()
         {
