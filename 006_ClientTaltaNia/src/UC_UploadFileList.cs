@@ -98,27 +98,26 @@ namespace Client.TaltaNia
         {
             UISync.Execute(() =>
             {
-            ListViewItem cureItem = null;
-            if (oFileModelEx.oFileModel != null)
-            {
-                foreach (ListViewItem item in itemList)
+                ListViewItem cureItem = null;
+                if (oFileModelEx.oFileModel != null)
                 {
-                    FileModel fileModel = item.Tag as FileModel;
-                    if (fileModel != null)
+                    foreach (ListViewItem item in itemList)
                     {
-                        if (fileModel.Mp4FilePath == oFileModelEx.oFileModel.Mp4FilePath)
+                        FileModel fileModel = item.Tag as FileModel;
+                        if (fileModel != null)
                         {
-                            cureItem = item;
-                            break;
+                            if (fileModel.Mp4FilePath == oFileModelEx.oFileModel.Mp4FilePath)
+                            {
+                                cureItem = item;
+                                break;
+                            }
                         }
                     }
                 }
-            }
 
-            // Progress is drawn only in the Uploading view. The other views show the stored status
-            // from the last load and change only when reloaded.
-            if (cureItem != null && cureDataType == DataType.Uploading)
-            {
+                // Progress is drawn only in the Uploading view. The other views show the stored status
+                // from the last load and change only when reloaded.
+                if (cureItem != null && cureDataType == DataType.Uploading)
                 {
                     switch (oFileModelEx.msgType)
                     {
@@ -142,7 +141,6 @@ namespace Client.TaltaNia
                             break;
                     }
                 }
-            }
             });
         }
 

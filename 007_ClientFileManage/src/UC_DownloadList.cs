@@ -127,17 +127,17 @@ namespace Client.FileManage
             {
                 lock (HttpDownloadManagerList)
                 {
-                // FilePath is the key for a download. Adding the same path again never creates a
-                // second manager or row, and with isStart it restarts the existing one unless it
-                // is already in wait state.
-                HttpDownloadManager oHttpDownloadManager1 = HttpDownloadManagerList.Find(m => m.oCureHttpDownModel.FilePath == oHttpDownModel.FilePath);
-                if (oHttpDownloadManager1 != null)
-                {
-                    if (isStart&& oHttpDownloadManager1.oCureHttpDownModel.DownloadStatus!=DownloadStatus.wait)
+                    // FilePath is the key for a download. Adding the same path again never creates a
+                    // second manager or row, and with isStart it restarts the existing one unless it
+                    // is already in wait state.
+                    HttpDownloadManager oHttpDownloadManager1 = HttpDownloadManagerList.Find(m => m.oCureHttpDownModel.FilePath == oHttpDownModel.FilePath);
+                    if (oHttpDownloadManager1 != null)
                     {
-                        oHttpDownloadManager1.Start();
-                    }
-                    return;
+                        if (isStart&& oHttpDownloadManager1.oCureHttpDownModel.DownloadStatus!=DownloadStatus.wait)
+                        {
+                            oHttpDownloadManager1.Start();
+                        }
+                        return;
                 }
                 ListViewItem item= AddDownloadModel2Show(oHttpDownModel);
                 HttpDownloadManager bHttpDownloadManager = new HttpDownloadManager();
