@@ -132,6 +132,6 @@ namespace CxFlatUI
 
 namespace CxFlatUI.Flat
 {
-    // The code only imports CxFlatUI.Flat (014 frmMain.cs); this type makes the namespace exist.
+    // The code only imports CxFlatUI.Flat (Client.Main frmMain.cs); this type makes the namespace exist.
     internal static class FlatNamespace { }
 }

@@ -1,6 +1,6 @@
 /*
  * Stand-in for the USB docking-station library "Mcs8CommonInf.dll" (body-camera connect,
- * switch to USB-disk mode), as declared in 006 dsSdk/CommSdk/CommInfo.cs.
+ * switch to USB-disk mode), as declared in Client.TaltaNia dsSdk/CommSdk/CommInfo.cs.
  * Plain: no camera is ever attached, so the list is empty and every device call fails with CONNECT_FAILED.
  */
 #include <stdint.h>

@@ -1,6 +1,6 @@
 /*
  * Stand-in for the vendor's decoder/renderer "Streamplay\StreamPlayF.dll" (StreamPlayF_API_*), as declared in
- * 005 StreamPalyer/StreamPlayAPI.cs.  Plain: it hands out player handles and accepts frames, but decodes and
+ * Client.Devices.MCS8 StreamPalyer/StreamPlayAPI.cs.  Plain: it hands out player handles and accepts frames, but decodes and
  * renders nothing (width/height stay 0, no decoded-data callback, no snapshot).
  */
 #include <stdint.h>

@@ -1,6 +1,6 @@
 /*
  * Stand-in for the vendor's device/media SDK "Streamplay\libmcs8_devsdk.dll" (MCS8_LIBDEVSDK_API_*),
- * as declared in 005 SDK/Client.Devices.MCS8.SDK.cs (libdevsdk) and 006 libdevsdk.dll.cs.
+ * as declared in Client.Devices.MCS8 SDK/Client.Devices.MCS8.SDK.cs (libdevsdk) and Client.TaltaNia libdevsdk.dll.cs.
  *
  * Transport (also in PROTOCOL.md): the real SDK speaks WebSocket "json_msg" to the platform; this one
  * opens one plain TCP connection per instance (gateway or media) to host:port of the url it is given

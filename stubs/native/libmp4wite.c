@@ -1,7 +1,7 @@
 /*
  * Stand-in for the vendor's MP4 writer "Streamplay\libmp4wite.dll" behind Client.Comm.Mp4Wite
- * (002 MP4/Mp4Wite.cs: LIB_MP4_Create, SetVideoInfoEx, SetAudioInfoEx, SetInputAudioType, WriteFile, CloseFile),
- * used by 005 RecordMp4 (local recording) and 007 Mp4Writer (GB28181 download).
+ * (Client.Comm MP4/Mp4Wite.cs: LIB_MP4_Create, SetVideoInfoEx, SetAudioInfoEx, SetInputAudioType, WriteFile, CloseFile),
+ * used by Client.Devices.MCS8 RecordMp4 (local recording) and Client.FileManage Mp4Writer (GB28181 download).
  *
  * It writes a real MP4 file: ftyp, one mdat filled as frames arrive, and the moov (sample tables) at close.
  * Video (dataType 1): Annex-B H.264 or H.265 access units; parameter sets go into avcC/hvcC, the other NAL

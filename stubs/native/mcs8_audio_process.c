@@ -1,6 +1,6 @@
 /*
  * Stand-in for the vendor's audio processing library "Streamplay\mcs8_audio_process.dll"
- * (MCS8_AUDIO_PROCESS_API_*: AGC/NS/AEC/VAD), as declared in 005 SDK/mcs8_audio_process.cs.
+ * (MCS8_AUDIO_PROCESS_API_*: AGC/NS/AEC/VAD), as declared in Client.Devices.MCS8 SDK/mcs8_audio_process.cs.
  * Plain: instances are handed out and audio passes through unchanged.
  */
 #include <stdint.h>

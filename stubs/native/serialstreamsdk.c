@@ -1,6 +1,6 @@
 /*
  * Stand-in for the LAN device search and configuration library "Streamplay\serialstreamsdk.dll"
- * (SERIALSTREAMSDK_*, declared in 011 DevConfigApi.cs), with the calls 011 DevApiWaper makes for the LAN search
+ * (SERIALSTREAMSDK_*, declared in Client.IXTATEC.DeviceConf DevConfigApi.cs), with the calls Client.IXTATEC.DeviceConf DevApiWaper makes for the LAN search
  * (UC_SearchDevList), frmDevCofig and frmSelectSearchDevList. It also stands in for the devices on the LAN:
  * those of serialstreamsdk-devices.txt beside this library. A search reports each of them (a GS_RECVPARAM_INFO as
  * DevConfigApi.cs lays it out); a config instance logged in to a device's IP gets a token; each SetConfig request

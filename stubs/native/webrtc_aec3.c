@@ -1,5 +1,5 @@
 /*
- * Stand-in for the echo canceller "Streamplay\webrtc_aec3.dll" (webrtc_aec3_*), as declared in 002 noise/AEC3.cs.
+ * Stand-in for the echo canceller "Streamplay\webrtc_aec3.dll" (webrtc_aec3_*), as declared in Client.Comm noise/AEC3.cs.
  * Plain: instances are handed out; no echo is removed.
  */
 #include <stdint.h>

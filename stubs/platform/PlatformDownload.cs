@@ -1,6 +1,6 @@
 // Stand-in for the platform's record download server (GB28181 device recordings), which is not to be had here: the
-// server 007 Gb28181Down (TcpSocketClient, DownLoadFile) talks to on downloadServer.port (gateway port + 5; 7716 for
-// 7711). Framing: 2-byte big-endian length + packet; a packet is 002 Net.PacketHeader (flag 0x4040, type, transaction,
+// server Client.FileManage Gb28181Down (TcpSocketClient, DownLoadFile) talks to on downloadServer.port (gateway port + 5; 7716 for
+// 7711). Framing: 2-byte big-endian length + packet; a packet is Client.Comm Net.PacketHeader (flag 0x4040, type, transaction,
 // body length, network order) + body. The client asks with DT_REQUEST {"method":"download","data":{devId, fileId,
 // sessionId, token, ...}}; a known token and record get DT_SUCCESS (else DT_FAILED). Once the client sends
 // downloadRecord on the gateway, the record is sent as DT_VIDEO_FRAME packets (4-byte little-endian timestamp, a

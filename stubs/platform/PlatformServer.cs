@@ -1,6 +1,6 @@
 // Stand-in for the platform server (the gateway/media server that commands the cameras), which is not to be had here.
 // It speaks the stand-in SDK's loopback transport (stubs/native/PROTOCOL.md: 4-byte big-endian length + compact JSON)
-// and the method names of the client's connector (005 SDKClientHost). Every reply and push is built from the data
+// and the method names of the client's connector (Client.Devices.MCS8 SDKClientHost). Every reply and push is built from the data
 // file (platform-data.json) and the request; what a client sets (set*/startRecord/gpsUpload/alarmDevCtrl) is kept in
 // memory and returned by later requests. Pushes come from the data file's events, timed from each login, or from a line
 // of JSON typed at its console (Program.Main). Its HTTP side (web API, file server) is in PlatformWebApi.cs, the record
@@ -417,13 +417,13 @@ namespace PlatformStub
             AddSession(token, user);
             JObject info = new JObject
             {
-                // ConnecteInfo (002 Model)
+                // ConnecteInfo (Client.Comm Model)
                 ["defaultGroup"] = user["defaultGroup"], ["GroupType"] = "0", ["userName"] = userName, ["devid"] = user["devid"],
                 ["groupId"] = user["groupId"], ["name"] = user["name"], ["clientName"] = srv["clientName"],
                 ["mediaIp"] = ip, ["MediaPrivateIp"] = ip, ["mediaPort"] = Port, ["iceUdpPort"] = "", ["token"] = token,
                 ["mediaHttpProxy"] = "", ["mediaSslPort"] = "", ["userType"] = user["userType"], ["MultLogin"] = false, ["EnableTcp"] = false,
                 ["ftp"] = ftp, ["webaip"] = web, ["downloadServer"] = down,
-                // UserInfo (002 Model/UploadFileInfo.cs) read from the same object: the rights the main window checks.
+                // UserInfo (Client.Comm Model/UploadFileInfo.cs) read from the same object: the rights the main window checks.
                 ["UserId"] = user["userId"], ["UserRole"] = user["role"], ["UserPermission"] = user["permissions"], ["EnterId"] = user["groupId"]
             };
             Send(c, Reply(req, true, 200, info));

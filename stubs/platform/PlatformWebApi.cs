@@ -1,8 +1,8 @@
 // Stand-in for the platform's HTTP side, which is not to be had here either: the web API the client reads with
-// 002 Utils.GetList / Post2Server / GetWebAipToken (login reply webaip.port = gateway port + 2), the HTTP file
+// Client.Comm Utils.GetList / Post2Server / GetWebAipToken (login reply webaip.port = gateway port + 2), the HTTP file
 // server over the FTP folder the stand-in SDK uploads into (ftp.httpPort = downloadServer.httpPort = gateway
 // port + 4; folder $MCS8_FTP_ROOT, default /tmp/mcs8_ftp), and /api/postData on the gateway port itself
-// (004 UC_DeviceVersion's fallback). A small HTTP/1.1 handler on TcpListener, one request per connection.
+// (Client.Config UC_DeviceVersion's fallback). A small HTTP/1.1 handler on TcpListener, one request per connection.
 // Lists are built from platform-data.json (alarmHistory, files, gpsTrack, fences, yardmanGroups) and the request;
 // edits and deletes are kept in memory and show in later lists.
 using System;

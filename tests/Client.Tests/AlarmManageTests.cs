@@ -12,7 +12,7 @@ using Xunit;
 
 namespace Client.Tests
 {
-    /// <summary>Alarm info tab (001 UC_AlarmMain): the platform's alarm history.</summary>
+    /// <summary>Alarm info tab (Client.AlarmManage UC_AlarmMain): the platform's alarm history.</summary>
     [Collection("TreeNodeDataPool")]
     public class AlarmManageTests
     {

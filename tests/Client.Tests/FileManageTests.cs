@@ -21,7 +21,7 @@ using Xunit;
 namespace Client.Tests
 {
     /// <summary>
-    /// Playback tab (007): GB28181 download framing, the device record search, the download list.
+    /// Playback tab (Client.FileManage): GB28181 download framing, the device record search, the download list.
     /// In the TreeNodeDataPool collection: they set Utils.oConnecteInfo / LocalConfig / the connector's events.
     /// </summary>
     [Collection("TreeNodeDataPool")]

@@ -16,7 +16,7 @@ using static Client.Tests.VideoTests;
 
 namespace Client.Tests
 {
-    /// <summary>Map tab (008): the marker pop-up, fences, own position and track playback, over the platform's data.</summary>
+    /// <summary>Map tab (Client.GIS): the marker pop-up, fences, own position and track playback, over the platform's data.</summary>
     [Collection("TreeNodeDataPool")]
     public class GisTests
     {

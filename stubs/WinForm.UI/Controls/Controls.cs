@@ -65,7 +65,7 @@ namespace WinForm.UI.Controls
 
 namespace WinForm.UI
 {
-    // The code only imports WinForm.UI itself (006 UC_UploadFileList.cs, 007 UC_RemoteFileList.cs);
+    // The code only imports WinForm.UI itself (Client.TaltaNia UC_UploadFileList.cs, Client.FileManage UC_RemoteFileList.cs);
     // this type makes the namespace exist.
     internal static class UINamespace { }
 }
