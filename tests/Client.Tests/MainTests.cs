@@ -586,12 +586,12 @@ namespace Client.Tests
         }
 
         /// <summary>
-        /// The Map tab, with the alarm video pop-up on (as System settings set it). The map page's calls: job 43, a
+        /// The Map tab, with the alarm video pop-up on (as System settings set it). The map page's calls: a
         /// marker pop-up's buttons (OnClickMenu) open the device's live video, a listen-in window and a call that
-        /// invites it, any other number nothing; job 45, a circle drawn (OnDrawCircle) lists the devices inside it
-        /// in the action panel. The platform's pushes: job 56, a device's motion alarm opens its live video and a
-        /// toast naming the alarm, and its end closes the video; job 57, an AI recognition opens the AI window
-        /// (type, device, the platform's picture) and the next one shows in the same window; job 58, a video another
+        /// invites it, any other number nothing; a circle drawn (OnDrawCircle) lists the devices inside it
+        /// in the action panel. The platform's pushes: a device's motion alarm opens its live video and a
+        /// toast naming the alarm, and its end closes the video; an AI recognition opens the AI window
+        /// (type, device, the platform's picture) and the next one shows in the same window; a video another
         /// user shares opens the device's live video on its sub stream.
         /// </summary>
         [Fact]
