@@ -23,7 +23,7 @@ namespace Client.Comm.MP4
             public uint timelong;
         };
 
-        public struct AUDOI_INFO
+        public struct AUDIO_INFO
         {
             public int sampleRate;
 

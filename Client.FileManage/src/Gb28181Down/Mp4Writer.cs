@@ -97,7 +97,7 @@ namespace Client.FileManage.Gb28181Down
             if (WriteVideoThread == null)
             {
                 isStopping = false;
-                this.WriteVideoThread = new Thread(this.DoWirteVideo);
+                this.WriteVideoThread = new Thread(this.DoWriteVideo);
                 this.WriteVideoThread.Start();
                 // The audio loop runs as a task and exits when Stop sets isStopping.
                 new Task(this.DoWriteAudio).Start();
@@ -147,7 +147,7 @@ namespace Client.FileManage.Gb28181Down
         /// Groups NAL units into one write per access unit: a unit starting with 00 00 00 01
         /// flushes the previous group and opens a new one.
         /// </summary>
-        private void DoWirteVideo()
+        private void DoWriteVideo()
         {
             List<Mp4Model> mList = new List<Mp4Model>();
 

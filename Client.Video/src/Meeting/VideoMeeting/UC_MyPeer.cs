@@ -117,7 +117,7 @@ namespace Client.Video.Meeting.VideoMeeting
             // The frame is re-encoded as a complete BMP file, including its header, before it is
             // passed to the displayer.
             var data = ToByte(bmp);
-            Client.Comm.BimapDisplayer.Display(videoHandle, data, bmp.Width, bmp.Height);
+            Client.Comm.BitmapDisplayer.Display(videoHandle, data, bmp.Width, bmp.Height);
         }
 
         public byte[] ToByte(Image  imageData)

@@ -7,7 +7,7 @@ namespace Client.Comm
     /// <summary>
     /// Draws a raw 24-bit frame into a window's client area, scaled to fit, through GDI.
     /// </summary>
-    public class BimapDisplayer
+    public class BitmapDisplayer
     {
 
         /// <summary>

@@ -8,7 +8,7 @@ namespace Client.Comm.AAC
     /// Static wrapper over the native AAC encoder; one process-wide handle is shared by every
     /// caller, so Init, AacEncode and Close act on the same encoder.
     /// </summary>
-    public class libfaccImp
+    public class libfaacImp
     {
         #region 基础
         // DLL文件路径
@@ -74,7 +74,7 @@ namespace Client.Comm.AAC
             {
                 // The native call fills samplesInput and maxOutputBytes, which every later encode
                 // relies on.
-                faacHandle = libfaccImp.faacEncOpen(sampleRate, numChannels, ref samplesInput, ref maxOutputBytes);                
+                faacHandle = libfaacImp.faacEncOpen(sampleRate, numChannels, ref samplesInput, ref maxOutputBytes);                
                 isInit = true;
             }
         }
@@ -87,15 +87,15 @@ namespace Client.Comm.AAC
         {
             if (!isInit)
                 Init(sampleRate,numChannels);                
-            libfaccImp.srcDataStruct originData;
+            libfaacImp.srcDataStruct originData;
             //初始化编码原始数据              
-            originData = new libfaccImp.srcDataStruct();
+            originData = new libfaacImp.srcDataStruct();
 
             originData.data = sourceData;
 
-            libfaccImp.OutDataStruct outputData;
+            libfaacImp.OutDataStruct outputData;
             //初始化编码输出数据             
-            outputData = new libfaccImp.OutDataStruct();
+            outputData = new libfaacImp.OutDataStruct();
             // Output is copied back through a fixed 3840-byte array, so a result larger than that
             // is truncated below.
             outputData.data = new byte[3840];//如果上下会出现问题适当调整该值
@@ -107,7 +107,7 @@ namespace Client.Comm.AAC
             if (faacHandle > 0)
             {
                 //调用编码接口,AAC编码
-                int result = libfaccImp.faacEncEncode(faacHandle, ref originData, samplesInput, ref outputData, ref outBufferSize1);
+                int result = libfaacImp.faacEncEncode(faacHandle, ref originData, samplesInput, ref outputData, ref outBufferSize1);
                 // A zero result means the encoder is still buffering input and has no frame yet.
                 if (result > 0)
                 {
@@ -130,7 +130,7 @@ namespace Client.Comm.AAC
             if (faacHandle > 0)
             {
                 //关闭编码器             
-                libfaccImp.faacEncClose(faacHandle);
+                libfaacImp.faacEncClose(faacHandle);
                 faacHandle = 0;
             }
             isInit = false;
