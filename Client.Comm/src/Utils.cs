@@ -797,11 +797,11 @@ namespace Client.Comm
         public static double GetDistance(double lat1, double lng1, double lat2, double lng2)
         {
             double radLat1 = rad(lat1);
-            double radLng1 = rad(lat2);
+            double radLat2 = rad(lat2);
 
-            double a = radLat1 - radLng1;
+            double a = radLat1 - radLat2;
             double b = rad(lng1) - rad(lng2);
-            double result = 2 * Math.Asin(Math.Sqrt(Math.Pow(Math.Sin(a / 2), 2) + Math.Cos(radLat1) * Math.Cos(radLng1) * Math.Pow(Math.Sin(b / 2), 2))) * EARTH_RADIUS * 10000;
+            double result = 2 * Math.Asin(Math.Sqrt(Math.Pow(Math.Sin(a / 2), 2) + Math.Cos(radLat1) * Math.Cos(radLat2) * Math.Pow(Math.Sin(b / 2), 2))) * EARTH_RADIUS * 10000;
             return Math.Round(result) / 10000;
         }
 

@@ -602,7 +602,7 @@ namespace Client.CommUI
         public bool FormMouseLeave()
         {
 
-            bool isLeave = false;
+            bool isInside = false;
 
             // Control.MousePosition and Bounds are both in screen coordinates.
             IntPtr h = Visible && Bounds.Contains(Control.MousePosition) ? this.Handle : IntPtr.Zero;
@@ -615,11 +615,11 @@ namespace Client.CommUI
             {
                 if (h == ctrl.Handle)
                 {
-                    isLeave = true;
+                    isInside = true;
                 }
 
             }
-            return isLeave;
+            return isInside;
         }
 
 

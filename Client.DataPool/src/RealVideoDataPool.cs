@@ -121,15 +121,15 @@ namespace Client.DataPool
         /// <returns></returns>
         public List<NodeModeEx> GetAllDeviceList()
         {
-            List<NodeModeEx> DvsModelList1 = new List<NodeModeEx>();
+            List<NodeModeEx> DvsModelListCopy = new List<NodeModeEx>();
             lock (m_lock)
             {
                 foreach (NodeModeEx temp in DvsModelList)
                 {
-                    DvsModelList1.Add(temp);
+                    DvsModelListCopy.Add(temp);
                 }
             }
-            return DvsModelList1;
+            return DvsModelListCopy;
         }
 
         /// <summary>

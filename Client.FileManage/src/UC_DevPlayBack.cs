@@ -65,9 +65,9 @@ namespace Client.FileManage
 
 
         /// <summary>
-        /// 是否暂停
+        /// 是否正在播放
         /// </summary>
-        private bool isPause = false;
+        private bool isPlaying = false;
 
         public bool isRealVideoSize = false;
 
@@ -939,18 +939,17 @@ namespace Client.FileManage
         private void picPlay_Click(object sender, EventArgs e)
         {
             string speed = "1";
-            // Despite its name, isPause is true while playing. A click then sends "pause" and
-            // shows the play icon; otherwise it sends "1" and shows the pause icon. Resuming sends
-            // speed 1 regardless of playSpeed.
-            if (isPause == true) //当前已经播放
+            // While playing, a click sends "pause" and shows the play icon; otherwise it sends "1"
+            // and shows the pause icon. Resuming sends speed 1 regardless of playSpeed.
+            if (isPlaying == true) //当前已经播放
             {
                 this.picPlay.ImageLocation = strPlayPath;
-                isPause = false;
+                isPlaying = false;
                 speed = "pause";
             }
             else
             {
-                isPause = true;
+                isPlaying = true;
                 this.picPlay.ImageLocation = strpausePath;
                 speed = "1";
             }
@@ -1046,9 +1045,9 @@ namespace Client.FileManage
         {
             this.picPlay.ImageLocation = strPlayPath;
             this.picVideo.BackColor = Color.Black;
-            // Leaves isPause true with the play icon shown, and disables the slider. VideoPlayerId
+            // Leaves isPlaying true with the play icon shown, and disables the slider. VideoPlayerId
             // at Zero and FirstTime at -100 make the next session start fresh.
-            isPause = true;
+            isPlaying = true;
             this.picStop.Enabled = true;
             this.picSoud.Enabled = true;
             this.picPlay.Enabled = true;
@@ -1172,8 +1171,7 @@ namespace Client.FileManage
             this.picPlay.ImageLocation = strpausePath;
             this.picVideo.BackColor = Color.FromArgb(28, 28, 28);
             this.dgvSearchList.SelectedRows[0].DefaultCellStyle.ForeColor = Color.FromArgb(6, 248, 97); ;
-            // Here isPause true means playing; see picPlay_Click.
-            isPause = true;
+            isPlaying = true;
             this.picStop.Enabled = true;
             this.picSoud.Enabled = true;
             this.picPlay.Enabled = true;

@@ -435,48 +435,48 @@ namespace Client.Video.UI
                     // 10 pixels. For example, 698x503 gives a 69-pixel left and right band and a
                     // 50-pixel top and bottom band.
                     int spcePanel = 10;
-                    int widthLeft2 = this.Size.Width / spcePanel;
-                    int widthRight2 = this.Size.Height / spcePanel;
-                    widthLeft2 = widthLeft2 < 10 ? 10 : widthLeft2;
-                    widthRight2 = widthRight2 < 10 ? 10 : widthRight2;
+                    int nEdgeWidth = this.Size.Width / spcePanel;
+                    int nEdgeHeight = this.Size.Height / spcePanel;
+                    nEdgeWidth = nEdgeWidth < 10 ? 10 : nEdgeWidth;
+                    nEdgeHeight = nEdgeHeight < 10 ? 10 : nEdgeHeight;
                     // Corners are tested before the plain edges, because a point in a corner also
                     // lies on two edges and would otherwise take a single direction.
-                    if (e.Location.X <= widthLeft2 && e.Y <= widthRight2)
+                    if (e.Location.X <= nEdgeWidth && e.Y <= nEdgeHeight)
                     {
                         this.Cursor = Cursors.PanNW;
                         _ptzcmd = Utils.PtzCtrlCmd.LeftUp;
                     }
-                    else if (e.Location.X <= widthLeft2 && e.Location.Y > this.Size.Height - widthRight2)
+                    else if (e.Location.X <= nEdgeWidth && e.Location.Y > this.Size.Height - nEdgeHeight)
                     {
                         this.Cursor = Cursors.PanSW;
                         _ptzcmd = Utils.PtzCtrlCmd.LeftDown;
                     }
-                    else if (e.Y <= widthRight2 && e.Location.X > this.Size.Width - widthLeft2)
+                    else if (e.Y <= nEdgeHeight && e.Location.X > this.Size.Width - nEdgeWidth)
                     {
                         this.Cursor = Cursors.PanNE;
                         _ptzcmd = Utils.PtzCtrlCmd.RightUp;
                     }
-                    else if (e.Location.Y > this.Size.Height - widthRight2 && e.Location.X > this.Size.Width - widthLeft2)
+                    else if (e.Location.Y > this.Size.Height - nEdgeHeight && e.Location.X > this.Size.Width - nEdgeWidth)
                     {
                         this.Cursor = Cursors.PanSE;
                         _ptzcmd = Utils.PtzCtrlCmd.RightDown;
                     }
-                    else if (e.X <= widthLeft2)
+                    else if (e.X <= nEdgeWidth)
                     {
                         this.Cursor = Cursors.PanWest;
                         _ptzcmd = Utils.PtzCtrlCmd.Left;
                     }
-                    else if (e.Y <= widthRight2)
+                    else if (e.Y <= nEdgeHeight)
                     {
                         this.Cursor = Cursors.PanNorth;
                         _ptzcmd = Utils.PtzCtrlCmd.Up;
                     }
-                    else if (e.Location.X > this.Size.Width - widthLeft2)
+                    else if (e.Location.X > this.Size.Width - nEdgeWidth)
                     {
                         this.Cursor = Cursors.PanEast;
                         _ptzcmd = Utils.PtzCtrlCmd.Right;
                     }
-                    else if (e.Location.Y > this.Size.Height - widthRight2)
+                    else if (e.Location.Y > this.Size.Height - nEdgeHeight)
                     {
                         this.Cursor = Cursors.PanSouth;
                         _ptzcmd = Utils.PtzCtrlCmd.Down;
@@ -827,23 +827,23 @@ namespace Client.Video.UI
                 // Each zone is a fifth of picBack's width or height, capped at 30 pixels. For
                 // example, 694x475 gives 138 and 95, both capped to 30.
                 int size = picBack.Width / 5;
-                int WidthRight = picBack.Height / 5;
+                int nZoneHeight = picBack.Height / 5;
                 size = size > 30 ? 30 : size;
-                WidthRight = WidthRight > 30 ? 30 : WidthRight;
+                nZoneHeight = nZoneHeight > 30 ? 30 : nZoneHeight;
                 //cursor style for up left corner
                 var s1 = rectLeftUp;
                 //cursor style for up middle corner
-                var s2 = new CursorRectangle() { rec = new Rectangle((picBack.Width - size) / 2, 0, size, WidthRight), cur = rectUp.cur, ptzcmd = rectUp.ptzcmd };
+                var s2 = new CursorRectangle() { rec = new Rectangle((picBack.Width - size) / 2, 0, size, nZoneHeight), cur = rectUp.cur, ptzcmd = rectUp.ptzcmd };
                 //cursor style for up right corner
-                var s3 = new CursorRectangle() { rec = new Rectangle(picBack.Width - size, 0, size, WidthRight), cur = rectRightUp.cur, ptzcmd = rectRightUp.ptzcmd };
+                var s3 = new CursorRectangle() { rec = new Rectangle(picBack.Width - size, 0, size, nZoneHeight), cur = rectRightUp.cur, ptzcmd = rectRightUp.ptzcmd };
                 //cursor style for left middle corner
-                var s4 = new CursorRectangle() { rec = new Rectangle(0, (picBack.Height - WidthRight) / 2, size, WidthRight), cur = rectLeft.cur, ptzcmd = rectLeft.ptzcmd };
+                var s4 = new CursorRectangle() { rec = new Rectangle(0, (picBack.Height - nZoneHeight) / 2, size, nZoneHeight), cur = rectLeft.cur, ptzcmd = rectLeft.ptzcmd };
                 //cursor style for right middle corner
-                var s5 = new CursorRectangle() { rec = new Rectangle(picBack.Width - size, (picBack.Height - WidthRight) / 2, size, size), cur = rectRight.cur, ptzcmd = rectRight.ptzcmd };
+                var s5 = new CursorRectangle() { rec = new Rectangle(picBack.Width - size, (picBack.Height - nZoneHeight) / 2, size, size), cur = rectRight.cur, ptzcmd = rectRight.ptzcmd };
                 //cursor style for left down corner
-                var s6 = new CursorRectangle() { rec = new Rectangle(0, (picBack.Height - WidthRight), size, size), cur = rectLeftDown.cur, ptzcmd = rectLeftDown.ptzcmd };
+                var s6 = new CursorRectangle() { rec = new Rectangle(0, (picBack.Height - nZoneHeight), size, size), cur = rectLeftDown.cur, ptzcmd = rectLeftDown.ptzcmd };
                 //cursor style for middle down corner
-                var s7 = new CursorRectangle() { rec = new Rectangle((picBack.Width - size) / 2, (picBack.Height - WidthRight), size, size), cur = rectDown.cur, ptzcmd = rectDown.ptzcmd };
+                var s7 = new CursorRectangle() { rec = new Rectangle((picBack.Width - size) / 2, (picBack.Height - nZoneHeight), size, size), cur = rectDown.cur, ptzcmd = rectDown.ptzcmd };
                 //cursor style for right down corner
                 var s8 = new CursorRectangle() { rec = new Rectangle(picBack.Width - size, picBack.Height - size, size, size), cur = rectRightDown.cur, ptzcmd = rectRightDown.ptzcmd };
 

@@ -1368,17 +1368,17 @@ namespace Client.Video
             }
             // The PTZ keys include the ".png" extension, so the key and the file name are the same
             // string.
-            string win36 = imgRoot + WinCountIcoKeys.ptz;
-            if (File.Exists(win36))
+            string ptz = imgRoot + WinCountIcoKeys.ptz;
+            if (File.Exists(ptz))
             {
-                IcoList.Images.Add(WinCountIcoKeys.ptz, Image.FromFile(win36));
+                IcoList.Images.Add(WinCountIcoKeys.ptz, Image.FromFile(ptz));
                 tsbtnPtz.Image = IcoList.Images[WinCountIcoKeys.ptz];
             }
 
-            string win36ck = imgRoot + WinCountIcoKeys.ptz_over;
-            if (File.Exists(win36ck))
+            string ptzck = imgRoot + WinCountIcoKeys.ptz_over;
+            if (File.Exists(ptzck))
             {
-                IcoList.Images.Add(WinCountIcoKeys.ptz_over, Image.FromFile(win36ck));
+                IcoList.Images.Add(WinCountIcoKeys.ptz_over, Image.FromFile(ptzck));
             }
             // In the Map layout video opens in separate windows, so the split buttons are hidden.
             if (bUiType == UiType.Map)

@@ -703,13 +703,13 @@ namespace Client.Video.Meeting
         /// </summary>
         public void ReContentSize()
         {
-            // Width = form width - 4 and height = form height - topHeight - 2, despite the
-            // variable names. Example: 640 x 550 with topHeight 37 gives a 636 x 511 panel at (2,
-            // 37); 1024 x 625 with topHeight 30 gives 1020 x 593 at (2, 30).
-            int oheight = this.Width - 4;
-            int owidth = this.Height - topHeight - 2;
+            // Width = form width - 4 and height = form height - topHeight - 2. Example: 640 x 550
+            // with topHeight 37 gives a 636 x 511 panel at (2, 37); 1024 x 625 with topHeight 30
+            // gives 1020 x 593 at (2, 30).
+            int nPanelWidth = this.Width - 4;
+            int nPanelHeight = this.Height - topHeight - 2;
             pnlContent.Location = new System.Drawing.Point(2, topHeight);
-            pnlContent.Size = new System.Drawing.Size(oheight, owidth);
+            pnlContent.Size = new System.Drawing.Size(nPanelWidth, nPanelHeight);
         }
 
         
