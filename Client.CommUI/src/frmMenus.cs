@@ -80,40 +80,40 @@ namespace Client.CommUI
             {
                 this.picAudioMonitor.Image = System.Drawing.Image.FromFile(strFileAudioMonitor);
             }
-            string strFile4 = strPath + GpsLocation;
-            if (File.Exists(strFile4))
+            string strFileGpsLocation = strPath + GpsLocation;
+            if (File.Exists(strFileGpsLocation))
             {
-                this.picGpsLocation.Image = System.Drawing.Image.FromFile(strFile4);
+                this.picGpsLocation.Image = System.Drawing.Image.FromFile(strFileGpsLocation);
             }
-            string strFile5 = strPath + manage;
-            if (File.Exists(strFile5))
+            string strFileManage = strPath + manage;
+            if (File.Exists(strFileManage))
             {
-                this.picMsg.Image = System.Drawing.Image.FromFile(strFile5);
+                this.picMsg.Image = System.Drawing.Image.FromFile(strFileManage);
             }
-            string strFile6 = strPath + more;
-            if (File.Exists(strFile6))
+            string strFileMore = strPath + more;
+            if (File.Exists(strFileMore))
             {
-                this.picMore.Image = System.Drawing.Image.FromFile(strFile6);
+                this.picMore.Image = System.Drawing.Image.FromFile(strFileMore);
             }
-            string strFile7 = strPath + group_talking;
-            if (File.Exists(strFile7))
+            string strFileGroupTalk = strPath + group_talking;
+            if (File.Exists(strFileGroupTalk))
             {
-                this.picGroupTalk.Image = System.Drawing.Image.FromFile(strFile7);
+                this.picGroupTalk.Image = System.Drawing.Image.FromFile(strFileGroupTalk);
             }
-            string strFile8 = strPath + group_msg;
-            if (File.Exists(strFile8))
+            string strFileGroupMsg = strPath + group_msg;
+            if (File.Exists(strFileGroupMsg))
             {
-                this.picSendMsg.Image = System.Drawing.Image.FromFile(strFile8);
+                this.picSendMsg.Image = System.Drawing.Image.FromFile(strFileGroupMsg);
             }
-            string strFile9 = strPath + audio_meeting;
-            if (File.Exists(strFile9))
+            string strFileAudioMeeting = strPath + audio_meeting;
+            if (File.Exists(strFileAudioMeeting))
             {
-                this.picGroupTelCall.Image = System.Drawing.Image.FromFile(strFile9);
+                this.picGroupTelCall.Image = System.Drawing.Image.FromFile(strFileAudioMeeting);
             }
-            string strFile10 = strPath + video_meeting;
-            if (File.Exists(strFile10))
+            string strFileVideoMeeting = strPath + video_meeting;
+            if (File.Exists(strFileVideoMeeting))
             {
-                this.picMeeting.Image = System.Drawing.Image.FromFile(strFile10);
+                this.picMeeting.Image = System.Drawing.Image.FromFile(strFileVideoMeeting);
             }
 
 
@@ -527,30 +527,30 @@ namespace Client.CommUI
             string ToolMsg = LanguageParse.GetContentByKey("16064");
             ttmsg.SetToolTip(picOpenVideo, ToolMsg);
 
-            string msg2 = LanguageParse.GetContentByKey("96042");
-            ttmsg.SetToolTip(picVideoChat, msg2);
+            string msgVideoChat = LanguageParse.GetContentByKey("96042");
+            ttmsg.SetToolTip(picVideoChat, msgVideoChat);
 
-            string msg3 = LanguageParse.GetContentByKey("96043");
-            ttmsg.SetToolTip(picTalkback, msg3);
+            string msgTalkback = LanguageParse.GetContentByKey("96043");
+            ttmsg.SetToolTip(picTalkback, msgTalkback);
 
-            string msg4 = LanguageParse.GetContentByKey("96044");
-            ttmsg.SetToolTip(picAudioMonitor, msg4);
+            string msgAudioMonitor = LanguageParse.GetContentByKey("96044");
+            ttmsg.SetToolTip(picAudioMonitor, msgAudioMonitor);
 
-            string msg5 = LanguageParse.GetContentByKey("33113");
-            ttmsg.SetToolTip(picMsg, msg5);
+            string msgMessage = LanguageParse.GetContentByKey("33113");
+            ttmsg.SetToolTip(picMsg, msgMessage);
 
 
-            string msg6 = LanguageParse.GetContentByKey("70219");
-            ttmsg.SetToolTip(picGpsLocation, msg6);
+            string msgGpsLocation = LanguageParse.GetContentByKey("70219");
+            ttmsg.SetToolTip(picGpsLocation, msgGpsLocation);
 
-            string msg7 = LanguageParse.GetContentByKey("34006");
+            string msgMore = LanguageParse.GetContentByKey("34006");
             // The ellipsis marks that this entry opens further choices.
-            ttmsg.SetToolTip(picMore, msg7 + "...");
+            ttmsg.SetToolTip(picMore, msgMore + "...");
 
-            string msg8 = LanguageParse.GetContentByKey("96086");
-            ttmsg.SetToolTip(this.picGroupTalk, msg8);
+            string msgGroupTalk = LanguageParse.GetContentByKey("96086");
+            ttmsg.SetToolTip(this.picGroupTalk, msgGroupTalk);
 
-            ttmsg.SetToolTip(this.picSendMsg, msg5);
+            ttmsg.SetToolTip(this.picSendMsg, msgMessage);
 
             // Starting the timer here makes the auto-hide check active from the first time the bar
             // is shown.

@@ -585,18 +585,18 @@ namespace Client.FileManage
                     {
                         if (oEventCallBackModel.ModelEx != null)
                         {
-                            var reval_0 = JsonHelper.JsonToObject<UploadFilePos>(oEventCallBackModel.ModelEx.ToString());
+                            var oUploadFilePos = JsonHelper.JsonToObject<UploadFilePos>(oEventCallBackModel.ModelEx.ToString());
                             // Progress reaches only rows whose path was registered when the server
                             // accepted the upload.
-                            if (reval_0 != null && UploadFileList.ContainsKey(reval_0.path) == true)
+                            if (oUploadFilePos != null && UploadFileList.ContainsKey(oUploadFilePos.path) == true)
                             {
-                                var row = UploadFileList[reval_0.path] as DataGridViewRow;
+                                var row = UploadFileList[oUploadFilePos.path] as DataGridViewRow;
                                 if (row != null)
                                 {
                                     UISync.Execute(delegate ()
                             {
                                 row.DefaultCellStyle.ForeColor = Color.Blue;
-                                row.Cells["colFileId"].Value = reval_0.pos.ToString() + "%";
+                                row.Cells["colFileId"].Value = oUploadFilePos.pos.ToString() + "%";
 
                             });
 
@@ -1010,15 +1010,15 @@ namespace Client.FileManage
             {
                 // Seeking first switches the player to real-time mode.
                 SetControlProject(0);
-                RecordPlayMove mrpm = new RecordPlayMove();
-                mrpm.kind = "video";
-                mrpm.devId = ocureDeviceInfoModel.DeviceId;
-                mrpm.streamType = (int)ocureDeviceInfoModel.nStreamType;
-                mrpm.channelId = ocureDeviceInfoModel.ChannelNum;
-                mrpm.sessionId = ocureDeviceInfoModel.sessionId;
-                mrpm.position = position.ToString();
+                RecordPlayMove oRecordPlayMove = new RecordPlayMove();
+                oRecordPlayMove.kind = "video";
+                oRecordPlayMove.devId = ocureDeviceInfoModel.DeviceId;
+                oRecordPlayMove.streamType = (int)ocureDeviceInfoModel.nStreamType;
+                oRecordPlayMove.channelId = ocureDeviceInfoModel.ChannelNum;
+                oRecordPlayMove.sessionId = ocureDeviceInfoModel.sessionId;
+                oRecordPlayMove.position = position.ToString();
 
-                DataAccess.INetClient.SendMsg2Server(LocalConfig.RunConfig.AdminGroupName, "playMove", mrpm, 0);
+                DataAccess.INetClient.SendMsg2Server(LocalConfig.RunConfig.AdminGroupName, "playMove", oRecordPlayMove, 0);
                 // DragPlayTime keeps the last seek target in seconds, and TotalPlayMillisecond
                 // restarts from 0.
                 DragPlayTime = position;

@@ -147,7 +147,7 @@ namespace Client.GIS
         public void Add(FaceModel oFaceModel)
         {
             UC_FaceItem uc = new UC_FaceItem(oFaceModel);
-            uc.OnClickFace += Item_OnClickFace1;
+            uc.OnClickFace += Item_OnClickFace;
             uc.OnDelFace += new UC_FaceItem.DelFaceDelegate(Item_OnDelFace);
             AddUi(uc);
         }
@@ -188,7 +188,7 @@ namespace Client.GIS
 
         #endregion
 
-        private void Item_OnClickFace1(UC_FaceItem ucFaceItem)
+        private void Item_OnClickFace(UC_FaceItem ucFaceItem)
         {
             if (ucFaceItemList != null)
             {

@@ -899,10 +899,10 @@ namespace Client.GIS
                     // Online-only mode first removes the markers of offline devices, then adds the
                     // online ones below.
                     nodeModeExList = TreeNodeDataPool.GetDevOnlineList(true);
-                    List<NodeModeEx> nodeModeExList001 = TreeNodeDataPool.GetDevOnlineList(false);
-                    if (nodeModeExList001 != null)
+                    List<NodeModeEx> offlineNodeModeExList = TreeNodeDataPool.GetDevOnlineList(false);
+                    if (offlineNodeModeExList != null)
                     {
-                        foreach (NodeModeEx oNodeModeEx in nodeModeExList001)
+                        foreach (NodeModeEx oNodeModeEx in offlineNodeModeExList)
                         {
                             DelVechile(oNodeModeEx);
                             MonitorVehicleDataPool.Remove(oNodeModeEx.oDvsModel.szIDNO);

@@ -114,20 +114,20 @@ namespace Client.TaltaNia
             if(key.Tag == null)
             {
                 this.treeView1.Nodes.Clear();
-                foreach(TreeNode node2 in value)
+                foreach(TreeNode oDriveNode in value)
                 {
-                    this.treeView1.Nodes.Add(node2);
+                    this.treeView1.Nodes.Add(oDriveNode);
                 }
             }
             else
             {
-                KeyValuePair<DirectoryInfo, bool> pair2 = (KeyValuePair<DirectoryInfo, bool>)key.Tag;
+                KeyValuePair<DirectoryInfo, bool> pair = (KeyValuePair<DirectoryInfo, bool>)key.Tag;
                 // Marks the node as loaded so BeforeExpand will not reload it.
-                key.Tag = new KeyValuePair<DirectoryInfo, bool>(pair2.Key, true);
+                key.Tag = new KeyValuePair<DirectoryInfo, bool>(pair.Key, true);
                 key.Nodes.Clear();
-                foreach(TreeNode node3 in value)
+                foreach(TreeNode oChildNode in value)
                 {
-                    key.Nodes.Add(node3);
+                    key.Nodes.Add(oChildNode);
                 }
             }
         }
@@ -171,9 +171,9 @@ namespace Client.TaltaNia
                         List<TreeNode> nodes = GetNodes(node);
                         node.Tag = new KeyValuePair<DirectoryInfo, bool>(key, true);
                         node.Nodes.Clear();
-                        foreach(TreeNode node3 in nodes)
+                        foreach(TreeNode oChildNode in nodes)
                         {
-                            node.Nodes.Add(node3);
+                            node.Nodes.Add(oChildNode);
                         }
                         node.Expand();
                         list.Add(node);
@@ -188,7 +188,7 @@ namespace Client.TaltaNia
                 return new List<TreeNode>();
             }
             DirectoryInfo rootPath = tag.Key;
-            List<TreeNode> list2 = new List<TreeNode>();
+            List<TreeNode> dirNodeList = new List<TreeNode>();
             DirectoryInfo[] directories = new DirectoryInfo[0];
             try
             {
@@ -198,20 +198,20 @@ namespace Client.TaltaNia
             {
                 return new List<TreeNode>();
             }
-            foreach(DirectoryInfo info3 in directories)
+            foreach(DirectoryInfo info in directories)
             {
                 // System folders and folders named "_mp4fileImgView_" are kept out of the tree.
-                if(((info3.Attributes & FileAttributes.System) != FileAttributes.System) && (info3.Name != "_mp4fileImgView_"))
+                if(((info.Attributes & FileAttributes.System) != FileAttributes.System) && (info.Name != "_mp4fileImgView_"))
                 {
-                    TreeNode node2 = new TreeNode(info3.Name, 1, 2);
-                    node2.Tag = new KeyValuePair<DirectoryInfo, bool>(info3, false);
-                    node2.Expand();
+                    TreeNode oDirNode = new TreeNode(info.Name, 1, 2);
+                    oDirNode.Tag = new KeyValuePair<DirectoryInfo, bool>(info, false);
+                    oDirNode.Expand();
                     // Loads one more level, so the child shows its own expand arrow.
-                    GetDirectories(node2);
-                    list2.Add(node2);
+                    GetDirectories(oDirNode);
+                    dirNodeList.Add(oDirNode);
                 }
             }
-            return list2;
+            return dirNodeList;
         }
         private static void GetDirectories(TreeNode node)
         {
@@ -226,21 +226,21 @@ namespace Client.TaltaNia
             {
                 return;
             }
-            foreach(DirectoryInfo info2 in directories)
+            foreach(DirectoryInfo info in directories)
             {
-                if(((info2.Attributes & FileAttributes.System) != FileAttributes.System) && (info2.Name != "_mp4fileImgView_"))
+                if(((info.Attributes & FileAttributes.System) != FileAttributes.System) && (info.Name != "_mp4fileImgView_"))
                 {
-                    TreeNode node2 = new TreeNode(info2.Name, 1, 2)
+                    TreeNode oDirNode = new TreeNode(info.Name, 1, 2)
                     {
-                        Tag = new KeyValuePair<DirectoryInfo, bool>(info2, false)
+                        Tag = new KeyValuePair<DirectoryInfo, bool>(info, false)
                     };
                     // A folder with subfolders gets a Tag-less dummy child so it shows an expand
                     // arrow. Its own flag stays false, so expanding it loads the real children.
-                    if(GetDirCount(info2) != 0)
+                    if(GetDirCount(info) != 0)
                     {
-                        node2.Nodes.Add("Dummy1");
+                        oDirNode.Nodes.Add("Dummy1");
                     }
-                    node.Nodes.Add(node2);
+                    node.Nodes.Add(oDirNode);
                 }
             }
             // Only this node is marked loaded. The children it added still load on expand.
@@ -368,9 +368,9 @@ namespace Client.TaltaNia
                             this.uC_FilesViewList1.InitFileData();
                         }
                     }
-                    catch(Exception exception1)
+                    catch(Exception ex)
                     {
-                        MessageBox.Show(exception1.Message);
+                        MessageBox.Show(ex.Message);
                     }
                 }
             }
@@ -385,9 +385,9 @@ namespace Client.TaltaNia
             {
                 UC_FilesViewList.DeleteFile(str);
             }
-            foreach(string str2 in Directory.GetDirectories(dirPath))
+            foreach(string strDir in Directory.GetDirectories(dirPath))
             {
-                this.DeleteSubDirFile(str2);
+                this.DeleteSubDirFile(strDir);
             }
         }
 
@@ -405,8 +405,8 @@ namespace Client.TaltaNia
             model.devId = this.txtDevName.Text;
             EnumHelper.EnumItem selectedItem = (EnumHelper.EnumItem)this.cbkFileType.SelectedItem;
             model.bFileType = (Client.Comm.VideoEnum.FileType) selectedItem.EnumNumberValue;
-            EnumHelper.EnumItem item2 = (EnumHelper.EnumItem)this.cblLableFileType.SelectedItem;
-            model.lableFileType = (Client.Comm.VideoEnum.FileLableType)item2.EnumNumberValue;
+            EnumHelper.EnumItem selectedLableItem = (EnumHelper.EnumItem)this.cblLableFileType.SelectedItem;
+            model.lableFileType = (Client.Comm.VideoEnum.FileLableType)selectedLableItem.EnumNumberValue;
             this.uC_FilesViewList1.oCureRearchModel = model;
             // Search mode uses the model above. PopulateListView clears this flag to list a folder
             // plainly.

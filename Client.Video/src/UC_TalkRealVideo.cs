@@ -1216,7 +1216,7 @@ namespace Client.Video
             {
                 UcGisMain = new Client.GIS.UC_GisMain();
                 UcGisMain.MapPageType = VideoEnum.MapPageType.RealVideo;
-                UcGisMain.OnResposeMapOptType += new Client.GIS.UC_GisMain.ResposeMapOptTypeDelegate(UcGisMain_OnResposeMapOptType1);
+                UcGisMain.OnResposeMapOptType += new Client.GIS.UC_GisMain.ResposeMapOptTypeDelegate(UcGisMain_OnResposeMapOptType);
                 UcGisMain.OnDrawCircleResponse += new Client.GIS.UC_GisMain.DrawCircleDelegate(UcGisMain_OnDrawCircleResponse);
             }
             SetVideo2MapUi(bUiType);
@@ -1501,7 +1501,7 @@ namespace Client.Video
         /// Map menu actions go through the same tree menu handler, so they pass the same online and
         /// self checks. Ids not in the tree pool are ignored.
         /// </summary>
-        private void UcGisMain_OnResposeMapOptType1(UC_DeviceTree.EventType bMapOptType, string DeviceId, int ChannelId)
+        private void UcGisMain_OnResposeMapOptType(UC_DeviceTree.EventType bMapOptType, string DeviceId, int ChannelId)
         {
             NodeModeEx oNodeModeEx = TreeNodeDataPool.GetDvsNodeModeEx(VideoEnum.NodeType.Device, DeviceId);
             if (oNodeModeEx != null)

@@ -99,14 +99,14 @@ namespace Client.Comm.Net
             uTransactionNo = BitConverter.GetBytes(NetworkOrderDataParse.HostToNetworkOrder(Header.TransactionNo));
 
             int nDataLen = PacketHeader.LENGTH;//本身头部的长度
-            int nnDataLen = 0;
+            int nBodyLen = 0;
             // A null body gives a header-only packet with length 0.
             if (Data != null)
             {
                 nDataLen += Data.Length;//数据长度 = 头部长度 + 报文长度
-                nnDataLen = Data.Length;
+                nBodyLen = Data.Length;
             }
-            nLength = BitConverter.GetBytes(NetworkOrderDataParse.HostToNetworkOrder(nnDataLen));
+            nLength = BitConverter.GetBytes(NetworkOrderDataParse.HostToNetworkOrder(nBodyLen));
             byte[] tmp = new byte[nDataLen];
             int index = 0;
             Array.Copy(uFlag, 0, tmp, index, 2);

@@ -933,8 +933,8 @@ namespace Client.Video.Meeting
                     break;
                 case EventCallBackModelType.MeetingClose:
                 case EventCallBackModelType.MeetingOut:
-                    MeetingOut model2 = oEventCallBackModel.ModelEx as MeetingOut;
-                    if (model2.roomId == GroupName)
+                    MeetingOut oMeetingOut = oEventCallBackModel.ModelEx as MeetingOut;
+                    if (oMeetingOut.roomId == GroupName)
                     {
                         // OnUcClose is raised on the event thread before the message is queued on
                         // the UI thread. Only MeetingOut shows a message; MeetingClose closes
@@ -949,7 +949,7 @@ namespace Client.Video.Meeting
                             {
                                 string showMsg = LanguageParse.GetContentByKey("96075");
                                 // A status not listed here keeps the generic text from key 96075.
-                                switch (model2.status)
+                                switch (oMeetingOut.status)
                                 {
                                     case MeetingOutStatus.byMemberExitAction:
                                         showMsg = LanguageParse.GetContentByKey("96076");
@@ -970,8 +970,8 @@ namespace Client.Video.Meeting
                 // than 200 also closes the intercom and shows the code.
                 case EventCallBackModelType.SubTalkStatus:
                 case EventCallBackModelType.SubTalkStatusNotify:
-                    var model3 = oEventCallBackModel.ModelEx as SubTalkStatus;
-                    if (model3 != null && model3.roomId == this.DefaultGroupName)
+                    var oSubTalkStatus = oEventCallBackModel.ModelEx as SubTalkStatus;
+                    if (oSubTalkStatus != null && oSubTalkStatus.roomId == this.DefaultGroupName)
                     {
                         UISync.Execute(() =>
                         {
@@ -979,12 +979,12 @@ namespace Client.Video.Meeting
                             this.loadingView.Visible = false;
                             this.picTalking.Visible = true;
                         });
-                        if (model3.status != 200)
+                        if (oSubTalkStatus.status != 200)
                         {
                             UISync.Execute(() =>
                             {
                                 this.startTalkingByVideoMonitoring(false);
-                               var window = new NotifyWindow(LanguageParse.GetContentByKey("69220") + LanguageParse.GetContentByKey("64005") + "," + LanguageParse.GetContentByKey("30101") + ":" + model3.status);
+                               var window = new NotifyWindow(LanguageParse.GetContentByKey("69220") + LanguageParse.GetContentByKey("64005") + "," + LanguageParse.GetContentByKey("30101") + ":" + oSubTalkStatus.status);
                                 window.SetDimensions(220, 120);
                                 window.Notify(this);
                             });
