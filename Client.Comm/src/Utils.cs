@@ -146,8 +146,7 @@ namespace Client.Comm
         /// <returns></returns>
         public static int HexStr2Int(string HexStr)
         {
-            int Value = BitConverter.ToInt32(Encoding.Default.GetBytes(HexStr), 0);
-            return Value;
+            return BitConverter.ToInt32(Encoding.Default.GetBytes(HexStr), 0);
         }
 
         /// <summary>
@@ -1542,12 +1541,12 @@ namespace Client.Comm
         {
             if (flag)
             {
-                int num1 = (int)(1 << (int)(_Mask));
+                int num1 = 1 << _Mask;
                 a |= (uint)num1;
             }
             else
             {
-                int num1 = ~((int)(1 << (int)(_Mask)));
+                int num1 = ~(1 << _Mask);
                 a &= (uint)num1;
             }
             return a;

@@ -66,8 +66,6 @@ namespace Client.Main
             lblUserLogin.Text = LanguageParse.GetContentByKey("35201");
 
             //右下角图标菜单
-            String str16054 = LanguageParse.GetContentByKey("16054");
-            String str16055 = LanguageParse.GetContentByKey("16055");
             tsmiMainShow.Text = LanguageParse.GetContentByKey("96074");
             tsmiOutSys.Text = LanguageParse.GetContentByKey("32003");
 

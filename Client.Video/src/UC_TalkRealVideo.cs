@@ -1516,8 +1516,6 @@ namespace Client.Video
         /// <param name="oEventCallBackModel"></param>
         private void INetClient_OnEventCBCallBack(int llUserData, EventCallBackModel oEventCallBackModel)
         {
-            int vedio = 0;
-            Int32.TryParse(oEventCallBackModel.ChannelNum, out vedio);
             VideoEnum.EventCallBackModelType type = oEventCallBackModel.bEventCallBackModelType;
 
             switch (type)

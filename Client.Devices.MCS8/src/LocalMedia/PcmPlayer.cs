@@ -140,7 +140,6 @@ namespace Client.Devices.MCS8.LocalMedia
             {
                 return;
             }
-            var time1 = (DateTime.Now - LatInserTime).TotalMilliseconds;
             LatInserTime = DateTime.Now;
             try
             {
