@@ -190,102 +190,102 @@ namespace Client.Video
         private void InitImages()
         {
             string imagePath = System.Windows.Forms.Application.StartupPath + "\\images\\ico\\".Replace('\\', System.IO.Path.DirectorySeparatorChar);
-            string ImageKey = imagePath + "dlg_pane_view_1.jpg";
-            if (System.IO.File.Exists(ImageKey))
+            string strWin1 = imagePath + "dlg_pane_view_1.jpg";
+            if (System.IO.File.Exists(strWin1))
             {
-                IcoList.Images.Add(IcoKeys.win1, Image.FromFile(ImageKey));
+                IcoList.Images.Add(IcoKeys.win1, Image.FromFile(strWin1));
                 tsbtnWin1.Image = IcoList.Images[IcoKeys.win1];
             }
-            string ImageKey1 = imagePath + "dlg_pane_view_over_1.jpg";
-            if (System.IO.File.Exists(ImageKey1))
+            string strWin1Over = imagePath + "dlg_pane_view_over_1.jpg";
+            if (System.IO.File.Exists(strWin1Over))
             {
-                IcoList.Images.Add(IcoKeys.win1_over, Image.FromFile(ImageKey1));
+                IcoList.Images.Add(IcoKeys.win1_over, Image.FromFile(strWin1Over));
             }
 
-            string ImageKey2 = imagePath + "dlg_pane_view_4.jpg";
-            if (System.IO.File.Exists(ImageKey2))
+            string strWin4 = imagePath + "dlg_pane_view_4.jpg";
+            if (System.IO.File.Exists(strWin4))
             {
-                IcoList.Images.Add(IcoKeys.win4, Image.FromFile(ImageKey2));
+                IcoList.Images.Add(IcoKeys.win4, Image.FromFile(strWin4));
                 tsbtnWin4.Image = IcoList.Images[IcoKeys.win4];
             }
-            string ImageKey3 = imagePath + "dlg_pane_view_over_4.jpg";
-            if (System.IO.File.Exists(ImageKey3))
+            string strWin4Over = imagePath + "dlg_pane_view_over_4.jpg";
+            if (System.IO.File.Exists(strWin4Over))
             {
-                IcoList.Images.Add(IcoKeys.win4_over, Image.FromFile(ImageKey3));
+                IcoList.Images.Add(IcoKeys.win4_over, Image.FromFile(strWin4Over));
             }
 
-            string ImageKey4 = imagePath + "dlg_pane_view_6.jpg";
-            if (System.IO.File.Exists(ImageKey4))
+            string strWin6 = imagePath + "dlg_pane_view_6.jpg";
+            if (System.IO.File.Exists(strWin6))
             {
-                IcoList.Images.Add(IcoKeys.win6, Image.FromFile(ImageKey4));
+                IcoList.Images.Add(IcoKeys.win6, Image.FromFile(strWin6));
                 tsbtnWin6.Image = IcoList.Images[IcoKeys.win6];
             }
-            string ImageKey5 = imagePath + "dlg_pane_view_over_6.jpg";
-            if (System.IO.File.Exists(ImageKey5))
+            string strWin6Over = imagePath + "dlg_pane_view_over_6.jpg";
+            if (System.IO.File.Exists(strWin6Over))
             {
-                IcoList.Images.Add(IcoKeys.win6_over, Image.FromFile(ImageKey5));
+                IcoList.Images.Add(IcoKeys.win6_over, Image.FromFile(strWin6Over));
             }
 
-            string ImageKey6 = imagePath + "dlg_pane_view_8.jpg";
-            if (System.IO.File.Exists(ImageKey6))
+            string strWin8 = imagePath + "dlg_pane_view_8.jpg";
+            if (System.IO.File.Exists(strWin8))
             {
-                IcoList.Images.Add(IcoKeys.win8, Image.FromFile(ImageKey6));
+                IcoList.Images.Add(IcoKeys.win8, Image.FromFile(strWin8));
                 tsbtnWin8.Image = IcoList.Images[IcoKeys.win8];
             }
-            string ImageKey7 = imagePath + "dlg_pane_view_over_8.jpg";
-            if (System.IO.File.Exists(ImageKey7))
+            string strWin8Over = imagePath + "dlg_pane_view_over_8.jpg";
+            if (System.IO.File.Exists(strWin8Over))
             {
-                IcoList.Images.Add(IcoKeys.win8_over, Image.FromFile(ImageKey7));
+                IcoList.Images.Add(IcoKeys.win8_over, Image.FromFile(strWin8Over));
             }
 
-            string ImageKey8 = imagePath + "dlg_pane_view_9.jpg";
-            if (System.IO.File.Exists(ImageKey8))
+            string strWin9 = imagePath + "dlg_pane_view_9.jpg";
+            if (System.IO.File.Exists(strWin9))
             {
-                IcoList.Images.Add(IcoKeys.win9, Image.FromFile(ImageKey8));
+                IcoList.Images.Add(IcoKeys.win9, Image.FromFile(strWin9));
                 tsbtnWin9.Image = IcoList.Images[IcoKeys.win9];
             }
-            string ImageKey9 = imagePath + "dlg_pane_view_over_9.jpg";
-            if (System.IO.File.Exists(ImageKey9))
+            string strWin9Over = imagePath + "dlg_pane_view_over_9.jpg";
+            if (System.IO.File.Exists(strWin9Over))
             {
-                IcoList.Images.Add(IcoKeys.win9_over, Image.FromFile(ImageKey9));
+                IcoList.Images.Add(IcoKeys.win9_over, Image.FromFile(strWin9Over));
             }
 
-            string ImageKey10 = imagePath + "dlg_pane_view_16.jpg";
-            if (System.IO.File.Exists(ImageKey10))
+            string strWin16 = imagePath + "dlg_pane_view_16.jpg";
+            if (System.IO.File.Exists(strWin16))
             {
-                IcoList.Images.Add(IcoKeys.win16, Image.FromFile(ImageKey10));
+                IcoList.Images.Add(IcoKeys.win16, Image.FromFile(strWin16));
                 tsbtnWin16.Image = IcoList.Images[IcoKeys.win16];
             }
-            string ImageKey11 = imagePath + "dlg_pane_view_over_16.jpg";
-            if (System.IO.File.Exists(ImageKey11))
+            string strWin16Over = imagePath + "dlg_pane_view_over_16.jpg";
+            if (System.IO.File.Exists(strWin16Over))
             {
-                IcoList.Images.Add(IcoKeys.win16_over, Image.FromFile(ImageKey11));
+                IcoList.Images.Add(IcoKeys.win16_over, Image.FromFile(strWin16Over));
             }
 
 
 
 
-            string Key12 = imagePath + "dlg_pane_capture.jpg";
-            if (System.IO.File.Exists(Key12))
+            string strCapture = imagePath + "dlg_pane_capture.jpg";
+            if (System.IO.File.Exists(strCapture))
             {
-                tsbtnCappic.Image = Image.FromFile(Key12);
+                tsbtnCappic.Image = Image.FromFile(strCapture);
             }
 
-            string Key13 = imagePath + "closeAll.png";
-            if (System.IO.File.Exists(Key13))
+            string strCloseAll = imagePath + "closeAll.png";
+            if (System.IO.File.Exists(strCloseAll))
             {
-                tsbtnClolseAll.Image = Image.FromFile(Key13);
+                tsbtnClolseAll.Image = Image.FromFile(strCloseAll);
             }
 
-            string Key14 = imagePath + "dlg_pane_full_screen.jpg";
-            if (System.IO.File.Exists(Key14))
+            string strFullScreen = imagePath + "dlg_pane_full_screen.jpg";
+            if (System.IO.File.Exists(strFullScreen))
             {
-                tsbtnFullScreen.Image = Image.FromFile(Key14);
+                tsbtnFullScreen.Image = Image.FromFile(strFullScreen);
             }
-            string Key15 = imagePath + "dlg_pane_view_mode.jpg";
-            if (System.IO.File.Exists(Key15))
+            string strViewMode = imagePath + "dlg_pane_view_mode.jpg";
+            if (System.IO.File.Exists(strViewMode))
             {
-                tsbtnRatio.Image = Image.FromFile(Key15);
+                tsbtnRatio.Image = Image.FromFile(strViewMode);
             }
 
         }
