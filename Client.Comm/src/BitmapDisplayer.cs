@@ -183,8 +183,8 @@ namespace Client.Comm
             IntPtr DesDc = CreateCompatibleDC(SrcDc);//获得目标绘图设备句柄
             // The bitmap is made compatible with the window DC, not the memory DC. A new memory DC
             // holds a 1×1 monochrome bitmap, so a bitmap compatible with it would lose all colour.
-            IntPtr Bitmap = CreateCompatibleBitmap(SrcDc, rc.right - rc.left, rc.bottom - rc.top);
-            IntPtr noUsed = SelectObject(DesDc, Bitmap);
+            IntPtr hBitmap = CreateCompatibleBitmap(SrcDc, rc.right - rc.left, rc.bottom - rc.top);
+            IntPtr hOldBitmap = SelectObject(DesDc, hBitmap);
             //details of the BITMAPINFOHEADER structure and DIB palettes, see the Platform SDK GDI documentation bitmap header
 
             BITMAPINFOHEADER bmiHeader = new BITMAPINFOHEADER();
@@ -213,8 +213,8 @@ namespace Client.Comm
             // because GDI will not delete a bitmap still selected into a DC. Then the memory DC is
             // deleted and the window DC from GetDC is released. Every call must reach these four
             // lines, or GDI handles leak.
-            SelectObject(DesDc, noUsed);
-            DeleteObject(Bitmap);
+            SelectObject(DesDc, hOldBitmap);
+            DeleteObject(hBitmap);
             DeleteDC(DesDc);
             ReleaseDC(winPtr, SrcDc);
         }
