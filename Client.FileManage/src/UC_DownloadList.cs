@@ -138,19 +138,19 @@ namespace Client.FileManage
                             oHttpDownloadManager1.Start();
                         }
                         return;
-                }
-                ListViewItem item= AddDownloadModel2Show(oHttpDownModel);
-                HttpDownloadManager bHttpDownloadManager = new HttpDownloadManager();
-                bHttpDownloadManager.OnDownloadStatusBack += bHttpDownloadManager_OnDownloadStatusBack;
-                bHttpDownloadManager.oCureHttpDownModel = oHttpDownModel;
-                if (isStart)
-                {
-                    bHttpDownloadManager.Start();
-                }
-                bHttpDownloadManager.ObjEx = item;
-                //添加到列表中
-                HttpDownloadManagerList.Add(bHttpDownloadManager);
-                SaveDowloadList();
+                    }
+                    ListViewItem item= AddDownloadModel2Show(oHttpDownModel);
+                    HttpDownloadManager bHttpDownloadManager = new HttpDownloadManager();
+                    bHttpDownloadManager.OnDownloadStatusBack += bHttpDownloadManager_OnDownloadStatusBack;
+                    bHttpDownloadManager.oCureHttpDownModel = oHttpDownModel;
+                    if (isStart)
+                    {
+                        bHttpDownloadManager.Start();
+                    }
+                    bHttpDownloadManager.ObjEx = item;
+                    //添加到列表中
+                    HttpDownloadManagerList.Add(bHttpDownloadManager);
+                    SaveDowloadList();
                 }
             });
             t.Start();

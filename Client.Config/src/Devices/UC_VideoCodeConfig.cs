@@ -388,18 +388,18 @@ namespace Client.Config.Devices
                     oResponse = JsonHelper.JsonToObject<ResponseModel<RecordInfo>>(sresult);
                 }
 
-                    UISync.Execute(() =>
+                UISync.Execute(() =>
+                {
+                    this.picLoading.Visible = false;
+                    // Defaults to the text of key 24006 and switches to 24007 only when the
+                    // reply reports ok.
+                    string sMsg = LanguageParse.GetContentByKey("24006");
+                    if (oResponse != null && oResponse.ok)
                     {
-                        this.picLoading.Visible = false;
-                        // Defaults to the text of key 24006 and switches to 24007 only when the
-                        // reply reports ok.
-                        string sMsg = LanguageParse.GetContentByKey("24006");
-                        if (oResponse != null && oResponse.ok)
-                        {
-                            sMsg = LanguageParse.GetContentByKey("24007");
-                        }
-                        DialogForm.Show(sMsg);
-                    });
+                        sMsg = LanguageParse.GetContentByKey("24007");
+                    }
+                    DialogForm.Show(sMsg);
+                });
             });
             tbk.Start();
         }
@@ -455,16 +455,16 @@ namespace Client.Config.Devices
                     // affect the result.
                     oResponse = JsonHelper.JsonToObject<ResponseModel<RecordInfo>>(sresult);
                 }
-                     UISync.Execute(() =>
-                        {
-                            this.picNetLoading.Visible = false;
-                            string sMsg = LanguageParse.GetContentByKey("24006");
-                            if (oResponse != null && oResponse.ok)
-                            {
-                                sMsg = LanguageParse.GetContentByKey("24007");
-                            }
-                            DialogForm.Show(sMsg);
-                        });
+                UISync.Execute(() =>
+                {
+                    this.picNetLoading.Visible = false;
+                    string sMsg = LanguageParse.GetContentByKey("24006");
+                    if (oResponse != null && oResponse.ok)
+                    {
+                        sMsg = LanguageParse.GetContentByKey("24007");
+                    }
+                    DialogForm.Show(sMsg);
+                });
             });
             tbk.Start();
         }
