@@ -97,8 +97,7 @@ namespace Client.Tests
                     VideoTests.Get<ToolStripMenuItem>(uc, "tsmiRefresh").PerformClick();
                     VideoTests.Get<ToolStripMenuItem>(uc, "tsmiRefresh").PerformClick();
                     Assert.True(VideoTests.Pump(() => WebRequests(log, "GetAlarmList").Count == 5));
-                    DateTime end = DateTime.Now.AddSeconds(1);
-                    VideoTests.Pump(() => DateTime.Now > end);
+                    VideoTests.PumpFor(1);
                     Assert.Equal(new[] { "Patrol car/Video lost CH2" }, shown());
                     form.Close();
                 });

@@ -38,6 +38,13 @@ namespace Client.Tests
             return until();
         }
 
+        /// <summary>Keeps the UI pumping for the given time, so that what would come late has come.</summary>
+        internal static void PumpFor(double seconds)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            Pump(() => DateTime.Now > end);
+        }
+
         /// <summary>The platform stand-in logs each frame it receives ("&lt;- {json}"); these are its requests of one method.</summary>
         internal static List<JObject> Requests(StringBuilder log, string method)
         {
@@ -326,8 +333,7 @@ namespace Client.Tests
                         Raise(Get<Control>(pick, "btnOK"), "OnClick", EventArgs.Empty);
                     });
                     Assert.True(Pump(() => Requests(log, "JoinRoomAndProduct").Count > sent));
-                    DateTime end = DateTime.Now.AddSeconds(1);
-                    Pump(() => DateTime.Now > end);
+                    PumpFor(1);
                     Assert.Equal(new[] { "CAR0001", "SIR0001" }, Requests(log, "JoinRoomAndProduct").Skip(sent).Single()["DevList"].Select(t => (string)t).OrderBy(t => t));
                 }
                 // The meetings' sound outputs, which closing the windows drops, are finalized here as the GC does later
@@ -357,8 +363,7 @@ namespace Client.Tests
                 Assert.True(Pump(() => Requests(log, "setSubTalk").Count == 1));
                 Raise(picTalking, "OnClick", EventArgs.Empty);
                 Assert.True(Pump(() => Requests(log, "freeSubTalk").Count == 1));
-                DateTime end = DateTime.Now.AddSeconds(1.5);
-                Pump(() => DateTime.Now > end);
+                PumpFor(1.5);
                 Assert.Single(Requests(log, "freeSubTalk"));
                 p2p.UcClose();
             });
@@ -535,8 +540,7 @@ namespace Client.Tests
                 frm.frmClose();
                 // The call is ended once, for its own room.
                 Assert.True(Pump(() => Requests(log, "meetingOut").Any()));
-                DateTime end = DateTime.Now.AddSeconds(1);
-                Pump(() => DateTime.Now > end);
+                PumpFor(1);
                 Assert.Equal(room, (string)Requests(log, "meetingOut").Single()["roomId"]);
             });
         }
