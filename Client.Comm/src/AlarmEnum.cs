@@ -396,14 +396,14 @@ namespace Client.Comm
                     }
                     break;
                 case AlarmEnum.AlarmType.GPS_ALARM_TYPE_GATHERING:
-                    localAlarmModel = AlarmEnum.GetAlarmModel(AlarmRes.RunConfig.oLocalAlarmList.OtherAlarm, "DriveByTired");
+                    localAlarmModel = AlarmEnum.GetAlarmModel(AlarmRes.RunConfig.oLocalAlarmList.OtherAlarm, "GetTogetherAlarm");
                     if (localAlarmModel != null && localAlarmModel.isCheck)
                     {
                         result = false;
                     }
                     break;
                 case AlarmEnum.AlarmType.GPS_ALARM_TYPE_FATIGUE:
-                    localAlarmModel = AlarmEnum.GetAlarmModel(AlarmRes.RunConfig.oLocalAlarmList.OtherAlarm, "GetTogetherAlarm");
+                    localAlarmModel = AlarmEnum.GetAlarmModel(AlarmRes.RunConfig.oLocalAlarmList.OtherAlarm, "DriveByTired");
                     if (localAlarmModel != null && localAlarmModel.isCheck)
                     {
                         result = false;

@@ -42,5 +42,24 @@ namespace Client.Tests
                 Directory.Delete(dir, true);
             }
         }
+
+        [Fact]
+        public void LocalAlarmSwitchHidesItsOwnAlarmType()
+        {
+            LocalAlarmList old = AlarmRes.RunConfig.oLocalAlarmList;
+            AlarmRes.RunConfig.oLocalAlarmList = new LocalAlarmList
+            {
+                OtherAlarm = new AlarmFolder { AlarmModelList = new List<LocalAlarmModel> { new LocalAlarmModel { AlarmKey = "GetTogetherAlarm", isCheck = true } } }
+            };
+            try
+            {
+                Assert.False(AlarmEnum.isAlarm(AlarmEnum.AlarmType.GPS_ALARM_TYPE_GATHERING));
+                Assert.True(AlarmEnum.isAlarm(AlarmEnum.AlarmType.GPS_ALARM_TYPE_FATIGUE));
+            }
+            finally
+            {
+                AlarmRes.RunConfig.oLocalAlarmList = old;
+            }
+        }
     }
 }
