@@ -111,7 +111,7 @@ namespace Client.Main
         }
         private static bool RemoteCertificateValidate(object sender, X509Certificate cert, X509Chain chain, SslPolicyErrors error)
         {
-            return true;
+            return error == SslPolicyErrors.None;
         }
 
         private static void ClearLogs()
