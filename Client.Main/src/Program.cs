@@ -212,7 +212,7 @@ namespace Client.Main
                     LocalConfig.RunConfig.bFtpServer.Address = Utils.IpAddress;
                     LocalConfig.RunConfig.bFtpServer.Port =7708;
                     LocalConfig.RunConfig.bFtpServer.UserName = Utils.UserName;
-                    LocalConfig.RunConfig.bFtpServer.UserName = Utils.Password;
+                    LocalConfig.RunConfig.bFtpServer.Password = Utils.Password;
                     LocalConfig.RunConfig.bFtpServer.SubDir = "";
                 }
 

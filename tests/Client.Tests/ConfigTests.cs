@@ -91,8 +91,16 @@ namespace Client.Tests
             object oldLangPath = langPath.GetValue(null);
             string ini = Path.GetTempFileName();
             langPath.SetValue(null, ini);
-            // The settings the program's start-up makes before any screen opens (FTP server, map, colours).
+            // The settings the program's start-up makes before any screen opens (FTP server, map, colours);
+            // without FTP settings yet, they take the account the program holds.
+            string oldUser = Utils.UserName, oldPassword = Utils.Password;
+            Utils.UserName = "ftpuser";
+            Utils.Password = "ftppass";
+            LocalConfig.RunConfig.bFtpServer = null;
             typeof(Client.Main.frmMain).Assembly.GetType("Client.Main.Program").GetMethod("initConfig", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+            Utils.UserName = oldUser;
+            Utils.Password = oldPassword;
+            Assert.Equal("ftpuser|ftppass", LocalConfig.RunConfig.bFtpServer.UserName + "|" + LocalConfig.RunConfig.bFtpServer.Password);
             int oldSize = LocalConfig.RunConfig.RecordSize;
             // Answers the "Restart now?" question after OK with No.
             System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 50 };
