@@ -158,6 +158,11 @@ namespace Client.Comm
         public string AdminGroupName = "admin";
         #endregion
 
+        #region 设备配置
+        public string DevConfigUserName = "admin";
+        public string DevConfigPassword = "admin";
+        #endregion
+
         #region 地图
         public MapModel Map;
         public GisContentModel GisContentModel;

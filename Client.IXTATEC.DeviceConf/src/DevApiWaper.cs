@@ -124,8 +124,9 @@ namespace Client.IXTATEC.DeviceConf
 
 
         /// <summary>
-        /// Logs in with fixed credentials on port 19437. The instance handle is also passed as
-        /// lparam, so replies carry it back as their handle. Returns 0 when skipped.
+        /// Logs in with the device account of the local settings on port 19437. The instance
+        /// handle is also passed as lparam, so replies carry it back as their handle. Returns 0
+        /// when skipped.
         /// </summary>
         public static int Login(DevInfo oDevInfo)//用户名,密码和IP
         {
@@ -135,7 +136,7 @@ namespace Client.IXTATEC.DeviceConf
             if (oDevInfo != null&&token<=0)
             {
                 handle =   DevConfigApi.SERIALSTREAMSDK_CreateConfigInstance();
-                DevConfigApi.SERIALSTREAMSDK_InitConfigInstance(handle,  "admin",  "admin", oDevInfo.IpAddress, 19437,bdev_config_recv_cb, bdev_message_cb, handle);
+                DevConfigApi.SERIALSTREAMSDK_InitConfigInstance(handle,  LocalConfig.RunConfig.DevConfigUserName,  LocalConfig.RunConfig.DevConfigPassword, oDevInfo.IpAddress, 19437,bdev_config_recv_cb, bdev_message_cb, handle);
                 return handle;
             }
             return 0;
