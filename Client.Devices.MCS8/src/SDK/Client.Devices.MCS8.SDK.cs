@@ -171,7 +171,7 @@ namespace Client.Devices.MCS8.SDK
 
         //设置网关配置
         [DllImport(_NetMediaPath, CallingConvention = CallingConvention.Cdecl, EntryPoint = "MCS8_LIBDEVSDK_API_SetConfig")]
-        public static extern int MCS8_LIBDEVSDK_API_SetConfig(int handle, ref byte[] msg, int msgLen, int type);
+        public static extern int MCS8_LIBDEVSDK_API_SetConfig(int handle, byte[] msg, int msgLen, int type);
 
         //登录
         [DllImport(_NetMediaPath, CallingConvention = CallingConvention.Cdecl, EntryPoint = "MCS8_LIBDEVSDK_API_Login")]
