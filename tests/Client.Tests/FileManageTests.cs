@@ -124,6 +124,16 @@ namespace Client.Tests
                 }
                 // The first access unit was written when the second began.
                 Assert.True(new FileInfo(mp4).Length > 32);
+
+                // Stopped with frames still queued, the writer writes them and closes the file at once.
+                Mp4Writer writer = new Mp4Writer(mp4);
+                bool closed = false;
+                writer.OnDownLoadStatus += s => closed = true;
+                for (int i = 0; i < 1000; i++)
+                    writer.AddVideoData(new Mp4Writer.Mp4Model { data = new byte[] { 0, 0, 0, 1, 0x65, 0x88 }, timestamp = i * 3600 });
+                writer.Start();
+                writer.Stop();
+                Assert.True(Pump(() => closed));
             }
             finally
             {

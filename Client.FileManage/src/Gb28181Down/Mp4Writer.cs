@@ -99,7 +99,8 @@ namespace Client.FileManage.Gb28181Down
                 isStopping = false;
                 this.WriteVideoThread = new Thread(this.DoWriteVideo);
                 this.WriteVideoThread.Start();
-                // The audio loop runs as a task and exits when Stop sets isStopping.
+                // The audio loop runs as a task and exits once Stop has set isStopping and closed
+                // the file.
                 new Task(this.DoWriteAudio).Start();
             }
         }
@@ -170,9 +171,9 @@ namespace Client.FileManage.Gb28181Down
                         // arrived.
                         if (isStopping || (H264Count > 0 && (DateTime.Now - lastReceiveTime).TotalSeconds > 30) )
                         {
-                            // Exit itself needs 60 s of silence, so between 30 and 60 s the loop
-                            // keeps polling; a later frame resets the clock.
-                            if ((DateTime.Now - lastReceiveTime).TotalSeconds > 60)
+                            // Without Stop, exit needs 60 s of silence, so between 30 and 60 s the
+                            // loop keeps polling; a later frame resets the clock.
+                            if (isStopping || (DateTime.Now - lastReceiveTime).TotalSeconds > 60)
                             {
                                 // Stop runs on another task because it may Abort this thread.
                                 _ = Task.Factory.StartNew(() =>
@@ -242,7 +243,7 @@ namespace Client.FileManage.Gb28181Down
             {
                 try
                 {
-                    if (isStopping)
+                    if (isStopping && LocalRecordHadle == IntPtr.Zero)
                     {
                         break;
                     }
