@@ -61,17 +61,15 @@ namespace Client.Video.UI
         /// </summary>
         public void Dispose()
         {
-            // Disposes the original parent container as well as the grid and form, so callers must
-            // not reuse the parent after this.
+            // Disposes only the form it created; the parent container and the grid are the
+            // caller's, so it only lets go of them.
             if (this._parent != null)
             {
-                this._parent.Dispose();
                 this._parent = null;
             }
 
             if (this._ucWindow != null)
             {
-                this._ucWindow.Dispose();
                 this._ucWindow = null;
             }
 

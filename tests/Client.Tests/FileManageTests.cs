@@ -149,6 +149,8 @@ namespace Client.Tests
             using (PlatformFixture oPlatform = new PlatformFixture())
             {
                 Assert.Equal(VideoEnum.ErrorInfo.Success, oPlatform.LoginResult);
+                // As after a login: the playback's map page (loaded again after full screen) is addressed from the server.
+                Utils.oCureLoginModel = new ServerModel { IpAddress = "127.0.0.1", UserName = "admin" };
                 LocalConfig.RunConfig.oUiStyleModel = new UiStyleModel { BannerBackColor = "#1A284B" };
                 Form form = new Form();
                 UC_DevPlayBack uc = new UC_DevPlayBack { Dock = DockStyle.Fill };
@@ -177,6 +179,14 @@ namespace Client.Tests
                     // Let the map calls and the track request's connection finish before the platform stops:
                     // Mono cannot end the test process while a socket of it is still in use.
                     for (int i = 0; i < 150; i++) { Application.DoEvents(); Thread.Sleep(20); }
+
+                    // A full-screen helper shown over this window, left and disposed, leaves the playback and its window.
+                    Client.FileManage.fullScreen.FullScreen full = new Client.FileManage.fullScreen.FullScreen();
+                    Assert.True(full.EnterFullScreen(uc, form));
+                    full.ExsitFullScreen();
+                    Assert.True(Pump(() => uc.Parent == form));
+                    full.Dispose();
+                    Assert.False(uc.IsDisposed || form.IsDisposed);
                 }
                 finally
                 {

@@ -78,17 +78,15 @@ namespace Client.FileManage.fullScreen
         /// </summary>
         public void Dispose()
         {
-            // Dispose also disposes the parent and playback controls, which this class received
-            // rather than created.
+            // The parent and playback controls are the caller's: this class received them rather
+            // than created them, so it only lets go of them.
             if (_parent != null)
             {
-                _parent.Dispose();
                 _parent = null;
             }
 
             if (_ucWindow != null)
             {
-                _ucWindow.Dispose();
                 _ucWindow = null;
             }
 
