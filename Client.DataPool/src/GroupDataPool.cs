@@ -20,20 +20,20 @@ namespace Client.DataPool
         static List<GroupModel> GroupModellList = new List<GroupModel>();
 
         /// <summary>
-        /// Replaces any group with the same GroupId. The scan runs over a snapshot, but the
-        /// removals happen outside the lock, so two concurrent Adds can both survive.
+        /// Replaces any group with the same GroupId. The scan runs over a snapshot, and the
+        /// removals and the add happen under one lock.
         /// </summary>
         public static void Add(GroupModel oGroupModel)
         {
-            foreach (var temp in GetAllDeviceList())
-            {
-                if (temp.GroupId == oGroupModel.GroupId)
-                {
-                    GroupModellList.Remove(temp);
-                }
-            }
             lock (m_lock)
             {
+                foreach (var temp in GetAllDeviceList())
+                {
+                    if (temp.GroupId == oGroupModel.GroupId)
+                    {
+                        GroupModellList.Remove(temp);
+                    }
+                }
                 GroupModellList.Add(oGroupModel);
             }
         }

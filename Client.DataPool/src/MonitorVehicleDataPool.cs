@@ -21,22 +21,22 @@ namespace Client.DataPool
 
         /// <summary>
         /// Replaces any entry with the same DeviceId. Entries with a null oDeviceInfoModel are
-        /// never replaced. The removals run outside the lock.
+        /// never replaced. The removals and the add run under one lock.
         /// </summary>
         public static void Add(NodeModeEx oNodeModeEx)
         {
-            foreach (var temp in GetAllDeviceList())
-            {
-                if (temp.oDeviceInfoModel != null && oNodeModeEx.oDeviceInfoModel != null)
-                {
-                    if (temp.oDeviceInfoModel.DeviceId == oNodeModeEx.oDeviceInfoModel.DeviceId)
-                    {
-                        DvsModelList.Remove(temp);
-                    }
-                }
-            }
             lock (m_lock)
             {
+                foreach (var temp in GetAllDeviceList())
+                {
+                    if (temp.oDeviceInfoModel != null && oNodeModeEx.oDeviceInfoModel != null)
+                    {
+                        if (temp.oDeviceInfoModel.DeviceId == oNodeModeEx.oDeviceInfoModel.DeviceId)
+                        {
+                            DvsModelList.Remove(temp);
+                        }
+                    }
+                }
                 DvsModelList.Add(oNodeModeEx);
             }
         }

@@ -22,20 +22,20 @@ namespace Client.DataPool
         private static List<NodeModeEx> DvsModelList = new List<NodeModeEx>();
 
         /// <summary>
-        /// Keeps at most one entry per CellIndex, with the newest one winning. The removals happen
-        /// outside the lock.
+        /// Keeps at most one entry per CellIndex, with the newest one winning. The removals and
+        /// the add happen under one lock.
         /// </summary>
         public void Add(NodeModeEx oNodeModeEx)
         {
-            foreach (var temp in GetAllDeviceList())
-            {
-                if (temp.CellIndex == oNodeModeEx.CellIndex)
-                {
-                    DvsModelList.Remove(temp);
-                }
-            }
             lock (m_lock)
             {
+                foreach (var temp in GetAllDeviceList())
+                {
+                    if (temp.CellIndex == oNodeModeEx.CellIndex)
+                    {
+                        DvsModelList.Remove(temp);
+                    }
+                }
                 DvsModelList.Add(oNodeModeEx);
             }
         }
