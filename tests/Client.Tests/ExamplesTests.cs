@@ -173,10 +173,12 @@ namespace Client.Tests
                 Raise(up, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
                 Raise(up, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
                 Get<Button>(ptz, "btnRemoteUpDownFlip").PerformClick();
+                // The zoom label with the zoom-in picture zooms in.
+                Raise(Get<Control>(ptz, "label_bianbei_add"), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
 
-                Assert.True(Pump(() => Requests(log, "ptzCtrl").Count >= 3));
+                Assert.True(Pump(() => Requests(log, "ptzCtrl").Count >= 4));
                 List<JObject> sent = Requests(log, "ptzCtrl");
-                Assert.Equal(new[] { VideoEnum.PtzCtrlCmd.PTZ_Up, VideoEnum.PtzCtrlCmd.PTZ_STOP, VideoEnum.PtzCtrlCmd.PTZ_FLIP_UP_DOWN_ONCE },
+                Assert.Equal(new[] { VideoEnum.PtzCtrlCmd.PTZ_Up, VideoEnum.PtzCtrlCmd.PTZ_STOP, VideoEnum.PtzCtrlCmd.PTZ_FLIP_UP_DOWN_ONCE, VideoEnum.PtzCtrlCmd.PTZ_Zoom_In },
                     sent.Select(d => (VideoEnum.PtzCtrlCmd)(int)d["ptzType"]).ToArray());
                 Assert.All(sent, d => { Assert.Equal("CAR0001", (string)d["devId"]); Assert.Equal("2", (string)d["channel"]); Assert.Equal(128, (int)d["param1"]); });
                 frm.Close();

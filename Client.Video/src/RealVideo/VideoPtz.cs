@@ -85,7 +85,7 @@ namespace Client.Video.RealVideo
 
         private void label_bianbei_add_MouseDown(object sender, MouseEventArgs e)
         {
-            this.SendPtzModel(PtzCtrlCmd.PTZ_Zoom_Out);
+            this.SendPtzModel(PtzCtrlCmd.PTZ_Zoom_In);
         }
 
         /// <summary>
@@ -113,7 +113,7 @@ namespace Client.Video.RealVideo
 
         private void label_bianbei_remove_MouseDown(object sender, MouseEventArgs e)
         {
-            this.SendPtzModel(PtzCtrlCmd.PTZ_Zoom_In);
+            this.SendPtzModel(PtzCtrlCmd.PTZ_Zoom_Out);
         }
 
         private void label_bianbei_remove_MouseEnter(object sender, EventArgs e)
