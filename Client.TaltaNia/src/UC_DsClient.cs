@@ -300,33 +300,36 @@ namespace Client.TaltaNia
                                                 ex.imei = imeino;
                                                 ex.model = deviceno;
                                                 ex.filePath = driInfo.Name +  IniReadValue("COMM", "VideoPath", file);
-                                                // The COMM lookups run after the ZFY ones and
-                                                // replace their results. Each key is tried in the
-                                                // order DevNo, DevId, devNo, then PolNo, PolId.
-                                                imeino = IniReadValue("COMM", "DevNo", file);
-                                                if (imeino == "")
+                                                // The COMM lookups run only when the ZFY section gave
+                                                // neither number. Each key is tried in the order
+                                                // DevNo, DevId, devNo, then PolNo, PolId.
+                                                if (imeino == "" && deviceno == "")
                                                 {
-                                                    imeino = IniReadValue("COMM", "DevId", file);
+                                                    imeino = IniReadValue("COMM", "DevNo", file);
                                                     if (imeino == "")
                                                     {
-                                                        imeino = IniReadValue("COMM", "devNo", file);
+                                                        imeino = IniReadValue("COMM", "DevId", file);
+                                                        if (imeino == "")
+                                                        {
+                                                            imeino = IniReadValue("COMM", "devNo", file);
+                                                        }
                                                     }
-                                                }
-                                                deviceno = IniReadValue("COMM", "PolNo", file);
-                                                if (deviceno == "")
-                                                {
-                                                    deviceno = IniReadValue("COMM", "PolId", file);
-                                                    if (imeino == "")
+                                                    deviceno = IniReadValue("COMM", "PolNo", file);
+                                                    if (deviceno == "")
                                                     {
-                                                        imeino = IniReadValue("COMM", "polNo", file);
+                                                        deviceno = IniReadValue("COMM", "PolId", file);
+                                                        if (imeino == "")
+                                                        {
+                                                            imeino = IniReadValue("COMM", "polNo", file);
+                                                        }
                                                     }
-                                                }
-                                                ex.imei = imeino;
-                                                ex.model = deviceno;
-                                                ex.filePath = driInfo.Name + IniReadValue("COMM", "filePath", file);
-                                                if (ex.filePath == "")
-                                                {
-                                                    ex.filePath = driInfo.Name + IniReadValue("COMM", "FilePath", file);
+                                                    ex.imei = imeino;
+                                                    ex.model = deviceno;
+                                                    ex.filePath = driInfo.Name + IniReadValue("COMM", "filePath", file);
+                                                    if (ex.filePath == "")
+                                                    {
+                                                        ex.filePath = driInfo.Name + IniReadValue("COMM", "FilePath", file);
+                                                    }
                                                 }
                                             }
                                             if (!string.IsNullOrEmpty(imeino) || !string.IsNullOrEmpty(deviceno))
