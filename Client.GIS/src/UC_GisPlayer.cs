@@ -50,9 +50,10 @@ namespace Client.GIS {
                 }
                 GPSModel model = null;
                 GPSModel moeInit = GpsModelList[0];
+                // The same correction as Play's trace: 2 for Google, 1 for the other maps.
+                int precise = LocalConfig.RunConfig.MapType == VideoEnum.MapType.Google ? 2 : 1;
                 foreach (GPSModel item in GpsModelList) {
-                    // The same correction as Play's trace: 2 for Google, 1 for the other maps.
-                    double[] dLngLat = Utils.GetCorrect(item.lat, item.lng, LocalConfig.RunConfig.MapType == VideoEnum.MapType.Google ? 2 : 1);
+                    double[] dLngLat = Utils.GetCorrect(item.lat, item.lng, precise);
                     long gpsTime = Utils.GetTimeStamp(item.gpsTime);
                     // Integer division truncates, e.g. 1699 becomes 1.
                     gpsTime = gpsTime / 1000;
@@ -122,7 +123,7 @@ namespace Client.GIS {
                     panModel p = new panModel() {
                         isfly = true
                     };
-                    double[] GetCorrect = Client.Comm.Utils.GetCorrect(GpsModelList[len].lat, GpsModelList[len].lng, LocalConfig.RunConfig.MapType == VideoEnum.MapType.Google ? 2 : 1);
+                    double[] GetCorrect = Client.Comm.Utils.GetCorrect(GpsModelList[len].lat, GpsModelList[len].lng, precise);
                     p.lat = GetCorrect[0];
                     p.lng = GetCorrect[1];
                     p.level = 16;

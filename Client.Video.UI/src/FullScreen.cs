@@ -63,15 +63,8 @@ namespace Client.Video.UI
         {
             // Disposes only the form it created; the parent container and the grid are the
             // caller's, so it only lets go of them.
-            if (this._parent != null)
-            {
-                this._parent = null;
-            }
-
-            if (this._ucWindow != null)
-            {
-                this._ucWindow = null;
-            }
+            this._parent = null;
+            this._ucWindow = null;
 
             if (this._frmFullScreen != null)
             {

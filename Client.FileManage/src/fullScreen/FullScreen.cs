@@ -80,15 +80,8 @@ namespace Client.FileManage.fullScreen
         {
             // The parent and playback controls are the caller's: this class received them rather
             // than created them, so it only lets go of them.
-            if (_parent != null)
-            {
-                _parent = null;
-            }
-
-            if (_ucWindow != null)
-            {
-                _ucWindow = null;
-            }
+            _parent = null;
+            _ucWindow = null;
 
             if (_frmFullScreen != null)
             {
